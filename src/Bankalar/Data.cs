@@ -8,7 +8,7 @@ namespace IxvoFen.Bankalar
     /// <summary>
     /// Payload wrapper holding the account list under its "$type" marker.
     /// </summary>
-    public class Data
+    public class HesapData
     {
         [JsonProperty("$type")]
         public string type { get; set; }
@@ -21,6 +21,6 @@ namespace IxvoFen.Bankalar
     {
         [JsonProperty("$type")]
         public string type { get; set; }
-        public Data Data { get; set; }
+        public HesapData Data { get; set; }
     }
 }
