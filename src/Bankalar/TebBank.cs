@@ -55,8 +55,8 @@ namespace IxvoFen.Bankalar
 
             var hesapsorgutarihi = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
 
-            var baslangicTarihiDateTime = hesapsorgutarihi.BaslangicTarihi;
-            var bitisTarihiDateTime = hesapsorgutarihi.BitisTarihi;
+            var baslangicTarihiDateTime = hesapsorgutarihi.baslangic;
+            var bitisTarihiDateTime = hesapsorgutarihi.bitis;
 
             var baslangictarihi = baslangicTarihiDateTime;
 
@@ -183,7 +183,7 @@ namespace IxvoFen.Bankalar
                     // The stored end date is advanced before any movement is saved. If saving
                     // movements later fails, the next run starts from the new date and the overlap
                     // is what re-fetches them.
-                    var bitis = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).BitisTarihi;
+                    var bitis = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).bitis;
                     hsp.EntegrasyonSonTarih = bitis;
 
                     erp.SaveChanges();

@@ -60,9 +60,9 @@ namespace IxvoFen.Bankalar
                     // This uses the same 7-day window as HareketleriErpKaydet, so the range
                     // fetched here matches the sync date stored there.
                     var h = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    DateTime baslangicTarihiDateTime = h.baslangicTarihi;
+                    DateTime baslangicTarihiDateTime = h.baslangic;
 
-                    DateTime bitisTarihiDateTime = h.bitisTarihi;
+                    DateTime bitisTarihiDateTime = h.bitis;
                     DateTime baslangictarihi = baslangicTarihiDateTime;
                     AccountListRequest reqaccount = new AccountListRequest
                     {

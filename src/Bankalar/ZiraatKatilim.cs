@@ -67,7 +67,7 @@ namespace IxvoFen.Bankalar
 
                     // The helper returns the weekly window that follows item.EntegrasyonSonTarih,
                     // the last date queried.
-                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(sonSorgulananTarih: item.EntegrasyonSonTarih, aralik: 7);
+                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
 
                     DateTime baslangictarihi = baslangicTarihiDateTime;
                     DateTime bitistarihi = bitisTarihiDateTime;
@@ -251,7 +251,7 @@ namespace IxvoFen.Bankalar
                     BankaHesaplari hsp = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
                     // This uses the same helper and arguments as the query in GetHesapHareketleri,
                     // so the stored end date matches the range that was requested.
-                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(sonSorgulananTarih: item.EntegrasyonSonTarih, aralik: 7);
+                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
 
                     DateTime sonsorgulanantarih = bitisTarihiDateTime;
                     // The last-queried date is moved forward and saved before any balance or

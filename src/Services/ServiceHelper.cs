@@ -123,7 +123,7 @@ namespace IxvoFen.Services
 		/// start plus ilerlemeGunSayisi, capped at now. For example, with a last date 10 days ago
 		/// the window is 10 to 3 days ago; with one 1 day ago it is 3 days ago to now.
 		/// </summary>
-		public static (DateTime baslangic, DateTime bitis) GetHaftalikTarihAraligi(DateTime? entegrasyonSonTarih, int ilerlemeGunSayisi = 7)
+		public static (DateTime baslangic, DateTime bitis) GetHaftalikTarihAraligi(this DateTime? entegrasyonSonTarih, int ilerlemeGunSayisi = 7)
 		{
 			var bugun = DateTime.Now;
 
