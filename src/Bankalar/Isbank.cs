@@ -32,7 +32,7 @@ namespace IxvoFen.Bankalar
                 string sunucuadi = Dns.GetHostName();
                 // If no bank row has this integration id, bankalb is null and the query below
                 // throws.
-                Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka).FirstOrDefault();
+                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka).FirstOrDefault();
                 // Entegrasyonda çekilmesi için seçili olan İşbankası hesapları
                 List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari
                     .Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" &&
