@@ -170,7 +170,7 @@ namespace IxvoFen.Bankalar
                     var tarihaeralik = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
                     // The sync date moves to the end of the window before any transaction is
                     // written. An exception while saving transactions does not roll it back.
-                    bankahesapgnc.EntegrasyonSonTarih = tarihaeralik.bitisTarihi;
+                    bankahesapgnc.EntegrasyonSonTarih = tarihaeralik.bitis;
 
                     erpservisBase.SaveChanges();
                     // There is one live balance row per account number and company code. It is

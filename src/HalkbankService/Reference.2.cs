@@ -1108,7 +1108,7 @@ namespace IxvoFen.HalkbankService {
         
         /// <remarks/>
         public System.Threading.Tasks.Task<IxvoFen.HalkbankService.HesapEkstreResponse> EkstreSorgulamaAsync(IxvoFen.HalkbankService.HesapEkstreRequest request) {
-            return base.Channel.EkstreSorgulamaAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.EkstreSorgulama(request));
         }
         
         /// <remarks/>
@@ -1118,7 +1118,7 @@ namespace IxvoFen.HalkbankService {
         
         /// <remarks/>
         public System.Threading.Tasks.Task<IxvoFen.HalkbankService.HesapEkstreResponse> BagliMusteriEkstreSorgulamaAsync(IxvoFen.HalkbankService.BagliHesapEkstreRequest request) {
-            return base.Channel.BagliMusteriEkstreSorgulamaAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.BagliMusteriEkstreSorgulama(request));
         }
         
         /// <remarks/>
@@ -1128,7 +1128,7 @@ namespace IxvoFen.HalkbankService {
         
         /// <remarks/>
         public System.Threading.Tasks.Task<IxvoFen.HalkbankService.DekontResponse> DekontSorgulamaAsync(IxvoFen.HalkbankService.DekontRequest request) {
-            return base.Channel.DekontSorgulamaAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.DekontSorgulama(request));
         }
     }
 }
@@ -1173,7 +1173,7 @@ namespace IxvoFen.HalkbankService {
         
         /// <remarks/>
         public System.Threading.Tasks.Task<IxvoFen.HalkbankService.HesapEkstreResponse> EkstreSorgulamaBasicAsync(IxvoFen.HalkbankService.HesapEkstreRequest request) {
-            return base.Channel.EkstreSorgulamaBasicAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.EkstreSorgulamaBasic(request));
         }
         
         /// <remarks/>
@@ -1183,7 +1183,7 @@ namespace IxvoFen.HalkbankService {
         
         /// <remarks/>
         public System.Threading.Tasks.Task<IxvoFen.HalkbankService.HesapEkstreResponse> BagliMusteriEkstreSorgulamaBasicAsync(IxvoFen.HalkbankService.BagliHesapEkstreRequest request) {
-            return base.Channel.BagliMusteriEkstreSorgulamaBasicAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.BagliMusteriEkstreSorgulamaBasic(request));
         }
         
         /// <remarks/>
@@ -1193,7 +1193,7 @@ namespace IxvoFen.HalkbankService {
         
         /// <remarks/>
         public System.Threading.Tasks.Task<IxvoFen.HalkbankService.DekontResponse> DekontSorgulamaBasicAsync(IxvoFen.HalkbankService.DekontRequest request) {
-            return base.Channel.DekontSorgulamaBasicAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.DekontSorgulamaBasic(request));
         }
     }
 }

@@ -30,7 +30,7 @@ namespace IxvoFen.VakifKatilimService {
         }
         
         public System.Threading.Tasks.Task<IxvoFen.VakifKatilimService.ResponseModelBaseOfArrayOfCustomerTransactionResponseModel_P6CyoERI> GetCustomerTransactionsAsync(IxvoFen.VakifKatilimService.CustomerTransactionRequest request) {
-            return base.Channel.GetCustomerTransactionsAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetCustomerTransactions(request));
         }
         
         public IxvoFen.VakifKatilimService.ResponseModelBaseOfArrayOfCustomerTransactionDetailResponseModel_P6CyoERI GetCustomerTransactionDetails(IxvoFen.VakifKatilimService.CustomerTransactionRequest request) {
@@ -38,7 +38,7 @@ namespace IxvoFen.VakifKatilimService {
         }
         
         public System.Threading.Tasks.Task<IxvoFen.VakifKatilimService.ResponseModelBaseOfArrayOfCustomerTransactionDetailResponseModel_P6CyoERI> GetCustomerTransactionDetailsAsync(IxvoFen.VakifKatilimService.CustomerTransactionRequest request) {
-            return base.Channel.GetCustomerTransactionDetailsAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetCustomerTransactionDetails(request));
         }
         
         public IxvoFen.VakifKatilimService.ResponseModelBaseOfAccountBalanceResponseModel_P6CyoERI GetAccountBalance(IxvoFen.VakifKatilimService.AccountBalanceRequest request) {
@@ -46,7 +46,7 @@ namespace IxvoFen.VakifKatilimService {
         }
         
         public System.Threading.Tasks.Task<IxvoFen.VakifKatilimService.ResponseModelBaseOfAccountBalanceResponseModel_P6CyoERI> GetAccountBalanceAsync(IxvoFen.VakifKatilimService.AccountBalanceRequest request) {
-            return base.Channel.GetAccountBalanceAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetAccountBalance(request));
         }
         
         public IxvoFen.VakifKatilimService.ResponseModelBaseOfArrayOfAccountListResponseModel_P6CyoERI GetAccountList(IxvoFen.VakifKatilimService.AccountListRequest request) {
@@ -54,7 +54,7 @@ namespace IxvoFen.VakifKatilimService {
         }
         
         public System.Threading.Tasks.Task<IxvoFen.VakifKatilimService.ResponseModelBaseOfArrayOfAccountListResponseModel_P6CyoERI> GetAccountListAsync(IxvoFen.VakifKatilimService.AccountListRequest request) {
-            return base.Channel.GetAccountListAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetAccountList(request));
         }
     }
 }

@@ -29,7 +29,7 @@ namespace IxvoFen.VakifbankService {
         }
         
         public System.Threading.Tasks.Task<DtoEkstreCevap> GetirHareketAsync(DtoEkstreSorgu sorgu) {
-            return base.Channel.GetirHareketAsync(sorgu);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetirHareket(sorgu));
         }
         
         public DtoEkstreOzetCevap GetirHareketOzet(DtoEkstreSorgu sorgu) {
@@ -37,7 +37,7 @@ namespace IxvoFen.VakifbankService {
         }
         
         public System.Threading.Tasks.Task<DtoEkstreOzetCevap> GetirHareketOzetAsync(DtoEkstreSorgu sorgu) {
-            return base.Channel.GetirHareketOzetAsync(sorgu);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetirHareketOzet(sorgu));
         }
         
         public DtoDekontCevap GetirDekont(DtoDekontSorgu sorgu) {
@@ -45,7 +45,7 @@ namespace IxvoFen.VakifbankService {
         }
         
         public System.Threading.Tasks.Task<DtoDekontCevap> GetirDekontAsync(DtoDekontSorgu sorgu) {
-            return base.Channel.GetirDekontAsync(sorgu);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetirDekont(sorgu));
         }
         
         public DtoEkstreYatirimSonuc GetirYatirimHareket(DtoEkstreSorgu sorgu) {
@@ -53,7 +53,7 @@ namespace IxvoFen.VakifbankService {
         }
         
         public System.Threading.Tasks.Task<DtoEkstreYatirimSonuc> GetirYatirimHareketAsync(DtoEkstreSorgu sorgu) {
-            return base.Channel.GetirYatirimHareketAsync(sorgu);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetirYatirimHareket(sorgu));
         }
         
         public DtoOnlineEkstreUyeIsYeriSonuc GetirUyeIsyeriHareket(DtoEkstreSorgu sorgu) {
@@ -61,7 +61,7 @@ namespace IxvoFen.VakifbankService {
         }
         
         public System.Threading.Tasks.Task<DtoOnlineEkstreUyeIsYeriSonuc> GetirUyeIsyeriHareketAsync(DtoEkstreSorgu sorgu) {
-            return base.Channel.GetirUyeIsyeriHareketAsync(sorgu);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetirUyeIsyeriHareket(sorgu));
         }
     }
 
