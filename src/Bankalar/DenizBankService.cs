@@ -1,16 +1,12 @@
 using Newtonsoft.Json;
 using IxvoFen.Data;
-using IxvoFen.DenizBankaAkbankService;
 using IxvoFen.EmlakKatilimService;
-using IxvoFen.Krediservice;
 using IxvoFen.Services;
-using IxvoFen.ZiraatService;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Cryptography;
-using Group = IxvoFen.ZiraatService.Group;
 
 namespace IxvoFen.Bankalar
 {
@@ -22,6 +18,23 @@ namespace IxvoFen.Bankalar
     {
         public AccountList Hesaplar { get; set; }
         public List<Transaction> Hareketler { get; set; }
+    }
+
+    /// <summary>
+    /// One entry of an account's "Transactions" array in the transaction list reply.
+    /// </summary>
+    public class Transaction
+    {
+        public DateTime Date { get; set; }
+        public double Amount { get; set; }
+        public double BalanceBeforeTransaction { get; set; }
+        public double BalanceAfterTransaction { get; set; }
+        public string BankDescription { get; set; }
+        public string DebitCreditType { get; set; }
+        public string TransactionName { get; set; }
+        public string IslemDurumu { get; set; }
+        public string ReceiptNumber { get; set; }
+        public string SerialNumber { get; set; }
     }
 
     /// <summary>
