@@ -139,7 +139,7 @@ namespace IxvoFen.Bankalar
         public string IpGetir()
         {
             WebClient client = new WebClient();
-            string ip = client.DownloadString("http://checkip.dyndns.org");
+            string ip = client.DownloadString(System.Configuration.ConfigurationManager.AppSettings["IpSorguAdresi"]);
             // Takes the first dotted IPv4 pattern in the page. The result is empty if none is
             // found, and network errors propagate.
             ip = new Regex(@"\b\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}\b").Match(ip).Value;

@@ -20,7 +20,7 @@ namespace IxvoFen.Services
 				{
 					// The ping waits up to 5000 ms; a non-success reply returns false without
 					// writing a database row, and only an exception writes one.
-					var reply = ping.Send("8.8.8.8", 5000);
+					var reply = ping.Send(System.Configuration.ConfigurationManager.AppSettings["PingAdresi"], 5000);
 					return reply.Status == IPStatus.Success;
 				}
 			}
