@@ -184,7 +184,7 @@ namespace IxvoFen.Bankalar
 					KullaniciKodu = item.EntegrasyonMusteriNo,
 					BaslangicTarihi = baslangicTarihi,
 					BitisTarihi = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2,
-					HesapNo = new Hesap
+					HesapNo = new IngBankService.Hesap
 					{
 						Ilk7 = int.Parse(item.HesapNo.Split('-')[2]),
 						Ekno = int.Parse(item.HesapNo.Split('-')[4]),

@@ -700,7 +700,7 @@ namespace IxvoFen.IngBankService {
         }
         
         public System.Threading.Tasks.Task<IxvoFen.IngBankService.HESAPHAREKETLERI> GetAccountActivitiesAsync(IxvoFen.IngBankService.HesapRequest input) {
-            return base.Channel.GetAccountActivitiesAsync(input);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetAccountActivities(input));
         }
         
         public IxvoFen.IngBankService.HESAPHAREKETLERI[] GetAllAccountActivities(string userCode, string password, System.DateTime startDate, System.DateTime endDate) {
@@ -708,7 +708,7 @@ namespace IxvoFen.IngBankService {
         }
         
         public System.Threading.Tasks.Task<IxvoFen.IngBankService.HESAPHAREKETLERI[]> GetAllAccountActivitiesAsync(string userCode, string password, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.GetAllAccountActivitiesAsync(userCode, password, startDate, endDate);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetAllAccountActivities(userCode, password, startDate, endDate));
         }
         
         public IxvoFen.IngBankService.HESAPHAREKETLERIV2 GetAccountActivitiesV2(IxvoFen.IngBankService.HesapRequest input) {
@@ -716,7 +716,7 @@ namespace IxvoFen.IngBankService {
         }
         
         public System.Threading.Tasks.Task<IxvoFen.IngBankService.HESAPHAREKETLERIV2> GetAccountActivitiesV2Async(IxvoFen.IngBankService.HesapRequest input) {
-            return base.Channel.GetAccountActivitiesV2Async(input);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetAccountActivitiesV2(input));
         }
         
         public IxvoFen.IngBankService.HesapHareketleriWithToken GetAccountActivitiesWithToken(IxvoFen.IngBankService.AccActWithToken input) {
@@ -724,7 +724,7 @@ namespace IxvoFen.IngBankService {
         }
         
         public System.Threading.Tasks.Task<IxvoFen.IngBankService.HesapHareketleriWithToken> GetAccountActivitiesWithTokenAsync(IxvoFen.IngBankService.AccActWithToken input) {
-            return base.Channel.GetAccountActivitiesWithTokenAsync(input);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.GetAccountActivitiesWithToken(input));
         }
     }
 }
