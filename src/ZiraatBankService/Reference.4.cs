@@ -216,10 +216,3 @@ namespace IxvoFen.ZiraatBankService {
     public class HesapHareketHizliCevap : object {
     }
 }
-
-namespace IxvoFen.ZiraatService {
-    
-    
-    public class Group {
-    }
-}
