@@ -12,7 +12,7 @@ if [ ! -f "$DIR/PG_VERSION" ]; then
 fi
 if ! runuser -u postgres -- "$BIN/pg_ctl" -D "$DIR" status >/dev/null 2>&1; then
   runuser -u postgres -- "$BIN/pg_ctl" -D "$DIR" -l "$DIR/server.log" -w \
-    -o "-p $PORT -k /tmp -c listen_addresses=127.0.0.1" start >/dev/null
+    -o "-p $PORT -k $DIR -c listen_addresses=127.0.0.1" start >/dev/null
 fi
 PSQL="psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -p $PORT"
 $PSQL -U postgres -d postgres -tc "SELECT 1 FROM pg_roles WHERE rolname='ixvofen'" | grep -q 1 \
