@@ -15,7 +15,7 @@ case "$1" in
   start)
     dotnet build src -nologo -v q -clp:ErrorsOnly
     dotnet build stubs/BankStandIn -nologo -v q -clp:ErrorsOnly
-    bash stubs/pg.sh
+    LANG=C.UTF-8 bash stubs/pg.sh
     mono "$STANDIN/BankStandIn.exe" seed "$DB"
     nohup mono "$STANDIN/BankStandIn.exe" serve >"$RUN/standin.log" 2>&1 &
     echo $! >"$RUN/standin.pid"

@@ -14,6 +14,7 @@ if ! runuser -u postgres -- "$BIN/pg_ctl" -D "$DIR" status >/dev/null 2>&1; then
   runuser -u postgres -- "$BIN/pg_ctl" -D "$DIR" -l "$DIR/server.log" -w \
     -o "-p $PORT -k $DIR -c listen_addresses=127.0.0.1" start >/dev/null
 fi
+export PGOPTIONS="-c client_min_messages=warning"
 PSQL="psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -p $PORT"
 $PSQL -U postgres -d postgres -tc "SELECT 1 FROM pg_roles WHERE rolname='ixvofen'" | grep -q 1 \
   || $PSQL -U postgres -d postgres -c "CREATE ROLE ixvofen LOGIN PASSWORD 'ixvofen'"
