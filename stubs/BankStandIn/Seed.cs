@@ -53,6 +53,8 @@ namespace BankStandIn
                 var v = (JValue)p.Value;
                 cols[AsciiLower(p.Name)] = p.Name == "DovizTuru" ? (object)(short)(long)v.Value : v.Value;
             }
+            if (line["sontarih"] != null)   // a start date relative to today, e.g. -2
+                cols["entegrasyonsontarih"] = DateTime.Today.AddDays((int)line["sontarih"]);
             return cols;
         }
 
