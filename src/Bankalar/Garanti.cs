@@ -232,9 +232,9 @@ namespace IxvoFen.Bankalar
                                 hareketErpKayit.KarsiHesapIBAN = !string.IsNullOrWhiteSpace(hesaphareket.CorrIBAN) ? hesaphareket.CorrIBAN.Trim() : "";
 
                                 decimal hareketTutarFormat = FiyatDonustur(hesaphareket.Amount);
-                                // A positive amount is marked "B" and zero or negative is marked
+                                // A negative amount is marked "B" and zero or positive is marked
                                 // "A", so a zero amount counts as "A".
-                                hareketErpKayit.AlacakBorc = hareketTutarFormat > 0 ? "B" : "A";
+                                hareketErpKayit.AlacakBorc = hareketTutarFormat < 0 ? "B" : "A";
                                 hareketErpKayit.IslemAciklama = hesaphareket.Explanation;
                                 hareketErpKayit.IslemSonrasiBakiye = FiyatDonustur(hesaphareket.Balance);
                                 hareketErpKayit.IslemTarihi = islemtarihi;
