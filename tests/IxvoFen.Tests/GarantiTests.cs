@@ -35,9 +35,6 @@ namespace IxvoFen.Tests
             var garanti = new Garanti();
             await garanti.HareketleriSorgulaVeAl();
             await garanti.HareketleriSorgulaVeAl();
-            SonTarihKur();
-            await garanti.HareketleriSorgulaVeAl();
-            await garanti.HareketleriSorgulaVeAl();
 
             foreach (var a in Ortam.Defter.AccountsOf("28").Where(a => a["sifre"] == null))
             {
@@ -65,6 +62,13 @@ namespace IxvoFen.Tests
                 Assert.Equal("TRY", canli.ParaBirimi);
                 Assert.Equal(a["Iban"], canli.IBAN);
             }
+
+            // The same days fetched again update the rows and add none.
+            var sayilar = Ortam.Defter.AccountsOf("28").Select(a => Ortam.Hareketler(a.Id).Length).ToArray();
+            SonTarihKur();
+            await garanti.HareketleriSorgulaVeAl();
+            await garanti.HareketleriSorgulaVeAl();
+            Assert.Equal(sayilar, Ortam.Defter.AccountsOf("28").Select(a => Ortam.Hareketler(a.Id).Length).ToArray());
 
             var yanlis = Ortam.Defter.AccountsOf("28").Single(a => a["sifre"] != null);
             Assert.Empty(Ortam.Hareketler(yanlis.Id));
