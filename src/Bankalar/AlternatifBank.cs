@@ -65,7 +65,7 @@ namespace IxvoFen.Bankalar
                     // The 15 second limit applies to the whole call, and a timeout ends up in the
                     // catch below as a logged error.
                     client.Timeout = TimeSpan.FromSeconds(15);
-                    HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, $"https://b2bprod.alternatifbank.com.tr/getExtre/getExtre.asmx");
+                    HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, System.Configuration.ConfigurationManager.AppSettings["AlternatifBankAdresi"]);
 
                     request.Headers.Add("SOAPAction", "http://tempuri.org/GetExtreWithParams");
 
@@ -253,11 +253,11 @@ namespace IxvoFen.Bankalar
                                     hareketKaydi.Tutar = hareketTutar < 0 ? hareketTutar * -1 : hareketTutar;
                                     hareketKaydi.TutarEksiArti = hareketTutar;
                                     hareketKaydi.Durum = "0";
-                                    hareketKaydi.Bakiye = FiyatDonustur(hareket.Element(tempuriNs + "SonBakiye")?.Value ?? "0.00");
+                                    hareketKaydi.Bakiye = FiyatDonustur(hareket.Element(tempuriNs + "SonBakiye")?.Value ?? "0.00") - hareketTutar;
                                     // Subtracting the signed amount from the closing balance gives
-                                    // the balance before this transaction: with SonBakiye 1500.00
-                                    // and an amount of -200.00 the stored value is 1700.00.
-                                    hareketKaydi.IslemSonrasiBakiye = FiyatDonustur(hareket.Element(tempuriNs + "SonBakiye")?.Value ?? "0.00") - hareketTutar;
+                                    // the balance before this transaction (Bakiye): with SonBakiye
+                                    // 1500.00 and an amount of -200.00 it is 1700.00.
+                                    hareketKaydi.IslemSonrasiBakiye = FiyatDonustur(hareket.Element(tempuriNs + "SonBakiye")?.Value ?? "0.00");
                                     hareketKaydi.BankaAdi = bankaAdi;
                                     hareketKaydi.HesapNo = item.HesapNo;
                                     hareketKaydi.BankaHesapErpId = item.ID;

@@ -62,7 +62,7 @@ namespace IxvoFen.Bankalar
                 {
                     sontarih = now.AddDays(-3);
                 }
-                var endpoint = "https://cashmgmt.burgan.com.tr/BurganBankCashManagement.asmx";
+                var endpoint = System.Configuration.ConfigurationManager.AppSettings["BurganBankAdresi"];
                 var soapAction = "http://tempuri.org/Login";
                 var soapActionSendRequest = "http://tempuri.org/SendRequest";
 
