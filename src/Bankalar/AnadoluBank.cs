@@ -14,8 +14,8 @@ namespace IxvoFen.Bankalar
 {
     public class AnadoluBank : Entegrasyon
     {
-        private const string TokenUrl = "https://aos.anadolubank.com.tr/anadolubanksecurity/oauth/token";
-        private const string GatewayUrl = "https://agw.anadolubank.com.tr/inb/nkthes/HesapHareketleri";
+        private static readonly string TokenUrl = System.Configuration.ConfigurationManager.AppSettings["AnadoluBankTokenAdresi"];
+        private static readonly string GatewayUrl = System.Configuration.ConfigurationManager.AppSettings["AnadoluBankHesapHareketleriAdresi"];
         private readonly string sirketkodu = "001";
 
         // Başlangıç-bitiş arası en fazla 2 gün olmalı.

@@ -54,7 +54,7 @@ namespace IxvoFen.Bankalar
 
             try
             {
-                var apiUrl = "https://apigw.denizbank.com/api/v2/GetAccountList";
+                var apiUrl = System.Configuration.ConfigurationManager.AppSettings["DenizbankHesapListesiAdresi"];
                 // The request time is always sent with a fixed +03:00 offset, whatever the local
                 // zone of the server.
                 var reqDate = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss+03:00");
@@ -171,7 +171,7 @@ namespace IxvoFen.Bankalar
                         denizBankhesap.Hesaplar = hesabım;
 
 
-                        var apiUrl2 = "https://apigw.denizbank.com/api/v2/GetCorporateAccountTransactionList";
+                        var apiUrl2 = System.Configuration.ConfigurationManager.AppSettings["DenizbankHesapHareketleriAdresi"];
                         string channelSessionId2 = System.Guid.NewGuid().ToString();
                         string channelRequestId2 = System.Guid.NewGuid().ToString();
 

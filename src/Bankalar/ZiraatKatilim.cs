@@ -63,7 +63,7 @@ namespace IxvoFen.Bankalar
                     // Each account waits at most 15 seconds for the bank before the request is
                     // abandoned.
                     client.Timeout = TimeSpan.FromSeconds(15);
-                    var url = "https://zkapigw.ziraatkatilim.com.tr:8443/api/accountService";
+                    var url = System.Configuration.ConfigurationManager.AppSettings["ZiraatKatilimHesapServisiAdresi"];
 
                     // The helper returns the weekly window that follows item.EntegrasyonSonTarih,
                     // the last date queried.
