@@ -100,10 +100,10 @@ namespace IxvoFen.Bankalar
                     var byteArray = Encoding.ASCII.GetBytes(kullaniciadi + ":" + sifre);
 
                     client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(byteArray));
-                    ResponseYaz(item.ID, content.ToString());
 
                     HttpResponseMessage response = Task.Run(() => client.PostAsync(url, content)).Result;
                     var responsestr = await response.Content.ReadAsStringAsync();
+                    ResponseYaz(item.ID, responsestr);
                     JObject jsonObject = JObject.Parse(responsestr);
                     JToken returncode = jsonObject.SelectToken("returnCode");
                     JToken AccountReportV2Response = jsonObject["AccountReportV2Response"];

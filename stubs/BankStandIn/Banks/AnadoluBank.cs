@@ -5,7 +5,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Globalization;
 using System.Linq;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -26,22 +25,24 @@ namespace BankStandIn.Banks
 
         private Reply Token(Request req)
         {
-            var form = HttpUtility.ParseQueryString(req.Body);
+            // Parsed here: Mono's System.Web.HttpUtility swaps in the web configuration system, hiding App.config.
+            var form = req.Body.Split('&').Select(p => p.Split(new[] { '=' }, 2))
+                .ToDictionary(p => Uri.UnescapeDataString(p[0].Replace('+', ' ')), p => p.Length > 1 ? Uri.UnescapeDataString(p[1].Replace('+', ' ')) : "");
             var (clientId, clientSecret) = Soap.Basic(req);
             var accounts = Ledger.AccountsOf("3").ToList();
             if (!accounts.Any(a => a["EntegrasyonClientId"] == clientId && a["EntegrasyonClientSecret"] == clientSecret))
                 return OAuthError(401, "invalid_client", "Bad client credentials");
-            if (form["grant_type"] != "password")
-                return OAuthError(400, "unsupported_grant_type", "Unsupported grant type: " + form["grant_type"]);
-            var user = form["username"];
-            if (!accounts.Any(a => a["EntegrasyonKullaniciAdi"] == user && (a["password"] ?? a["EntegrasyonKullaniciSifre"]) == form["password"]))
+            if (Get(form, "grant_type") != "password")
+                return OAuthError(400, "unsupported_grant_type", "Unsupported grant type: " + Get(form, "grant_type"));
+            var user = Get(form, "username");
+            if (!accounts.Any(a => a["EntegrasyonKullaniciAdi"] == user && (a["password"] ?? a["EntegrasyonKullaniciSifre"]) == Get(form, "password")))
                 return OAuthError(400, "invalid_grant", "Bad credentials");
             var token = Guid.NewGuid().ToString("N");
             _tokens[token] = user;
             return Reply.Json(new JObject
             {
                 ["access_token"] = token, ["token_type"] = "bearer", ["refresh_token"] = Guid.NewGuid().ToString("N"),
-                ["expires_in"] = 299, ["scope"] = form["scope"]
+                ["expires_in"] = 299, ["scope"] = Get(form, "scope")
             }.ToString(Formatting.None));
         }
 
@@ -98,6 +99,9 @@ namespace BankStandIn.Banks
                 }))
             };
         }
+
+        private static string Get(System.Collections.Generic.Dictionary<string, string> form, string key)
+            => form.TryGetValue(key, out var v) ? v : null;
 
         private static DateTime Parse(string s) => DateTime.ParseExact(s, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
