@@ -379,7 +379,7 @@ namespace IxvoFen.Bankalar
 		private async Task<string> GetToken(BankaHesaplari item)
 		{
 			var client = new HttpClient();
-			var request = new HttpRequestMessage(HttpMethod.Post, "https://esbgw.ingbank.com.tr:8243/oauth2/token");
+			var request = new HttpRequestMessage(HttpMethod.Post, System.Configuration.ConfigurationManager.AppSettings["IngBankTokenAdresi"]);
 			var collection = new List<KeyValuePair<string, string>>();
 			collection.Add(new KeyValuePair<string, string>("grant_type", "password"));
 			collection.Add(new KeyValuePair<string, string>("username", item.EntegrasyonKullaniciAdi));
