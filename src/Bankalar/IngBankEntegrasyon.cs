@@ -307,12 +307,12 @@ namespace IxvoFen.Bankalar
 								string programaciklama = "";
 								try
 								{
-									// The boolean is true when the account's own tax number equals
-									// the counterparty's, and it only matters for FIS103. A
+									// The boolean is true when the account's own tax number differs
+									// from the counterparty's, and it only matters for FIS103. A
 									// missing or non-numeric EntegrasyonMusteriVkno throws inside
 									// this try, so the category is left empty instead of failing
 									// the movement.
-									programaciklama = GetProgramAciklama(hareket.ProgramKod, long.Parse(item.EntegrasyonMusteriVkno) == hareket.VKNTCKN);
+									programaciklama = GetProgramAciklama(hareket.ProgramKod, long.Parse(item.EntegrasyonMusteriVkno) != hareket.VKNTCKN);
 								}
 								catch (Exception)
 								{

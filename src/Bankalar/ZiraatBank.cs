@@ -194,9 +194,9 @@ namespace IxvoFen.Bankalar
                                 // including null, maps to "1".
                                 hareketcanli.Durum = hareket.kayitDurumu == "A" ? "0" : "1";
                                 // The balance before the movement is the post-movement balance
-                                // minus the unsigned amount, whatever the debit/credit flag. For
-                                // example, balance "1000.00" and amount "200.00" give 800.
-                                hareketcanli.Bakiye = FiyatDonustur(hareket.Bakiye) - FiyatDonustur(hareket.tutar);
+                                // minus the signed amount. For example, balance "1000.00" and a
+                                // debit of "200.00" give 1200.
+                                hareketcanli.Bakiye = FiyatDonustur(hareket.Bakiye) - hareketcanli.TutarEksiArti;
                                 hareketcanli.IslemSonrasiBakiye = FiyatDonustur(hareket.Bakiye);
                                 hareketcanli.BankaAdi = bankaAdi;
                                 hareketcanli.HesapNo = item.HesapNo.Trim();
