@@ -41,7 +41,7 @@ namespace IxvoFen.Tests
                 Assert.Equal(hesap.Balance(), canli.Bakiye);
                 Assert.Equal(hesap["Iban"], canli.IBAN);
             }
-            Assert.Contains(Ortam.Loglar(1503), l => l.LogBaslik.EndsWith("IngBank Entegrasyonu Hata"));
+            Assert.Contains(Ortam.Loglar(1503), l => l.LogBaslik.EndsWith("IngBank Entegrasyonu Hata") && l.LogDetay.Contains("401"));
             Assert.Empty(Ortam.Hareketler(1503));
             Assert.Null(Canli(1503));
         }
