@@ -73,7 +73,7 @@ namespace IxvoFen.Bankalar
                 var begindatestr = begindate.ToString("dd.MM.yyyy HH:mm:ss");
                 var enddatestr = bitisTarihiDateTime.ToString("dd.MM.yyyy HH:mm:ss");
                 // İşbankasi Hesap Sorgulama Api
-                var url = "https://posmatik2.isbank.com.tr/Authenticate.aspx";
+                var url = System.Configuration.ConfigurationManager.AppSettings["IsBankAuthenticateAdresi"];
                 // POST Paramaterler
                 var postData = "uid=" + item.EntegrasyonKullaniciAdi + "&pwd=" + item.EntegrasyonKullaniciSifre + "&BeginDate=" + begindatestr + "&EndDate=" + enddatestr;
                 // The handler limits the connection to TLS 1.2.

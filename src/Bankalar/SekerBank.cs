@@ -66,7 +66,7 @@ namespace IxvoFen.Bankalar
                     string startDate = baslangicTarih.Date.ToString("yyyy.MM.dd 00:00");
                     string endDate = bitisTarih.Date.ToString("yyyy.MM.dd 23:59");
 
-                    var request = new HttpRequestMessage(HttpMethod.Post, "https://nakityonetimi.sekerbank.com.tr/SekerbankNakitYonetimiWebservisleri/CashManagement.asmx");
+                    var request = new HttpRequestMessage(HttpMethod.Post, System.Configuration.ConfigurationManager.AppSettings["SekerBankCashManagementAdresi"]);
                     request.Headers.Add("SOAPAction", "http://tempuri.org/GetTransactionsByTransactionDate");
 
                     string soapEnvelope = $@"<?xml version=""1.0"" encoding=""utf-8""?>

@@ -76,7 +76,7 @@ namespace IxvoFen.Bankalar
                     // just this client.
                     System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                     client.Timeout = TimeSpan.FromSeconds(15);
-                    var request = new HttpRequestMessage(HttpMethod.Post, "https://extws.teb.com.tr/heshar/HesHarSrv");
+                    var request = new HttpRequestMessage(HttpMethod.Post, System.Configuration.ConfigurationManager.AppSettings["TebBankHesHarAdresi"]);
 
                     // The credentials and account fields are concatenated into the XML without
                     // escaping. A value containing '<' or '&', or "]]>" inside the CDATA block,
