@@ -107,6 +107,7 @@ namespace IxvoFen.Bankalar
                         DataTable bodydata = dataSet.Tables[0];
                         DataTable gettransactionresponsedata = dataSet.Tables[1];
                         DataTable returndata = dataSet.Tables[2];
+                        DataTable accountintoreturntype = dataSet.Tables[3];
                         int tablescount = dataSet.Tables.Count;
                         DataTable transactionsdata = new DataTable();
                         DataTable accountifonsdata = new DataTable();

@@ -54,7 +54,7 @@ namespace BankStandIn.Banks
 
         private static Reply Error(Request req, string ns, string code, string text)
             => Soap.Reply(req, $"<ns2:getTransactionInfoResponse xmlns:ns2=\"{ns}\"><return><errorCode>{code}</errorCode>"
-                + $"<errorDescription>{Soap.Esc(text)}</errorDescription></return></ns2:getTransactionInfoResponse>");
+                + $"<errorDescription>{Soap.Esc(text)}</errorDescription><accountInfoList><accountCount>0</accountCount></accountInfoList></return></ns2:getTransactionInfoResponse>");
 
         private static DateTime Date(string s)
             => DateTime.ParseExact(s.Substring(0, 19), "yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
