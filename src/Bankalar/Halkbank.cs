@@ -63,7 +63,7 @@ namespace IxvoFen.Bankalar
             {
                 try
                 {
-                    string url = "https://webservice.halkbank.com.tr/HesapEkstreOrtakWS/HesapEkstreOrtak.svc/Basic";
+                    string url = System.Configuration.ConfigurationManager.AppSettings["HalkbankAdresi"];
 
                     using (HttpClient client = new HttpClient())
                     {
