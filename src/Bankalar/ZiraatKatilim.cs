@@ -63,7 +63,7 @@ namespace IxvoFen.Bankalar
                     // Each account waits at most 15 seconds for the bank before the request is
                     // abandoned.
                     client.Timeout = TimeSpan.FromSeconds(15);
-                    var url = "https://zkapigw.ziraatkatilim.com.tr:8443/api/accountService";
+                    var url = System.Configuration.ConfigurationManager.AppSettings["ZiraatKatilimHesapServisiAdresi"];
 
                     // The helper returns the weekly window that follows item.EntegrasyonSonTarih,
                     // the last date queried.
@@ -100,10 +100,10 @@ namespace IxvoFen.Bankalar
                     var byteArray = Encoding.ASCII.GetBytes(kullaniciadi + ":" + sifre);
 
                     client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(byteArray));
-                    ResponseYaz(item.ID, content.ToString());
 
                     HttpResponseMessage response = Task.Run(() => client.PostAsync(url, content)).Result;
                     var responsestr = await response.Content.ReadAsStringAsync();
+                    ResponseYaz(item.ID, responsestr);
                     JObject jsonObject = JObject.Parse(responsestr);
                     JToken returncode = jsonObject.SelectToken("returnCode");
                     JToken AccountReportV2Response = jsonObject["AccountReportV2Response"];
