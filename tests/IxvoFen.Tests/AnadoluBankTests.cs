@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using BankStandIn;
 using IxvoFen.Bankalar;
-using IxvoFen.Data;
 using Xunit;
 
 namespace IxvoFen.Tests
@@ -20,25 +19,15 @@ namespace IxvoFen.Tests
 
             foreach (var a in Ortam.Defter.AccountsOf("3").Where(a => a.Id != 303))
             {
-                var canli = Canli(a["HesapNo"]);
+                var canli = Ortam.Canli(a["HesapNo"]);
                 Assert.Equal(a.Balance(), canli.Bakiye);
                 Assert.Equal(a["Iban"], canli.IBAN);
                 Assert.Equal(a["SubeKodu"], canli.SubeNo);
-                var beklenen = Ledger.Between(a, bitti.AddDays(-2), bitti).ToList();
-                var satirlar = Ortam.Hareketler(a.Id);
-                Assert.Equal(beklenen.Count, satirlar.Length);
-                for (int i = 0; i < beklenen.Count; i++)
+                Ortam.HareketlerDogru(a, Ledger.Between(a, bitti.AddDays(-2), bitti), "dd.MM.yyyy", (m, h) =>
                 {
-                    var m = beklenen[i]; var h = satirlar[i];
-                    Assert.Equal(m.Amount, h.TutarEksiArti);
-                    Assert.Equal(Math.Abs(m.Amount), h.Tutar);
-                    Assert.Equal(m.Amount < 0 ? "B" : "A", h.AlacakBorc);
-                    Assert.Equal(m.BalanceBefore, h.Bakiye);
-                    Assert.Equal(m.BalanceAfter, h.IslemSonrasiBakiye);
                     Assert.Equal(m.Time, h.IslemZamaniDT);
-                    Assert.Equal(m.Time.ToString("dd.MM.yyyy"), h.IslemTarihi);
                     Assert.StartsWith("ANB-" + a["HesapNo"] + "-", h.ErpEntegrasyonId);
-                }
+                });
             }
             Assert.Empty(Ortam.Hareketler(303));
             Assert.Contains(Ortam.Loglar(303), l => l.LogDetay.StartsWith("Token alma hatası: ") && l.LogDetay.Contains("invalid_grant"));
@@ -48,22 +37,12 @@ namespace IxvoFen.Tests
         public async Task SonucKoduHataysaHicbirSeyYazilmazPencereIlerlemez()
         {
             Ortam.Hazirla();
-            using (var erp = new Erp_EntitiyEntities())
-            {
-                erp.BankaHesaplari.First(h => h.ID == 302).EntegrasyonKullaniciKey = "mk-eski";
-                erp.SaveChanges();
-            }
+            Ortam.Degistir(302, h => h.EntegrasyonKullaniciKey = "mk-eski");
             await new AnadoluBank().HareketleriSorgulaVeAl();
             Assert.Contains(Ortam.Loglar(302), l => l.LogDetay == "Mobil anahtar geçersiz.");
-            Assert.Null(Canli("45871-2"));
+            Assert.Null(Ortam.Canli("45871-2"));
             Assert.Null(Ortam.Hesap(302).EntegrasyonSonTarih);
             Assert.NotEmpty(Ortam.Hareketler(301));
-        }
-
-        private static BankaHesaplariCanli Canli(string hesapNo)
-        {
-            using (var erp = new Erp_EntitiyEntities())
-                return erp.BankaHesaplariCanli.Where(c => c.HesapNo == hesapNo).FirstOrDefault();
         }
     }
 }

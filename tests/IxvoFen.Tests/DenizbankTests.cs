@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using BankStandIn;
 using IxvoFen.Bankalar;
-using IxvoFen.Data;
 using Xunit;
 
 namespace IxvoFen.Tests
@@ -19,26 +18,16 @@ namespace IxvoFen.Tests
 
             foreach (var a in Ortam.Defter.AccountsOf("9").Where(a => a.Id != 903))
             {
-                var canli = Canli(a["HesapNo"]);
+                var canli = Ortam.Canli(a["HesapNo"]);
                 Assert.Equal(Ortam.Defter.CurrencyCode(a), canli.ParaBirimi);
                 Assert.Equal(a.Balance(), canli.Bakiye);
-                var beklenen = Ledger.Between(a, DateTime.Now.AddDays(-3), DateTime.Now).ToList();
-                var satirlar = Ortam.Hareketler(a.Id);
-                Assert.Equal(beklenen.Count, satirlar.Length);
-                for (int i = 0; i < beklenen.Count; i++)
+                Ortam.HareketlerDogru(a, Ledger.Between(a, DateTime.Now.AddDays(-3), DateTime.Now), "yyyy-M-d", (m, h) =>
                 {
-                    var m = beklenen[i]; var h = satirlar[i];
-                    Assert.Equal(m.Amount, h.TutarEksiArti);
-                    Assert.Equal(Math.Abs(m.Amount), h.Tutar);
-                    Assert.Equal(m.Amount < 0 ? "B" : "A", h.AlacakBorc);
-                    Assert.Equal(m.BalanceBefore, h.Bakiye);
-                    Assert.Equal(m.BalanceAfter, h.IslemSonrasiBakiye);
-                    Assert.Equal($"{m.Time.Year}-{m.Time.Month}-{m.Time.Day}", h.IslemTarihi);
                     Assert.StartsWith("KT-" + a["HesapNo"] + "-", h.ErpEntegrasyonId);
                     Assert.Equal(9, h.BankaDriverId);
-                }
+                });
             }
-            Assert.Null(Canli("3410-8812002-1"));
+            Assert.Null(Ortam.Canli("3410-8812002-1"));
             Assert.Empty(Ortam.Hareketler(903));
             Assert.Contains(Ortam.Loglar(903), l => l.LogDetay == "Hesap Bilgisi Getirme Hatası:İmza doğrulanamadı (Signature).");
         }
@@ -47,21 +36,11 @@ namespace IxvoFen.Tests
         public async Task ListedeOlmayanHesapBulunamadiDiyeLoglanir()
         {
             Ortam.Hazirla();
-            using (var erp = new Erp_EntitiyEntities())
-            {
-                erp.BankaHesaplari.First(h => h.ID == 902).HesapNo = "3410-8812001-7";
-                erp.SaveChanges();
-            }
+            Ortam.Degistir(902, h => h.HesapNo = "3410-8812001-7");
             await new Denizbank().HareketleriSorgulaVeAl();
             Assert.Contains(Ortam.Loglar(902), l => l.LogDetay == "Hesabınız Bulunamadı Lütfen Bilgileriniz Kontrol Ediniz.");
             Assert.Empty(Ortam.Hareketler(902));
             Assert.NotEmpty(Ortam.Hareketler(901));
-        }
-
-        private static BankaHesaplariCanli Canli(string hesapNo)
-        {
-            using (var erp = new Erp_EntitiyEntities())
-                return erp.BankaHesaplariCanli.Where(c => c.HesapNo == hesapNo).FirstOrDefault();
         }
     }
 }

@@ -21,12 +21,6 @@ namespace IxvoFen.Tests
             }
         }
 
-        private static BankaHesaplariCanli Canli(string hesapNo)
-        {
-            using (var erp = new Erp_EntitiyEntities())
-                return erp.BankaHesaplariCanli.Where(c => c.HesapNo == hesapNo).FirstOrDefault();
-        }
-
         [Fact]
         public async Task GunGunPencereHareketleriVeBakiyeYazilirYanlisFirmaKoduLoglanir()
         {
@@ -36,28 +30,18 @@ namespace IxvoFen.Tests
             await garanti.HareketleriSorgulaVeAl();
             await garanti.HareketleriSorgulaVeAl();
 
-            foreach (var a in Ortam.Defter.AccountsOf("28").Where(a => a["sifre"] == null))
+            foreach (var a in Ortam.Hesaplar("28"))
             {
                 var beklenen = Ledger.Between(a, DateTime.Today.AddDays((int)a.Data["sontarih"]), DateTime.Today).ToArray();
-                var satirlar = Ortam.Hareketler(a.Id);
                 Assert.NotEmpty(beklenen);
-                Assert.Equal(beklenen.Length, satirlar.Length);
-                for (int i = 0; i < beklenen.Length; i++)
+                Ortam.HareketlerDogru(a, beklenen, "dd.MM.yyyy", (m, r) =>
                 {
-                    var m = beklenen[i];
-                    var r = satirlar[i];
-                    Assert.Equal(m.Amount, r.TutarEksiArti);
-                    Assert.Equal(Math.Abs(m.Amount), r.Tutar);
-                    Assert.Equal(m.Amount < 0 ? "B" : "A", r.AlacakBorc);
-                    Assert.Equal(m.BalanceAfter, r.IslemSonrasiBakiye);
-                    Assert.Equal(m.BalanceBefore, r.Bakiye);
                     Assert.Equal(m.Time, r.IslemZamaniDT);
-                    Assert.Equal(m.Time.ToString("dd.MM.yyyy"), r.IslemTarihi);
                     Assert.StartsWith("GRNT-" + a["HesapNo"] + "-", r.ErpEntegrasyonId);
                     Assert.EndsWith(m.Time.ToString("yyyy-MM-dd-HH.mm.ss.ffffff"), r.ErpEntegrasyonId);
                     Assert.Equal(m["vkn"] == a["EntegrasyonMusteriVkno"] ? null : m["vkn"], r.VKN);
-                }
-                var canli = Canli(a["HesapNo"]);
+                });
+                var canli = Ortam.Canli(a["HesapNo"]);
                 Assert.Equal(a.Balance(), canli.Bakiye);
                 Assert.Equal("TRY", canli.ParaBirimi);
                 Assert.Equal(a["Iban"], canli.IBAN);
@@ -71,9 +55,8 @@ namespace IxvoFen.Tests
             Assert.Equal(sayilar, Ortam.Defter.AccountsOf("28").Select(a => Ortam.Hareketler(a.Id).Length).ToArray());
 
             var yanlis = Ortam.Defter.AccountsOf("28").Single(a => a["sifre"] != null);
-            Assert.Empty(Ortam.Hareketler(yanlis.Id));
-            Assert.Null(Canli(yanlis["HesapNo"]));
-            Assert.Contains(Ortam.Loglar(yanlis.Id), l => l.LogBaslik.EndsWith("Garanti Entegrasyonu Hata") && l.LogDetay.Contains("firma kodu hatalı"));
+            Ortam.HataLoglandi(yanlis.Id, "Garanti Entegrasyonu Hata", "Kullanıcı kodu veya firma kodu hatalı.");
+            Assert.Null(Ortam.Canli(yanlis["HesapNo"]));
         }
 
         [Fact]
@@ -81,16 +64,11 @@ namespace IxvoFen.Tests
         {
             Ortam.Hazirla();
             SonTarihKur();
-            using (var erp = new Erp_EntitiyEntities())
-            {
-                erp.BankaHesaplari.Where(h => h.ID == 2802).First().HesapNo = "401-0-1111111";
-                erp.SaveChanges();
-            }
+            Ortam.Degistir(2802, h => h.HesapNo = "401-0-1111111");
             await new Garanti().HareketleriSorgulaVeAl();
 
             Assert.Equal(DateTime.Today.AddDays(-2), Ortam.Hesap(2802).EntegrasyonSonTarih);
-            Assert.Empty(Ortam.Hareketler(2802));
-            Assert.Contains(Ortam.Loglar(2802), l => l.LogBaslik.EndsWith("Garanti Entegrasyonu Hata") && l.LogDetay.StartsWith("Hesap Bulunamadı"));
+            Ortam.HataLoglandi(2802, "Garanti Entegrasyonu Hata", "Hesap Bulunamadı");
             Assert.NotEmpty(Ortam.Hareketler(2801));
         }
     }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using BankStandIn;
 using IxvoFen.Bankalar;
-using IxvoFen.Data;
 using Xunit;
 
 namespace IxvoFen.Tests
@@ -21,32 +20,16 @@ namespace IxvoFen.Tests
             var bas = DateTime.Now.AddDays(-3).Date;   // the window goes out cut to midnight
             await new EmlakKatilim().HareketleriSorgulaVeAl();
             await new EmlakKatilim().HareketleriSorgulaVeAl();
-            foreach (var id in new[] { 4901, 4902 })
+            foreach (var a in new[] { 4901, 4902 }.Select(Ortam.DefterHesabi))
             {
-                var a = Hesap(id);
-                var canli = Canli(id);
-                Assert.Equal(a.Balance(), canli.Bakiye);
-                Assert.Equal(a.Balance(), canli.KullanilabilirBakiye);
+                var canli = Ortam.Dogrula(a, Ledger.Between(a, bas, DateTime.Now), "yyyy-MM-dd",
+                    m => $"EMLK-{a["HesapNo"]}-{a.Id * 10000 + m.No}-{m.Time:yyyyMMdd}{m.No:D4}-{m.Time:yyyy-MM-dd HH:mm:ss}-{a["HesapNo"]}",
+                    (m, h) => Assert.Equal(string.IsNullOrEmpty(m["iban"]) ? null : m["iban"], h.KarsiHesapIBAN));
                 Assert.Equal(Ortam.Defter.CurrencyCode(a), canli.ParaBirimi);
                 Assert.Equal(a["sube"], canli.SubeNo);
-                var beklenen = Ledger.Between(a, bas, DateTime.Now).ToList();
-                var satirlar = Ortam.Hareketler(id);
-                Assert.NotEmpty(beklenen);
-                Assert.Equal(beklenen.Count, satirlar.Length);
-                foreach (var (m, h) in beklenen.Zip(satirlar, (m, h) => (m, h)))
-                {
-                    Assert.Equal($"EMLK-{a["HesapNo"]}-{a.Id * 10000 + m.No}-{m.Time:yyyyMMdd}{m.No:D4}-{m.Time:yyyy-MM-dd HH:mm:ss}-{a["HesapNo"]}", h.ErpEntegrasyonId);
-                    Assert.Equal(m.Amount > 0 ? "A" : "B", h.AlacakBorc);
-                    Assert.Equal(m.Amount, h.TutarEksiArti);
-                    Assert.Equal(Math.Abs(m.Amount), h.Tutar);
-                    Assert.Equal(m.BalanceBefore, h.Bakiye);
-                    Assert.Equal(m.BalanceAfter, h.IslemSonrasiBakiye);
-                    Assert.Equal(m.Time, h.IslemZamaniDT);
-                    Assert.Equal(m.Time.ToString("yyyy-MM-dd"), h.IslemTarihi);
-                    Assert.Equal(string.IsNullOrEmpty(m["iban"]) ? null : m["iban"], h.KarsiHesapIBAN);
-                }
             }
-            YanlisSifreLoglanir(4903, "Emlak Katilim Entegrasyonu Hata", "Kullanıcı adı veya şifre hatalı.");
+            Ortam.HataLoglandi(4903, "Emlak Katilim Entegrasyonu Hata", "Kullanıcı adı veya şifre hatalı.");
+            Assert.Null(Ortam.Canli(4903));
         }
 
         [Fact]
@@ -56,31 +39,23 @@ namespace IxvoFen.Tests
             var bas = DateTime.Now.AddDays(-3);
             await new KuveytTurk().HareketleriSorgulaVeAl();
             await new KuveytTurk().HareketleriSorgulaVeAl();
-            foreach (var id in new[] { 4801, 4802 })
+            foreach (var a in new[] { 4801, 4802 }.Select(Ortam.DefterHesabi))
             {
-                var a = Hesap(id);
-                var canli = Canli(id);
+                var canli = Ortam.Canli(a.Id);
                 Assert.Equal(a["HesapNo"], canli.HesapNo);
                 Assert.Equal(a.Balance(), canli.Bakiye);
                 Assert.Equal(Ortam.Defter.CurrencyCode(a), canli.ParaBirimi);
                 var beklenen = Ledger.Between(a, bas, DateTime.Now).ToList();
-                var satirlar = Ortam.Hareketler(id);
                 Assert.NotEmpty(beklenen);
-                Assert.Equal(beklenen.Count, satirlar.Length);
-                foreach (var (m, h) in beklenen.Zip(satirlar, (m, h) => (m, h)))
+                Ortam.HareketlerDogru(a, beklenen, "d.M.yyyy", (m, h) =>
                 {
                     Assert.Equal($"KT-{a["HesapNo"]}-{a.Id * 10000 + m.No}-{m.Time:yyyyMMdd}{m.No:D4}-{m.Amount.ToString("0.00", Tr)}", h.ErpEntegrasyonId);
-                    Assert.Equal(m.Amount > 0 ? "A" : "B", h.AlacakBorc);
-                    Assert.Equal(m.Amount, h.TutarEksiArti);
-                    Assert.Equal(Math.Abs(m.Amount), h.Tutar);
-                    Assert.Equal(m.BalanceBefore, h.Bakiye);
-                    Assert.Equal(m.BalanceAfter, h.IslemSonrasiBakiye);
-                    Assert.Equal($"{m.Time:d.M.yyyy}", h.IslemTarihi);
                     Assert.Equal($"{m.Time:H:m:s}", h.IslemSaati);
                     Assert.Equal(m["iban"], h.KarsiHesapIBAN);
-                }
+                });
             }
-            YanlisSifreLoglanir(4803, "KuveytTürk Entegrasyonu Hata", "Başarısız:Kullanıcı adı veya şifre hatalı.");
+            Ortam.HataLoglandi(4803, "KuveytTürk Entegrasyonu Hata", "Başarısız:Kullanıcı adı veya şifre hatalı.");
+            Assert.Null(Ortam.Canli(4803));
         }
 
         [Fact]
@@ -90,47 +65,23 @@ namespace IxvoFen.Tests
             var bas = DateTime.Now.AddDays(-3);
             await new VakifKatilim().HareketleriSorgulaVeAl();
             await new VakifKatilim().HareketleriSorgulaVeAl();
-            foreach (var id in new[] { 5101, 5102 })
+            foreach (var a in new[] { 5101, 5102 }.Select(Ortam.DefterHesabi))
             {
-                var a = Hesap(id);
-                var canli = Canli(id);
+                var canli = Ortam.Canli(a.Id);
                 Assert.Equal(a["HesapNo"], canli.HesapNo);
                 Assert.Equal(a.Balance(), canli.Bakiye);
                 Assert.Equal(Ortam.Defter.CurrencyCode(a), canli.ParaBirimi);
                 var beklenen = Ledger.Between(a, bas, DateTime.Now).ToList();
-                var satirlar = Ortam.Hareketler(id);
                 Assert.NotEmpty(beklenen);
-                Assert.Equal(beklenen.Count, satirlar.Length);
-                foreach (var (m, h) in beklenen.Zip(satirlar, (m, h) => (m, h)))
+                Ortam.HareketlerDogru(a, beklenen, null, (m, h) =>
                 {
                     Assert.Equal($"VK-{a.Id * 10000 + m.No}-{a["HesapNo"]}", h.ErpEntegrasyonId);
-                    Assert.Equal(m.Amount > 0 ? "A" : "B", h.AlacakBorc);
-                    Assert.Equal(m.Amount, h.TutarEksiArti);
-                    Assert.Equal(Math.Abs(m.Amount), h.Tutar);
-                    Assert.Equal(m.BalanceBefore, h.Bakiye);
-                    Assert.Equal(m.BalanceAfter, h.IslemSonrasiBakiye);
                     Assert.Equal(m.Time, h.IslemZamaniDT);
                     Assert.Equal(m["iban"], h.KarsiHesapIBAN);
-                }
+                });
             }
-            YanlisSifreLoglanir(5103, "VAKIF KATILIM Entegrasyonu Hata", "Kullanıcı adı veya şifre hatalı.");
-        }
-
-        private static Account Hesap(int id) => Ortam.Defter.Accounts.Single(a => a.Id == id);
-
-        private static BankaHesaplariCanli Canli(int id)
-        {
-            using (var erp = new Erp_EntitiyEntities())
-                return erp.BankaHesaplariCanli.Where(c => c.HesapErpId == id).ToList().Single();
-        }
-
-        /// <summary>The wrong-password account gets the bank's error logged and nothing stored.</summary>
-        private static void YanlisSifreLoglanir(int id, string baslik, string detay)
-        {
-            Assert.Contains(Ortam.Loglar(id), l => l.LogBaslik.EndsWith(baslik) && l.LogDetay == detay);
-            Assert.Empty(Ortam.Hareketler(id));
-            using (var erp = new Erp_EntitiyEntities())
-                Assert.False(erp.BankaHesaplariCanli.Where(c => c.HesapErpId == id).Any());
+            Ortam.HataLoglandi(5103, "VAKIF KATILIM Entegrasyonu Hata", "Kullanıcı adı veya şifre hatalı.");
+            Assert.Null(Ortam.Canli(5103));
         }
     }
 }

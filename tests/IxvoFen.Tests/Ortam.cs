@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Entity.Core.EntityClient;
 using System.Linq;
@@ -48,6 +50,83 @@ namespace IxvoFen.Tests
         {
             using (var erp = new Erp_EntitiyEntities())
                 return erp.BankaCanliEntegrasyonLoglari.Where(l => l.BankaHesapId == hesapId).ToArray();
+        }
+
+        /// <summary>The bank's ledger accounts whose stored password is the bank's ("sifre" marks a stale one).</summary>
+        public static Account[] Hesaplar(string banka) => Defter.AccountsOf(banka).Where(a => a["sifre"] == null).ToArray();
+
+        public static Account DefterHesabi(int id) => Defter.Accounts.Single(a => a.Id == id);
+
+        public static BankaHesaplariCanli Canli(int hesapId)
+        {
+            using (var erp = new Erp_EntitiyEntities())
+                return erp.BankaHesaplariCanli.Where(c => c.HesapErpId == hesapId).ToList().SingleOrDefault();
+        }
+
+        public static BankaHesaplariCanli Canli(string hesapNo)
+        {
+            using (var erp = new Erp_EntitiyEntities())
+                return erp.BankaHesaplariCanli.Where(c => c.HesapNo == hesapNo).FirstOrDefault();
+        }
+
+        public static void Degistir(int hesapId, Action<BankaHesaplari> degisiklik)
+        {
+            using (var erp = new Erp_EntitiyEntities())
+            {
+                degisiklik(erp.BankaHesaplari.Where(h => h.ID == hesapId).FirstOrDefault());
+                erp.SaveChanges();
+            }
+        }
+
+        /// <summary>The account got the bank's error logged under this title and no movements stored.</summary>
+        public static void HataLoglandi(int hesapId, string baslik, string detay)
+        {
+            Assert.Contains(Loglar(hesapId), l => l.LogBaslik.EndsWith(baslik) && l.LogDetay.StartsWith(detay));
+            Assert.Empty(Hareketler(hesapId));
+        }
+
+        /// <summary>The live row holds the ledger balance, less the blocked amount as usable.</summary>
+        public static BankaHesaplariCanli BakiyeDogru(Account a, decimal bloke)
+        {
+            var canli = Canli(a.Id);
+            Assert.Equal(a.Balance(), canli.Bakiye);
+            Assert.Equal(a.Balance() - bloke, canli.KullanilabilirBakiye);
+            return canli;
+        }
+
+        /// <summary>Balances as in <see cref="BakiyeDogru"/> with the ledger's "bloke"; the expected movements (not none)
+        /// stored with the bank's keys and times.</summary>
+        public static BankaHesaplariCanli Dogrula(Account a, IEnumerable<Movement> beklenen, string tarihBicimi,
+            Func<Movement, string> anahtar, Action<Movement, BankaHareketCanliTempOb> dahasi = null)
+        {
+            var canli = BakiyeDogru(a, (decimal?)a.Data["bloke"] ?? 0m);
+            Assert.NotEmpty(beklenen);
+            HareketlerDogru(a, beklenen, tarihBicimi, (m, h) =>
+            {
+                Assert.Equal(anahtar(m), h.ErpEntegrasyonId);
+                Assert.Equal(m.Time, h.IslemZamaniDT);
+                dahasi?.Invoke(m, h);
+            });
+            return canli;
+        }
+
+        /// <summary>The account's stored rows are the expected movements in order: amounts, signs, balances and
+        /// IslemTarihi in the given format (none: not checked); <paramref name="dahasi"/> checks the bank's own columns.</summary>
+        public static void HareketlerDogru(Account a, IEnumerable<Movement> beklenen, string tarihBicimi, Action<Movement, BankaHareketCanliTempOb> dahasi = null)
+        {
+            var b = beklenen.ToArray();
+            var satirlar = Hareketler(a.Id);
+            Assert.Equal(b.Length, satirlar.Length);
+            foreach (var (m, h) in b.Zip(satirlar, (m, h) => (m, h)))
+            {
+                Assert.Equal(m.Amount, h.TutarEksiArti);
+                Assert.Equal(Math.Abs(m.Amount), h.Tutar);
+                Assert.Equal(m.Amount < 0 ? "B" : "A", h.AlacakBorc);
+                Assert.Equal(m.BalanceBefore, h.Bakiye);
+                Assert.Equal(m.BalanceAfter, h.IslemSonrasiBakiye);
+                if (tarihBicimi != null) Assert.Equal(m.Time.ToString(tarihBicimi), h.IslemTarihi);
+                dahasi?.Invoke(m, h);
+            }
         }
     }
 }
