@@ -20,8 +20,7 @@ namespace BankStandIn.Banks
                 return Soap.Fault(req, "Bilinmeyen işlem: " + op?.Name.LocalName);
             var (user, pass) = Soap.Basic(req);
             var accounts = Ledger.AccountsOf(Code).ToList();
-            // The bank's password is "sifre" where the ledger gives the account a stale one.
-            if (user == null || !accounts.Any(a => a["EntegrasyonKullaniciAdi"] == user && (a["sifre"] ?? a["EntegrasyonKullaniciSifre"]) == pass))
+            if (user == null || !accounts.Any(a => a["EntegrasyonKullaniciAdi"] == user && a.BankPassword() == pass))
                 return Soap.Fault(req, "Kullanıcı adı veya şifre hatalı.");
 
             var hesapNo = Soap.Value(op, "hesapNo");

@@ -24,9 +24,8 @@ namespace BankStandIn.Banks
             var user = Soap.Value(op, "kullaniciAdi");
             var pass = Soap.Value(op, "sifre");
             var musteriNo = Soap.Value(op, "musteriNo");
-            // The bank's password is "sifre" where the ledger gives the account a stale one.
             var accounts = Ledger.AccountsOf(Code).Where(a => a["EntegrasyonKullaniciAdi"] == user).ToList();
-            bool ok = user != null && accounts.Any(a => (a["sifre"] ?? a["EntegrasyonKullaniciSifre"]) == pass);
+            bool ok = user != null && accounts.Any(a => a.BankPassword() == pass);
             var mine = accounts.Where(a => a["HesapNo"].Split('-')[0] == musteriNo).ToList();
 
             var body = new StringBuilder($"<{name}Response xmlns=\"{Ns}\"><responseData>");

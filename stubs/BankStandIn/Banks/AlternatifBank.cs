@@ -23,7 +23,7 @@ namespace BankStandIn.Banks
             string user = Soap.Value(op, "userCode"), pass = Soap.Value(op, "password");
             var accounts = Ledger.AccountsOf(Code).Where(a => a["EntegrasyonKullaniciAdi"] == user).ToList();
             var body = new StringBuilder("<GetExtreWithParamsResponse xmlns=\"http://tempuri.org/\"><GetExtreWithParamsResult>");
-            if (accounts.Count == 0 || (accounts[0]["sifre"] ?? accounts[0]["EntegrasyonKullaniciSifre"]) != pass)
+            if (accounts.Count == 0 || accounts[0].BankPassword() != pass)
                 body.Append("<ErrorMessage>Kullanıcı kodu veya şifre hatalı.</ErrorMessage>");
             else
             {

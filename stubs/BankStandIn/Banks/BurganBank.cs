@@ -28,7 +28,7 @@ namespace BankStandIn.Banks
                 case "Login":
                     string user = Soap.Value(op, "userName"), pass = Soap.Value(op, "password");
                     var own = Ledger.AccountsOf(Code).FirstOrDefault(a => a["EntegrasyonKullaniciAdi"] == user);
-                    if (own == null || (own["sifre"] ?? own["EntegrasyonKullaniciSifre"]) != pass)
+                    if (own == null || own.BankPassword() != pass)
                     {
                         _sessions.TryRemove(req.RemoteIp, out _);
                         return Result(req, "Login", "<RESULT xmlns=\"\"><errType>errLogin</errType><sourcevalue><err><value>Kullanıcı adı veya şifre hatalı.</value></err></sourcevalue></RESULT>");

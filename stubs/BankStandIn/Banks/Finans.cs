@@ -19,7 +19,7 @@ namespace BankStandIn.Banks
             string ns = op.Name.NamespaceName;
             string user = Soap.Value(op, "userName"), pass = Soap.Value(op, "password"), accountNo = Soap.Value(op, "accountNo");
             var account = Ledger.AccountsOf("20").FirstOrDefault(a => a["HesapNo"] == accountNo);
-            if (account == null || account["EntegrasyonKullaniciAdi"] != user || (account["sifre"] ?? account["EntegrasyonKullaniciSifre"]) != pass
+            if (account == null || account["EntegrasyonKullaniciAdi"] != user || account.BankPassword() != pass
                 || ns != "http://" + account["EntegrasyonKullaniciKey"] + ".driver.maestro.ibtech.com")
                 return Error(req, ns, "1001", "Kullanıcı adı veya şifre hatalı.");
             // The dates are local times written with a fixed ".241Z" tail.

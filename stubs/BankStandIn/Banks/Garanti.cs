@@ -31,7 +31,7 @@ namespace BankStandIn.Banks
             if (Soap.Value(op, "Encoded") != token) return Cevap(req, "01", "Güvenlik anahtarı (token) geçersiz.", "");
 
             var hesaplar = Ledger.AccountsOf("28")
-                .Where(a => a["EntegrasyonKullaniciAdi"] == user && (a["sifre"] ?? a["EntegrasyonKullaniciSifre"]) == firm).ToList();
+                .Where(a => a["EntegrasyonKullaniciAdi"] == user && a.BankPassword() == firm).ToList();
             if (hesaplar.Count == 0) return Cevap(req, "02", "Kullanıcı kodu veya firma kodu hatalı.", "");
 
             var bas = DateTime.ParseExact(Soap.Value(op, "StartDate"), Tarih, CultureInfo.InvariantCulture);

@@ -28,8 +28,7 @@ namespace BankStandIn.Banks
             var user = Soap.Value(security, "Username");
             var pass = Soap.Value(security, "Password");
             var mine = Ledger.AccountsOf(Code).Where(a => a["EntegrasyonKullaniciAdi"] == user).ToList();
-            // The bank's password is "sifre" where the ledger gives the account a stale one.
-            if (mine.Count == 0 || mine.Any(a => (a["sifre"] ?? a["EntegrasyonKullaniciSifre"]) != pass))
+            if (mine.Count == 0 || mine.Any(a => a.BankPassword() != pass))
                 return Result(req, "<a:HataAciklama>Kullanıcı adı veya şifre hatalı.</a:HataAciklama><a:HataKodu>401</a:HataKodu><a:Hesaplar i:nil=\"true\"/>");
 
             var from = DateTimeOffset.Parse(Soap.Value(op, "BaslangicTarihi"), CultureInfo.InvariantCulture).LocalDateTime;

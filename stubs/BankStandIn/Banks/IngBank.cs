@@ -32,7 +32,7 @@ namespace BankStandIn.Banks
             if (F("grant_type") != "password" || account == null
                 || account["EntegrasyonKullaniciKimligi"] != F("client_id") || account["EntegrasyonKullaniciKey"] != F("client_secret"))
                 return Reply.Json("{\"error\":\"invalid_client\",\"error_description\":\"Client Authentication failed.\"}", 401);
-            if ((account["sifre"] ?? account["EntegrasyonKullaniciSifre"]) != F("password"))
+            if (account.BankPassword() != F("password"))
                 return Reply.Json("{\"error\":\"invalid_grant\",\"error_description\":\"Authentication failed for " + F("username") + "\"}", 400);
             var token = Guid.NewGuid().ToString("N");
             _tokens[token] = F("username");
@@ -67,7 +67,7 @@ namespace BankStandIn.Banks
             var sb = new StringBuilder("<GetAccountActivitiesWithTokenResponse xmlns=\"http://tempuri.org/\">"
                 + $"<GetAccountActivitiesWithTokenResult xmlns:a=\"{Nya}\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\">");
             string result;
-            if (owned.Count == 0 || (owned[0]["sifre"] ?? owned[0]["EntegrasyonKullaniciSifre"]) != password)
+            if (owned.Count == 0 || owned[0].BankPassword() != password)
                 result = Result("1", "Kullanıcı kodu veya şifre hatalı.");
             else if (account == null)
                 result = Result("2", "Hesap bulunamadı.");

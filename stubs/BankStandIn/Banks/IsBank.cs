@@ -19,7 +19,7 @@ namespace BankStandIn.Banks
             form.TryGetValue("uid", out var uid);
             form.TryGetValue("pwd", out var pwd);
             var accounts = Ledger.AccountsOf("30").Where(a => a["EntegrasyonKullaniciAdi"] == uid).ToList();
-            if (accounts.Count == 0 || accounts.Any(a => (a["sifre"] ?? a["EntegrasyonKullaniciSifre"]) != pwd))
+            if (accounts.Count == 0 || accounts.Any(a => a.BankPassword() != pwd))
                 return Reply.Text("Hatalı kullanıcı kodu veya şifre. Lütfen bilgilerinizi kontrol ediniz.");
             DateTime from = Date(form, "BeginDate"), to = Date(form, "EndDate");
             var sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><XMLEXBAT><Tarih>")

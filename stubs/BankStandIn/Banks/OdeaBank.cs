@@ -28,7 +28,7 @@ namespace BankStandIn.Banks
 
             var accounts = Ledger.AccountsOf("19").Where(a => a["EntegrasyonKullaniciAdi"] == user).ToList();
             var sb = new StringBuilder("<GeneralAssociationCodeReportMainProcessResponse xmlns=\"http://tempuri.org/\"><GeneralAssociationCodeReportMainProcessResult>");
-            if (accounts.Count == 0 || (accounts[0]["sifre"] ?? accounts[0]["EntegrasyonKullaniciSifre"]) != password)
+            if (accounts.Count == 0 || accounts[0].BankPassword() != password)
                 sb.Append("<ErrorMessage>Kullanıcı kodu veya şifre hatalı.</ErrorMessage>");
             else
             {

@@ -19,7 +19,7 @@ namespace BankStandIn.Banks
             string user = Soap.Value(op, "userName"), pass = Soap.Value(op, "password"),
                 customer = Soap.Value(op, "customerNo"), accountNo = Soap.Value(op, "accountNo");
             var accounts = Ledger.AccountsOf("23").Where(a => a["EntegrasyonKullaniciAdi"] == user).ToList();
-            if (accounts.Count == 0 || accounts.Any(a => (a["sifre"] ?? a["EntegrasyonKullaniciSifre"]) != pass))
+            if (accounts.Count == 0 || accounts.Any(a => a.BankPassword() != pass))
                 return Result(req, "<Hata xmlns=\"\"><HataKodu>101</HataKodu><HataDetay>Kullanıcı adı veya şifre hatalı.</HataDetay></Hata>");
             if (customer != user)
                 return Result(req, "<Hata xmlns=\"\"><HataKodu>102</HataKodu><HataDetay>Müşteri numarası hatalı.</HataDetay></Hata>");

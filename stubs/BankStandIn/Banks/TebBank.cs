@@ -23,7 +23,7 @@ namespace BankStandIn.Banks
             var q = XElement.Parse(Soap.Value(op, "InputDataXML").Trim());
             var account = Ledger.AccountsOf("27").FirstOrDefault(a =>
                 a["SubeKodu"] == (string)q.Element("SUBENO") && a["HesapNo"] == (string)q.Element("HESNO"));
-            if (account == null || account["EntegrasyonKullaniciAdi"] != user || (account["sifre"] ?? account["EntegrasyonKullaniciSifre"]) != pass)
+            if (account == null || account["EntegrasyonKullaniciAdi"] != user || account.BankPassword() != pass)
                 return Result(req, "01", "");
             if (account["EntegrasyonKullaniciKey"] != (string)q.Element("FIRMA_ANAHTAR"))
                 return Result(req, "03", "");

@@ -1,10 +1,7 @@
 // Stands in for Vakıf Katılım's BOA customer transaction web service (SOAP 1.1, ICustomerTransactionService:
 // GetAccountList and GetCustomerTransactionDetails) that IxvoFen.Bankalar.VakifKatilim calls: credentials in the
 // request body, the customer's accounts by customer number, an account's movements from BeginDate to EndDate.
-using System;
-using System.Globalization;
 using System.Linq;
-using System.Text;
 
 namespace BankStandIn.Banks
 {
@@ -13,7 +10,6 @@ namespace BankStandIn.Banks
         public const string Code = "51";
         const string Svc = "http://boa.net/BOA.Integration.CustomerTransaction/CustomerTransactionService";
         const string Model = "http://schemas.datacontract.org/2004/07/BOA.Integration.Model.CustomerTransaction";
-        const string Base = "http://schemas.datacontract.org/2004/07/BOA.Integration.Base";
 
         public override string Path => "vakifkatilim";
 
@@ -28,11 +24,10 @@ namespace BankStandIn.Banks
             var pass = Soap.Value(op, "ExtUPassword");
             var mine = Ledger.AccountsOf(Code)
                 .Where(a => a["EntegrasyonKullaniciAdi"] == user && a["HesapNo"].Split('-')[0] == number).ToList();
-            // The bank's password is "sifre" where the ledger gives the account a stale one.
-            if (!mine.Any(a => (a["sifre"] ?? a["EntegrasyonKullaniciSifre"]) == pass))
-                return Reply(req, name, "<a:ErrorMessage>Kullanıcı adı veya şifre hatalı.</a:ErrorMessage><a:Results><a:Result><a:ErrorCode>AUTH</a:ErrorCode><a:ErrorMessage>Kullanıcı adı veya şifre hatalı.</a:ErrorMessage></a:Result></a:Results><a:Success>false</a:Success><a:Value i:nil=\"true\"/>");
+            if (!mine.Any(a => a.BankPassword() == pass))
+                return Boa.Reply(req, Svc, name, Boa.KimlikHatasi("AUTH"));
 
-            var body = new StringBuilder($"<a:ErrorMessage i:nil=\"true\"/><a:Results/><a:Success>true</a:Success><a:Value xmlns:b=\"{Model}\">");
+            var body = Boa.Basarili(Model);
             if (name == "GetAccountList")
                 foreach (var a in mine)
                 {
@@ -43,8 +38,8 @@ namespace BankStandIn.Banks
                 }
             else
             {
-                var from = Time(Soap.Value(op, "BeginDate"));
-                var to = Time(Soap.Value(op, "EndDate"));
+                var from = Boa.Time(Soap.Value(op, "BeginDate"));
+                var to = Boa.Time(Soap.Value(op, "EndDate"));
                 var a = mine.FirstOrDefault(x => x["HesapNo"] == number + "-" + Soap.Value(op, "AccountSuffix"));
                 foreach (var m in a == null ? Enumerable.Empty<Movement>() : Ledger.Between(a, from, to))
                 {
@@ -60,12 +55,7 @@ namespace BankStandIn.Banks
                         .Append("</b:CustomerTransactionDetailResponseModel>");
                 }
             }
-            return Reply(req, name, body.Append("</a:Value>").ToString());
+            return Boa.Reply(req, Svc, name, body.Append("</a:Value>").ToString());
         }
-
-        private static Reply Reply(Request req, string op, string result)
-            => Soap.Reply(req, $"<{op}Response xmlns=\"{Svc}\"><{op}Result xmlns:a=\"{Base}\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\">{result}</{op}Result></{op}Response>");
-
-        private static DateTime Time(string s) => DateTime.Parse(s, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
     }
 }

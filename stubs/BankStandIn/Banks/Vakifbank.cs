@@ -29,8 +29,7 @@ namespace BankStandIn.Banks
             var hesapNo = Soap.Value(op, "HesapNo");
             var mine = Ledger.AccountsOf(Code)
                 .Where(a => a["EntegrasyonMusteriNo"] == musteri && a["EntegrasyonKullaniciAdi"] == user).ToList();
-            // The bank's password is "sifre" where the ledger gives the account a stale one.
-            if (mine.Count == 0 || mine.Any(a => (a["sifre"] ?? a["EntegrasyonKullaniciSifre"]) != pass))
+            if (mine.Count == 0 || mine.Any(a => a.BankPassword() != pass))
                 return Reply(req, name, "<a:IslemKodu>VBB0013</a:IslemKodu><a:IslemAciklamasi>Kurum kullanıcı adı veya şifresi hatalı.</a:IslemAciklamasi><a:Hesaplar/>");
 
             var from = Time(Soap.Value(op, "SorguBaslangicTarihi"));

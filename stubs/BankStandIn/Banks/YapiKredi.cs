@@ -24,7 +24,7 @@ namespace BankStandIn.Banks
             string hesapNo = Soap.Value(op, "subeKodu") + "-" + Soap.Value(op, "hesapNo");
 
             var hesaplar = Ledger.AccountsOf("67")
-                .Where(a => a["EntegrasyonKullaniciAdi"] == user && (a["sifre"] ?? a["EntegrasyonKullaniciSifre"]) == sifre).ToList();
+                .Where(a => a["EntegrasyonKullaniciAdi"] == user && a.BankPassword() == sifre).ToList();
             if (hesaplar.Count == 0) return Cevap(req, "99", "Kullanıcı adı veya şifre hatalı.", "");
 
             var bas = Gun(Soap.Value(op, "baslangicTarihi"));

@@ -31,7 +31,7 @@ namespace BankStandIn.Banks
 
             var account = Ledger.AccountsOf("24").FirstOrDefault(a => a["EntegrasyonKullaniciAdi"] == kurum
                 && Part(a, 1) == musteriNo && Part(a, 2) == ekNo);
-            if (account == null || (account["sifre"] ?? account["EntegrasyonKullaniciSifre"]) != sifre)
+            if (account == null || account.BankPassword() != sifre)
                 return Result(req, "12", "Kurum kodu veya şifre hatalı.", null, null, from);
             var moves = Ledger.Between(account, from, to).ToList();
             return moves.Count == 0
