@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using BankStandIn;
 using IxvoFen.Bankalar;
+using IxvoFen.Data;
 using Xunit;
 
 namespace IxvoFen.Tests
@@ -40,20 +41,12 @@ namespace IxvoFen.Tests
             await new KuveytTurk().HareketleriSorgulaVeAl();
             await new KuveytTurk().HareketleriSorgulaVeAl();
             foreach (var a in new[] { 4801, 4802 }.Select(Ortam.DefterHesabi))
-            {
-                var canli = Ortam.Canli(a.Id);
-                Assert.Equal(a["HesapNo"], canli.HesapNo);
-                Assert.Equal(a.Balance(), canli.Bakiye);
-                Assert.Equal(Ortam.Defter.CurrencyCode(a), canli.ParaBirimi);
-                var beklenen = Ledger.Between(a, bas, DateTime.Now).ToList();
-                Assert.NotEmpty(beklenen);
-                Ortam.HareketlerDogru(a, beklenen, "d.M.yyyy", (m, h) =>
+                Hesap(a, bas, "d.M.yyyy", (m, h) =>
                 {
                     Assert.Equal($"KT-{a["HesapNo"]}-{a.Id * 10000 + m.No}-{m.Time:yyyyMMdd}{m.No:D4}-{m.Amount.ToString("0.00", Tr)}", h.ErpEntegrasyonId);
                     Assert.Equal($"{m.Time:H:m:s}", h.IslemSaati);
                     Assert.Equal(m["iban"], h.KarsiHesapIBAN);
                 });
-            }
             Ortam.HataLoglandi(4803, "KuveytTürk Entegrasyonu Hata", "Başarısız:Kullanıcı adı veya şifre hatalı.");
             Assert.Null(Ortam.Canli(4803));
         }
@@ -66,22 +59,26 @@ namespace IxvoFen.Tests
             await new VakifKatilim().HareketleriSorgulaVeAl();
             await new VakifKatilim().HareketleriSorgulaVeAl();
             foreach (var a in new[] { 5101, 5102 }.Select(Ortam.DefterHesabi))
-            {
-                var canli = Ortam.Canli(a.Id);
-                Assert.Equal(a["HesapNo"], canli.HesapNo);
-                Assert.Equal(a.Balance(), canli.Bakiye);
-                Assert.Equal(Ortam.Defter.CurrencyCode(a), canli.ParaBirimi);
-                var beklenen = Ledger.Between(a, bas, DateTime.Now).ToList();
-                Assert.NotEmpty(beklenen);
-                Ortam.HareketlerDogru(a, beklenen, null, (m, h) =>
+                Hesap(a, bas, null, (m, h) =>
                 {
                     Assert.Equal($"VK-{a.Id * 10000 + m.No}-{a["HesapNo"]}", h.ErpEntegrasyonId);
                     Assert.Equal(m.Time, h.IslemZamaniDT);
                     Assert.Equal(m["iban"], h.KarsiHesapIBAN);
                 });
-            }
             Ortam.HataLoglandi(5103, "VAKIF KATILIM Entegrasyonu Hata", "Kullanıcı adı veya şifre hatalı.");
             Assert.Null(Ortam.Canli(5103));
+        }
+
+        /// <summary>A Kuveyt Türk or Vakıf Katılım account's live row and its rows of the ledger's movements since <paramref name="bas"/>.</summary>
+        private static void Hesap(Account a, DateTime bas, string tarihBicimi, Action<Movement, BankaHareketCanliTempOb> dahasi)
+        {
+            var canli = Ortam.Canli(a.Id);
+            Assert.Equal(a["HesapNo"], canli.HesapNo);
+            Assert.Equal(a.Balance(), canli.Bakiye);
+            Assert.Equal(Ortam.Defter.CurrencyCode(a), canli.ParaBirimi);
+            var beklenen = Ledger.Between(a, bas, DateTime.Now).ToList();
+            Assert.NotEmpty(beklenen);
+            Ortam.HareketlerDogru(a, beklenen, tarihBicimi, dahasi);
         }
     }
 }
