@@ -11,9 +11,7 @@ namespace BankStandIn
 {
     public class Request
     {
-        public string Method;
         public string Path;          // the path after the bank segment, e.g. "/Service.asmx"
-        public Dictionary<string, string> Query = new Dictionary<string, string>();
         public WebHeaderCollection Headers = new WebHeaderCollection();
         public string Body = "";
         public string RemoteIp;
@@ -87,13 +85,10 @@ namespace BankStandIn
                 var parts = path.TrimStart('/').Split(new[] { '/' }, 2);
                 var req = new Request
                 {
-                    Method = ctx.Request.HttpMethod,
                     Path = "/" + (parts.Length > 1 ? parts[1] : ""),
                     Headers = (WebHeaderCollection)ctx.Request.Headers,
                     RemoteIp = ctx.Request.RemoteEndPoint.Address.ToString()
                 };
-                foreach (var key in ctx.Request.QueryString.AllKeys.Where(k => k != null))
-                    req.Query[key] = ctx.Request.QueryString[key];
                 using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
                     req.Body = reader.ReadToEnd();
                 reply = _handlers.TryGetValue(parts[0].ToLowerInvariant(), out var handler)

@@ -17,7 +17,7 @@ namespace IxvoFen.Tests
             await new AnadoluBank().HareketleriSorgulaVeAl();
             await new AnadoluBank().HareketleriSorgulaVeAl();
 
-            foreach (var a in Ortam.Defter.AccountsOf("3").Where(a => a.Id != 303))
+            foreach (var a in Ortam.Hesaplar("3"))
             {
                 var canli = Ortam.Canli(a["HesapNo"]);
                 Assert.Equal(a.Balance(), canli.Bakiye);

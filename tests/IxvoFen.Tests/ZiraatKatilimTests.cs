@@ -16,7 +16,7 @@ namespace IxvoFen.Tests
             await new ZiraatKatilim().HareketleriSorgulaVeAl();
             await new ZiraatKatilim().HareketleriSorgulaVeAl();
 
-            foreach (var a in Ortam.Defter.AccountsOf("52").Where(a => a.Id != 5203))
+            foreach (var a in Ortam.Hesaplar("52"))
             {
                 var canli = Ortam.Canli(a["HesapNo"]);
                 Assert.Equal("TRY", canli.ParaBirimi);

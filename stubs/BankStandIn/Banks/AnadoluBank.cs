@@ -35,7 +35,7 @@ namespace BankStandIn.Banks
             if (Get(form, "grant_type") != "password")
                 return OAuthError(400, "unsupported_grant_type", "Unsupported grant type: " + Get(form, "grant_type"));
             var user = Get(form, "username");
-            if (!accounts.Any(a => a["EntegrasyonKullaniciAdi"] == user && (a["password"] ?? a["EntegrasyonKullaniciSifre"]) == Get(form, "password")))
+            if (!accounts.Any(a => a["EntegrasyonKullaniciAdi"] == user && a.BankPassword() == Get(form, "password")))
                 return OAuthError(400, "invalid_grant", "Bad credentials");
             var token = Guid.NewGuid().ToString("N");
             _tokens[token] = user;

@@ -18,7 +18,7 @@ namespace BankStandIn.Banks
             if (!req.Path.EndsWith("/api/accountService")) return Reply.Text("not found", 404);
             var (user, pass) = Soap.Basic(req);
             var mine = Ledger.AccountsOf("52")
-                .Where(a => a["EntegrasyonKullaniciAdi"] == user && (a["password"] ?? a["EntegrasyonKullaniciSifre"]) == pass).ToList();
+                .Where(a => a["EntegrasyonKullaniciAdi"] == user && a.BankPassword() == pass).ToList();
             if (user == null || mine.Count == 0)
                 return Reply.Json(new JObject
                 {
