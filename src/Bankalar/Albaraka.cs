@@ -113,7 +113,7 @@ namespace IxvoFen.Bankalar
                     }
                     else
                     {
-                        ResponseYaz(item.ID, responsedata.hesapHareketleri.ToString());
+                        ResponseYaz(item.ID, responsedata.hesapHareketleri?.ToString());
 
                         var albarakahesap = new AlbarakaHesap();
 
@@ -131,7 +131,7 @@ namespace IxvoFen.Bankalar
                             }
                             albarakahesap.hesap = hesap;
 
-                            if (hareket.hesapHareket != null)
+                            if (hareket?.hesapHareket != null)
                             {
                                 albarakahesap.hareketliste = hareket.hesapHareket.ToList();
                             }
@@ -149,8 +149,8 @@ namespace IxvoFen.Bankalar
             }
         }
         /// <summary>
-        /// Sets the stored last-date, refreshes the live balance row, then inserts new transactions
-        /// or updates existing ones. Any exception is logged and ends the work for this account.
+        /// Refreshes the live balance row, inserts new transactions or updates existing ones, then
+        /// sets the stored last-date. Any exception is logged and ends the work for this account.
         /// </summary>
         private void HareketleriErpKaydet(BankaHesaplari item, AlbarakaHesap albarakahesap)
         {
@@ -167,13 +167,6 @@ namespace IxvoFen.Bankalar
                     // An account with no currency type falls back to currency type 1.
                     var doviz = erp.Dovizturleri.Where(hs => hs.DovizTuru == (item.DovizTuru ?? 1)).FirstOrDefault();
                     paraBirimi = doviz.MerkezBankasıKodu;
-
-                    var bankahesap = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    var (_, bitisTarihi) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    // The last-date is advanced and saved before any transaction is written. A
-                    // failure later in this method does not roll it back.
-                    bankahesap.EntegrasyonSonTarih = bitisTarihi;
-                    erp.SaveChanges();
 
                     // The live balance row is keyed by company code and the account number rebuilt
                     // from the bank's response, so there is one row per account.
@@ -287,7 +280,7 @@ namespace IxvoFen.Bankalar
                                 banakahareketcanli.IslemSonrasiBakiye = FiyatDonustur(ds.islemsonrasibakiye);
                                 banakahareketcanli.BankaAdi = "ALBARAKA TÜRK KATILIM BANKASI A.Ş.";
                                 banakahareketcanli.HesapNo = item.HesapNo;
-                                banakahareketcanli.KarsiHesapIBAN = ds.karsiHesapIban;
+                                banakahareketcanli.KarsiHesapIBAN = ds.karsiHesapIban?.Trim() ?? "";
                                 banakahareketcanli.BankaHesapErpId = item.ID;
                                 banakahareketcanli.ErpEntegrasyonId = hareketno;
                                 erp.BankaHareketCanliTempOb.Add(banakahareketcanli);
@@ -297,13 +290,13 @@ namespace IxvoFen.Bankalar
                             else
                             {
                                 // Updates touch only the description, counterparty fields and
-                                // status. The amount, date and balances keep their first stored
-                                // values.
+                                // status, with the same own-tax-id rule as on insert. The amount,
+                                // date and balances keep their first stored values.
                                 banakahareketcanli.Aciklama = ds.aciklama;
                                 banakahareketcanli.KarsiHesapIBAN = "";
                                 banakahareketcanli.VKN = "";
 
-                                if (!string.IsNullOrWhiteSpace(ds.karsiHesapTcknVkn))
+                                if (!string.IsNullOrWhiteSpace(ds.karsiHesapTcknVkn) && item.EntegrasyonMusteriVkno != ds.karsiHesapTcknVkn)
                                 {
                                     banakahareketcanli.VKN = ds.karsiHesapTcknVkn.Trim();
                                 }
@@ -312,7 +305,7 @@ namespace IxvoFen.Bankalar
                                 {
                                     banakahareketcanli.KarsiHesapIBAN = ds.karsiHesapIban.Trim();
                                 }
-                                banakahareketcanli.Durum = "0";
+                                banakahareketcanli.Durum = banakahareketcanli.Durum ?? "0";
                                 erp.SaveChanges();
                             }
                         }
@@ -322,6 +315,15 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, DateTime.Now, "Albaraka Entegrasyonu", $"{0.ToString()} Adet Hareket Sorgulandı.");
+                }
+                using (var erp = new Erp_EntitiyEntities())
+                {
+                    var bankahesap = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    var (_, bitisTarihi) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    // The last-date is advanced only after every transaction is written, so a
+                    // failure above leaves it and the same window is fetched again.
+                    bankahesap.EntegrasyonSonTarih = bitisTarihi;
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)

@@ -201,13 +201,6 @@ namespace IxvoFen.Bankalar
                         .Select(x => x.MerkezBankasıKodu)
                         .FirstOrDefault();
 
-                    var hesapctx = erp.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
-                    // The stored date moves to the end of this window before any transaction is
-                    // saved. If a later step throws, the next run still starts from the new
-                    // window.
-                    hesapctx.EntegrasyonSonTarih = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
-                    erp.SaveChanges();
-
                     // A live-balance row is unique per currency, account number and company code.
                     // It is created on first sight and overwritten on later runs.
                     var canliHesap = erp.BankaHesaplariCanli.FirstOrDefault(bc =>
@@ -297,9 +290,8 @@ namespace IxvoFen.Bankalar
                                 ob.VKN = "";
                                 if (!string.IsNullOrWhiteSpace(karsiIban))
                                     ob.KarsiHesapIBAN = karsiIban.Trim();
-                                // On insert, a counterparty VKN equal to the account's own
-                                // EntegrasyonMusteriVkno is not stored. The update path stores any
-                                // non-blank VKN.
+                                // A counterparty VKN equal to the account's own
+                                // EntegrasyonMusteriVkno is not stored, on insert or on update.
                                 if (!string.IsNullOrWhiteSpace(karsiVkn) && item.EntegrasyonMusteriVkno != karsiVkn)
                                     ob.VKN = karsiVkn;
                                 ob.IslemiYapanSube = hareket.Element("IslemiYapanSube").Value.ToString();
@@ -327,15 +319,15 @@ namespace IxvoFen.Bankalar
                             else
                             {
                                 // For an existing movement, only the description and the
-                                // counterparty fields are refreshed. Durum is reset to "0".
+                                // counterparty fields are refreshed. Durum keeps its value.
                                 ob.Aciklama = aciklama;
                                 ob.KarsiHesapIBAN = "";
                                 ob.VKN = "";
                                 if (!string.IsNullOrWhiteSpace(karsiIban))
                                     ob.KarsiHesapIBAN = karsiIban.Trim();
-                                if (!string.IsNullOrWhiteSpace(karsiVkn))
+                                if (!string.IsNullOrWhiteSpace(karsiVkn) && item.EntegrasyonMusteriVkno != karsiVkn)
                                     ob.VKN = karsiVkn.Trim();
-                                ob.Durum = "0";
+                                ob.Durum = ob.Durum ?? "0";
                                 erp.SaveChanges();
                             }
                         }
@@ -346,6 +338,15 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, DateTime.Now, "BurganBank Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                }
+                using (var erp = new Erp_EntitiyEntities())
+                {
+                    var hesapctx = erp.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
+                    // The stored date moves to the end of this window only after the balance and
+                    // every transaction are saved. If a step above throws, the next run fetches the
+                    // same window again.
+                    hesapctx.EntegrasyonSonTarih = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)
@@ -360,11 +361,11 @@ namespace IxvoFen.Bankalar
         {
             try
             {
-                // Dots become commas and the result is parsed with the current culture, so this
-                // expects a comma as the decimal separator. "1234.56" is parsed as "1234,56". A
+                // Dots become commas and the result is parsed as tr-TR, whose decimal separator
+                // is the comma, whatever the server's culture. "1234.56" is parsed as "1234,56". A
                 // missing or malformed value yields 0 instead of an exception.
                 paraMiktari = paraMiktari.Replace(".", ",");
-                return decimal.Parse(paraMiktari);
+                return decimal.Parse(paraMiktari, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
             }
             catch (Exception)
             {

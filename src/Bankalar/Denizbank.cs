@@ -251,9 +251,14 @@ namespace IxvoFen.Bankalar
 
                         var error = jsonObject2["Error"];
 
-                        // When the response has an Error field, the account is still returned,
-                        // with balances but no transactions.
-                        if (error == null)
+                        // When the response has an Error field, it is logged and the account is
+                        // skipped, so the window is not advanced without its transactions.
+                        if (error != null)
+                        {
+                            Logyaz(item.ID, DateTime.Now, "Denizbank Entegrasyonu Hata", "Hesap Hareketleri Getirme Hatası:" + error["Description"]);
+                            return null;
+                        }
+                        else
                         {
                             dynamic accounts = jsonObject2["Data"]["Accounts"];
 
@@ -312,19 +317,6 @@ namespace IxvoFen.Bankalar
             {
                 using (var erp = new Erp_EntitiyEntities())
                 {
-                    //sorgu saatini değiştiriyoruz
-                    var hesa = erp.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
-                    
-                    // The same week window is recomputed from the stored EntegrasyonSonTarih with
-                    // the same arguments as the fetch, so the end saved here is the end of the
-                    // window that was just queried; the next run starts from it.
-                    var bitisTarihiDateTime = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
-
-                    // The window advances before any transaction is written, so if a later insert
-                    // throws, the next run still moves on to the following window.
-                    hesa.EntegrasyonSonTarih = bitisTarihiDateTime;
-                    erp.SaveChanges();
-
                     // The live balance row is keyed by currency, account number and company code,
                     // so one account can have one row per currency.
                     var bankahesabicanli = erp.BankaHesaplariCanli.FirstOrDefault(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == hesapno && bc.SirketKodu == sirketkodu);
@@ -428,6 +420,21 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, DateTime.Now, "Denizbank Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                }
+                using (var erp = new Erp_EntitiyEntities())
+                {
+                    //sorgu saatini değiştiriyoruz
+                    var hesa = erp.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
+                    
+                    // The same week window is recomputed from the stored EntegrasyonSonTarih with
+                    // the same arguments as the fetch, so the end saved here is the end of the
+                    // window that was just queried; the next run starts from it.
+                    var bitisTarihiDateTime = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
+
+                    // The window advances only after every transaction is written, so if an insert
+                    // throws, the next run fetches the same window again.
+                    hesa.EntegrasyonSonTarih = bitisTarihiDateTime;
+                    erp.SaveChanges();
                 }
 
             }

@@ -118,7 +118,7 @@ namespace IxvoFen.Bankalar
             }
         }
         /// <summary>
-        /// Saves the sync date, the live balance and new transactions, each through its own
+        /// Saves the live balance, new transactions and then the sync date, each through its own
         /// SaveChanges.
         /// </summary>
         private void HareketleriErpKaydet(BankaHesaplari item, string sirketKodu, AccountContract emlkhesap)
@@ -133,18 +133,6 @@ namespace IxvoFen.Bankalar
                 string ad = "TÜRKİYE EMLAK KATILIM BANKASI A.Ş.";
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
-
-                    var el = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    // Called with the same arguments as in GetHesapHareketleri, so the stored end
-                    // date matches the window just queried.
-                    var h = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-
-
-                    DateTime bitisTarihiDateTime = h.Item2;
-                    el.EntegrasyonSonTarih = bitisTarihiDateTime;
-                    // Committed before balances and transactions. An exception further down does
-                    // not undo it.
-                    erp.SaveChanges();
 
                     para = emlkhesap.FECName;
                     // "TL" is stored as "TRY". Other codes are only upper-cased.
@@ -248,7 +236,7 @@ namespace IxvoFen.Bankalar
                             else
                             {
                                 // Existing rows get only their description and counterparty IBAN
-                                // refreshed, and Durum is reset to "0".
+                                // refreshed; Durum keeps its value.
                                 h.Aciklama = t.Description ?? null;
 
                                 if (!string.IsNullOrWhiteSpace(digerhesapiban))
@@ -256,7 +244,7 @@ namespace IxvoFen.Bankalar
                                     h.KarsiHesapIBAN = digerhesapiban.Trim();
                                 }
 
-                                h.Durum = "0";
+                                h.Durum = h.Durum ?? "0";
                                 erp.SaveChanges();
 
                             }
@@ -267,6 +255,20 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, islemtarihi1, "Emlak Katilim Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                }
+                using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
+                {
+                    var el = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    // Called with the same arguments as in GetHesapHareketleri, so the stored end
+                    // date matches the window just queried.
+                    var h = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+
+
+                    DateTime bitisTarihiDateTime = h.Item2;
+                    el.EntegrasyonSonTarih = bitisTarihiDateTime;
+                    // Committed after balances and transactions, so an exception above leaves the
+                    // date and the same window is fetched again.
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)

@@ -3,6 +3,7 @@ using IxvoFen.Data;
 using IxvoFen.FibabankaService;
 using IxvoFen.Services;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -28,7 +29,17 @@ namespace IxvoFen.Bankalar
                 {
                     var data = await GetHesapHareketleri(item);
                     if (data != null)
-                        HareketleriErpKaydet(item, data);
+                    {
+                        // A failed save is logged for this account, and the next account still runs.
+                        try
+                        {
+                            HareketleriErpKaydet(item, data);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logyaz(item.ID, DateTime.Now, "Fibabanka Entegrasyonu Hata", ex.ToString());
+                        }
+                    }
                 }
             }
         }
@@ -98,12 +109,6 @@ namespace IxvoFen.Bankalar
             var ayt = "FİBABANKA";
             using (Erp_EntitiyEntities ent = new Erp_EntitiyEntities())
             {
-                var hs = (from hsb in ent.BankaHesaplari where hsb.ID == item.ID select hsb).FirstOrDefault();
-                // The stored last date advances to the end of this window before any transaction
-                // is saved, so a failure further down does not cause this week to be fetched
-                // again.
-                hs.EntegrasyonSonTarih = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
-                ent.SaveChanges();
                 // Live balance row is matched by account number and company code, and is created
                 // on first run for the account.
                 var bc = (from bakcanli in ent.BankaHesaplariCanli where bakcanli.HesapNo == item.HesapNo && bakcanli.SirketKodu == sirketkodu select bakcanli).FirstOrDefault();
@@ -149,9 +154,9 @@ namespace IxvoFen.Bankalar
                         var islemtairihi = hareket.transactionDate.Substring(6, 2) + "-" + hareket.transactionDate.Substring(4, 2) + "-" + hareket.transactionDate.Substring(0, 4);
                         // transactionTime arrives as HHmmss; "093005" becomes "09:30:05".
                         var islemsaati = hareket.transactionTime.Substring(0, 2) + ":" + hareket.transactionTime.Substring(2, 2) + ":" + hareket.transactionTime.Substring(4, 2);
-                        // Parsing uses the current culture, so the day-month order above must
-                        // match the server's date format.
-                        var tarih = Convert.ToDateTime(islemtairihi + " " + islemsaati);
+                        // Parsed as tr-TR, whose day-month order matches the text above, whatever
+                        // the server's culture.
+                        var tarih = Convert.ToDateTime(islemtairihi + " " + islemsaati, CultureInfo.GetCultureInfo("tr-TR"));
                         var hareketno = "FIBA-" + item.EntegrasyonMusteriNo + "-" + item.HesapNo + "-" + hareket.referenceNumber + "-" + hareket.transactionNo;
                         // Duplicate check is keyed on the composite id plus the dd-MM-yyyy date
                         // string, so the same reference and transaction number on another day is
@@ -202,13 +207,12 @@ namespace IxvoFen.Bankalar
                         else
                         {
                             br.Aciklama = hareket.accountTransactionExplanation;
-                            // On update the own-number check is not applied; only an identity of
-                            // "0" is ignored.
-                            if (!string.IsNullOrWhiteSpace(hareket.identityNo) && hareket.identityNo != "0")
+                            // On update an identity of "0" or the company's own number is ignored.
+                            if (!string.IsNullOrWhiteSpace(hareket.identityNo) && hareket.identityNo != "0" && item.EntegrasyonMusteriVkno != hareket.identityNo)
                                 br.VKN = hareket.identityNo.Trim();
                             if (!string.IsNullOrWhiteSpace(hareket.IBAN))
                                 br.KarsiHesapIBAN = hareket.IBAN.Trim();
-                            br.Durum = "0";
+                            br.Durum = br.Durum ?? "0";
                             ent.SaveChanges();
                         }
                     }
@@ -219,13 +223,21 @@ namespace IxvoFen.Bankalar
             {
                 Logyaz(item.ID, DateTime.Now, "Fibabanka Entegrasyonu", "0 Adet Hareket Sorgulandı.");
             }
+            using (Erp_EntitiyEntities ent = new Erp_EntitiyEntities())
+            {
+                var hs = (from hsb in ent.BankaHesaplari where hsb.ID == item.ID select hsb).FirstOrDefault();
+                // The stored last date advances to the end of this window only after every
+                // transaction is saved, so a failure above makes this week be fetched again.
+                hs.EntegrasyonSonTarih = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
+                ent.SaveChanges();
+            }
         }
         private decimal FiyatDonustur(string paraMiktari)
         {
-            // The service sends a dot as the decimal separator; it is swapped for a comma because
-            // decimal.Parse uses the current culture, so "1234.56" parses as 1234.56 only under a
-            // comma-decimal culture. A null amount throws here.
-            var tutar = decimal.Parse(paraMiktari.Trim().Replace(".", ","));
+            // The service sends a dot as the decimal separator; it is swapped for a comma and
+            // parsed as tr-TR, so "1234.56" gives 1234.56 whatever the server's culture. A null
+            // amount throws here.
+            var tutar = decimal.Parse(paraMiktari.Trim().Replace(".", ","), CultureInfo.GetCultureInfo("tr-TR"));
             return tutar;
         }
 

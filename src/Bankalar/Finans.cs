@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Security;
 using System.Text;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
@@ -76,8 +77,8 @@ namespace IxvoFen.Bankalar
 </soap:Body>
 </soap:Envelope>
 ";
-                    contentstr = contentstr.Replace("USERNAME", item.EntegrasyonKullaniciAdi);
-                    contentstr = contentstr.Replace("PASSWORD", item.EntegrasyonKullaniciSifre);
+                    contentstr = contentstr.Replace("USERNAME", SecurityElement.Escape(item.EntegrasyonKullaniciAdi));
+                    contentstr = contentstr.Replace("PASSWORD", SecurityElement.Escape(item.EntegrasyonKullaniciSifre));
                     contentstr = contentstr.Replace("ACCOUNTNO", item.HesapNo);
                     // The milliseconds and the Z are fixed text in the format, so the local time
                     // is sent as it is, with no conversion to UTC.
@@ -87,7 +88,7 @@ namespace IxvoFen.Bankalar
                     request.Content = content;
                     // The password is masked before the request is logged, so the stored log never
                     // carries it; this relies on the exact password element text above.
-                    string logcontentstr = contentstr.Replace("<password>" + item.EntegrasyonKullaniciSifre + "</password>", "<password>***</password>");
+                    string logcontentstr = contentstr.Replace("<password>" + SecurityElement.Escape(item.EntegrasyonKullaniciSifre) + "</password>", "<password>***</password>");
                     RequestYaz(item.ID, logcontentstr);
                     HttpResponseMessage response = await client.SendAsync(request);
                     response.EnsureSuccessStatusCode();
@@ -107,8 +108,8 @@ namespace IxvoFen.Bankalar
                         DataTable bodydata = dataSet.Tables[0];
                         DataTable gettransactionresponsedata = dataSet.Tables[1];
                         DataTable returndata = dataSet.Tables[2];
-                        DataTable accountintoreturntype = dataSet.Tables[3];
                         int tablescount = dataSet.Tables.Count;
+                        DataTable accountintoreturntype = tablescount > 3 ? dataSet.Tables[3] : null;
                         DataTable transactionsdata = new DataTable();
                         DataTable accountifonsdata = new DataTable();
                         if (tablescount >= 5)
@@ -148,13 +149,14 @@ namespace IxvoFen.Bankalar
                                             debitOrCreditCode = drtransaction["debitOrCreditCode"].ToString(),
                                             transactionDate = Convert.ToDateTime(drtransaction["transactionDate"].ToString()),
                                             transactionId = Int64.Parse(drtransaction["transactionId"].ToString()),
-                                            muhasebeFisNo = (string)drtransaction["muhasebeFisNo"],
-                                            transactionDescription = (string)drtransaction["transactionDescription"],
-                                            processCode = (string)drtransaction["processCode"],
+                                            muhasebeFisNo = drtransaction["muhasebeFisNo"].ToString(),
+                                            transactionDescription = drtransaction["transactionDescription"].ToString(),
+                                            processCode = drtransaction["processCode"].ToString(),
                                             transactionAmount = FiyatDonustur((drtransaction["transactionAmount"].ToString())),
                                             transactionBalance = FiyatDonustur((drtransaction["transactionBalance"].ToString())),
                                             reserveField1 = drtransaction["reserveField1"].ToString(),
                                             opponentIBAN = drtransaction["opponentIBAN"].ToString(),
+                                            opponentTAXNoPIDNo = drtransaction["opponentTAXNoPIDNo"].ToString(),
                                             currencyCode = drtransaction["currencyCode"].ToString()
                                         };
                                         hesap.transactions[i] = transaction;
@@ -163,7 +165,7 @@ namespace IxvoFen.Bankalar
                                 }
                                 hesaplar.Add(hesap);
                             }
-                            if (hesaplar != null || hesaplar.Count() > 0)
+                            if (hesaplar != null && hesaplar.Count() > 0)
                             {
                                 ExtendedDetailAccountInfo hesapdata = hesaplar.Where(x => x.accountNo == item.HesapNo).FirstOrDefault();
                                 if (hesapdata == null)
@@ -212,14 +214,6 @@ namespace IxvoFen.Bankalar
 
                 using (IxvoFen.Data.Erp_EntitiyEntities erp = new IxvoFen.Data.Erp_EntitiyEntities())
                 {
-                    var entity = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    // The same weekly range as the query is worked out again here from the stored
-                    // last date, and its end is saved before any movement is written, so the next
-                    // run moves on even if saving movements fails afterwards.
-                    var (startUtc2, endUtc2) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    entity.EntegrasyonSonTarih = endUtc2;
-                    erp.SaveChanges();
-
                     // The live balance row is found by account number, normalized currency and
                     // company code; a new row is created on first sight.
                     BankaHesaplariCanli hesapcanli = erp.BankaHesaplariCanli.Where(bc => bc.HesapNo == item.HesapNo && bc.ParaBirimi == parabirimi && bc.SirketKodu == sirketkodu).FirstOrDefault();
@@ -309,7 +303,7 @@ namespace IxvoFen.Bankalar
                                     // the amount positive.
                                     banhareket.TutarEksiArti = banhareket.TutarEksiArti * bakiyedegisimislemtaraf;
                                 }
-                                // New and refreshed movements are both given status "0".
+                                // New movements are given status "0"; refreshed ones keep theirs.
                                 banhareket.Durum = "0";
                                 banhareket.IslemSonrasiBakiye = t.transactionBalance;
                                 // Balance before the movement: for a debit of 100 with a
@@ -332,7 +326,7 @@ namespace IxvoFen.Bankalar
                             else
                             {
                                 banhareket.Aciklama = t.transactionDescription;
-                                if (!string.IsNullOrWhiteSpace(t.opponentTAXNoPIDNo) && t.opponentTAXNoPIDNo != "0")
+                                if (!string.IsNullOrWhiteSpace(t.opponentTAXNoPIDNo) && t.opponentTAXNoPIDNo != "0" && item.EntegrasyonMusteriVkno != t.opponentTAXNoPIDNo)
                                 {
                                     banhareket.VKN = t.opponentTAXNoPIDNo.Trim();
                                 }
@@ -340,7 +334,7 @@ namespace IxvoFen.Bankalar
                                 {
                                     banhareket.KarsiHesapIBAN = t.opponentIBAN.Trim();
                                 }
-                                banhareket.Durum = "0";
+                                banhareket.Durum = banhareket.Durum ?? "0";
                                 erphareket.SaveChanges();
                             }
                         };
@@ -351,6 +345,16 @@ namespace IxvoFen.Bankalar
                 {
                     Logyaz(item.ID, now, "FinansBank Entegrasyonu", "0 Adet Hareket Sorgulandı.");
                 }
+                using (IxvoFen.Data.Erp_EntitiyEntities erp = new IxvoFen.Data.Erp_EntitiyEntities())
+                {
+                    var entity = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    // The same weekly range as the query is worked out again here from the stored
+                    // last date, and its end is saved only after every movement is written, so a
+                    // failure above makes the next run fetch the same range again.
+                    var (startUtc2, endUtc2) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    entity.EntegrasyonSonTarih = endUtc2;
+                    erp.SaveChanges();
+                }
             }
             catch (Exception ex)
             {
@@ -358,13 +362,13 @@ namespace IxvoFen.Bankalar
             }
         }
         /// <summary>
-        /// The dot is turned into a comma before parsing with the current culture, so "1234.56"
-        /// becomes "1234,56"; the result therefore depends on the machine's number format.
+        /// The dot is turned into a comma before parsing as tr-TR, so "1234.56" becomes "1234,56"
+        /// and gives 1234.56 whatever the machine's number format.
         /// </summary>
         private decimal FiyatDonustur(string str)
         {
             str = str.Replace(".", ",");
-            decimal decimalchange = decimal.Parse(str);
+            decimal decimalchange = decimal.Parse(str, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
             return decimalchange;
         }
     }

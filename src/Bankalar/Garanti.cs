@@ -147,13 +147,6 @@ namespace IxvoFen.Bankalar
 
                 using (var erp = new Erp_EntitiyEntities())
                 {
-                    bankaHesapBilgi = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    // The last fetched date is saved before the transactions are written, so if a
-                    // later step throws, the next run starts after this window rather than
-                    // repeating it.
-                    bankaHesapBilgi.EntegrasyonSonTarih = sontarih;
-                    erp.SaveChanges();
-
                     // One live balance row per currency, account number and company code; it is
                     // created the first time and overwritten afterwards.
                     bankaHesapErpKayitCanli = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == hesapno && bc.SirketKodu == sirketkodu).FirstOrDefault();
@@ -204,7 +197,8 @@ namespace IxvoFen.Bankalar
                             // skipping the rest of this account's transactions.
                             string[] icsaatformat = hesapreferans[3].Split(Convert.ToChar("."));
                             // The first three reference parts are reordered into day.month.year;
-                            // e.g. parts "2024", "03", "05" give "05.03.2024".
+                            // e.g. parts "2024", "03", "05" give "05.03.2024", which is parsed as
+                            // tr-TR below whatever the server's culture.
                             string islemtarihi = hesapreferans[2].ToString() + "." + hesapreferans[1].ToString() + "." + hesapreferans[0].ToString();
                             string hareketsaati = icsaatformat[0] + ":" + icsaatformat[1] + ":" + icsaatformat[2];
                             // The movement key combines account number, transaction id and
@@ -219,7 +213,7 @@ namespace IxvoFen.Bankalar
                                 hareketErpKayit.SirketKodu = sirketkodu;
                                 var cariBanka = erp.Bankalar.Where(c => c.ID == item.BankaId);
                                 hareketErpKayit.BankaDriverId = Convert.ToInt32(cariBanka.FirstOrDefault().EntegrasyonId);
-                                hareketErpKayit.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + hareketsaati);
+                                hareketErpKayit.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + hareketsaati, CultureInfo.GetCultureInfo("tr-TR"));
                                 hareketErpKayit.Aciklama = hesaphareket.Explanation;
 
                                 // A counterparty tax number equal to the account owner's own
@@ -260,14 +254,13 @@ namespace IxvoFen.Bankalar
                             }
                             else
                             {
-                                // Existing rows only get their description, counterparty fields
-                                // and status refreshed; amounts and balances stay as first
-                                // recorded.
+                                // Existing rows only get their description and counterparty fields
+                                // refreshed; status, amounts and balances stay as first recorded.
                                 hareketKontrol.Aciklama = hesaphareket.Explanation;
 
-                                // Unlike new rows, an existing row takes the counterparty tax
-                                // number even when it matches the owner's.
-                                if (!string.IsNullOrWhiteSpace(hesaphareket.CorrVKN))
+                                // As on new rows, a counterparty tax number equal to the owner's
+                                // is not stored.
+                                if (!string.IsNullOrWhiteSpace(hesaphareket.CorrVKN) && item.EntegrasyonMusteriVkno != hesaphareket.CorrVKN)
                                 {
                                     hareketKontrol.VKN = hesaphareket.CorrVKN.Trim();
                                 }
@@ -278,7 +271,7 @@ namespace IxvoFen.Bankalar
 
                                 hareketKontrol.KarsiHesapIBAN = !string.IsNullOrWhiteSpace(hesaphareket.CorrIBAN) ? hesaphareket.CorrIBAN.Trim() : "";
 
-                                hareketKontrol.Durum = "0";
+                                hareketKontrol.Durum = hareketKontrol.Durum ?? "0";
                                 erp.SaveChanges();
                             }
                         }
@@ -289,6 +282,14 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, DateTime.Now, "Garanti Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                }
+                using (var erp = new Erp_EntitiyEntities())
+                {
+                    bankaHesapBilgi = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    // The last fetched date is saved only after the transactions are written, so if
+                    // a step above throws, the next run repeats this window.
+                    bankaHesapBilgi.EntegrasyonSonTarih = sontarih;
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)

@@ -86,8 +86,8 @@ namespace IxvoFen.Bankalar
     <s:Header>
         <o:Security xmlns:o=""http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd"">
                 <o:UsernameToken>
-                    <o:Username>{item.EntegrasyonKullaniciAdi}</o:Username>
-                    <o:Password>{item.EntegrasyonKullaniciSifre}</o:Password>
+                    <o:Username>{System.Security.SecurityElement.Escape(item.EntegrasyonKullaniciAdi)}</o:Username>
+                    <o:Password>{System.Security.SecurityElement.Escape(item.EntegrasyonKullaniciSifre)}</o:Password>
                 </o:UsernameToken>
         </o:Security>
     </s:Header>
@@ -208,9 +208,8 @@ namespace IxvoFen.Bankalar
                                     return null;
                                 }
 
-                                // This comparison does not trim, unlike the filter above. A number
-                                // with padding therefore passes the filter but yields null here.
-                                var hsp = hesaplar.Where(x => x.HesapNo == item.HesapNo).FirstOrDefault();
+                                // Trimmed as in the filter above, so a number with padding is found.
+                                var hsp = hesaplar.Where(x => x.HesapNo.Trim() == item.HesapNo.Trim()).FirstOrDefault();
 
                                 return hsp;
 
@@ -260,30 +259,16 @@ namespace IxvoFen.Bankalar
 
                 using (Data.Erp_EntitiyEntities erp = new Data.Erp_EntitiyEntities())
                 {
-                    var yenibankahesapbilgileri = erp.BankaHesaplari
-                        .Where(hs => hs.ID == item.ID).FirstOrDefault();
-
-                    // This recomputes the same range that was requested, using the
-                    // EntegrasyonSonTarih value from before this run. The stored end date then
-                    // becomes the start point for the next poll.
-                    DateTime endDate = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
-
-                    // The last-query date is saved before any transaction is stored. If saving
-                    // transactions fails later, the next run still starts from this new end date.
-                    yenibankahesapbilgileri.EntegrasyonSonTarih = endDate;
-
-                    erp.SaveChanges();
-
                     var dovizturleri = erp.Dovizturleri
                         .Where(d => d.DovizTuru == item.DovizTuru)
                         .FirstOrDefault();
 
-                    // The live balance row is found by the central bank currency code, account
-                    // number and company code, and exactly one is kept per combination. A new row
-                    // takes its currency from the bank's currency code.
+                    // The live balance row is found by the bank's currency code, trimmed account
+                    // number and company code, the values a new row is stored with, and exactly
+                    // one is kept per combination.
                     var canlihesap = erp.BankaHesaplariCanli
-                        .Where(bc => bc.ParaBirimi == dovizturleri.MerkezBankasıKodu
-                                  && bc.HesapNo == hlkhesap.HesapNo
+                        .Where(bc => bc.ParaBirimi == paracinsi
+                                  && bc.HesapNo == hlkhesap.HesapNo.Trim()
                                   && bc.SirketKodu == sirketkod)
                         .FirstOrDefault();
 
@@ -349,9 +334,9 @@ namespace IxvoFen.Bankalar
                                 bnkhareket.SirketKodu = sirketkod;
                                 var bnkemri = erp2.Bankalar.Where(c => c.ID == item.BankaId);
                                 bnkhareket.BankaDriverId = Convert.ToInt32(bnkemri.FirstOrDefault().EntegrasyonId);
-                                // Convert.ToDateTime parses "dd.MM.yyyy HH:mm:ss" with the current
-                                // thread culture, so a culture change alters how dates are read.
-                                bnkhareket.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati);
+                                // Convert.ToDateTime parses "dd.MM.yyyy HH:mm:ss" as tr-TR, so the
+                                // server's culture does not change how dates are read.
+                                bnkhareket.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
                                 bnkhareket.Aciklama = hareket.EkstreAciklama?.Trim() ?? "";
                                 if (!string.IsNullOrWhiteSpace(hareket.KarsiAdSoyad))
                                 {
@@ -372,7 +357,7 @@ namespace IxvoFen.Bankalar
                                 }
                                 // A positive amount is marked "A" (credit). Zero and negative
                                 // amounts are marked "B" (debit).
-                                bnkhareket.AlacakBorc = (Convert.ToDecimal(hareket.HareketTutari) > 0 ? "A" : "B");
+                                bnkhareket.AlacakBorc = (FiyatDonustur(hareket.HareketTutari) > 0 ? "A" : "B");
                                 bnkhareket.IslemAciklama = hareket.Aciklama;
                                 bnkhareket.IslemSonrasiBakiye = FiyatDonustur(hareket.Bakiye);
 
@@ -393,10 +378,8 @@ namespace IxvoFen.Bankalar
 
                                 bnkhareket.BankaAdi = bankaadi;
                                 bnkhareket.HesapNo = hlkhesap.HesapNo;
-                                // This runs even when KarsiHesapIBAN is blank. It overwrites the
-                                // trimmed value set above with an untrimmed upper-case one, and a
-                                // null value throws here.
-                                bnkhareket.KarsiHesapIBAN = hareket.KarsiHesapIBAN.ToUpper();
+                                // Upper-cases the trimmed IBAN set above; a blank one stays unset.
+                                bnkhareket.KarsiHesapIBAN = bnkhareket.KarsiHesapIBAN?.ToUpper();
                                 bnkhareket.BankaHesapErpId = item.ID;
                                 bnkhareket.ErpEntegrasyonId = hareketno;
                                 erp2.BankaHareketCanliTempOb.Add(bnkhareket);
@@ -413,7 +396,7 @@ namespace IxvoFen.Bankalar
                                 {
                                     sonhareket.Aciklama += " Karşı Hesap Ad Soyad: " + hareket.KarsiAdSoyad;
                                 }
-                                if (!string.IsNullOrWhiteSpace(hareket.KarsiKimlikNo))
+                                if (!string.IsNullOrWhiteSpace(hareket.KarsiKimlikNo) && item.EntegrasyonMusteriVkno != hareket.KarsiKimlikNo)
                                 {
                                     sonhareket.VKN = hareket.KarsiKimlikNo.Trim();
                                 }
@@ -436,6 +419,22 @@ namespace IxvoFen.Bankalar
 
                     Logyaz(item.ID, DateTime.Now, "Halkbank Entegrasyonu", 0.ToString() + " Adet Hareket Sorgulandı.");
                 }
+                using (Data.Erp_EntitiyEntities erp = new Data.Erp_EntitiyEntities())
+                {
+                    var yenibankahesapbilgileri = erp.BankaHesaplari
+                        .Where(hs => hs.ID == item.ID).FirstOrDefault();
+
+                    // This recomputes the same range that was requested, using the
+                    // EntegrasyonSonTarih value from before this run. The stored end date then
+                    // becomes the start point for the next poll.
+                    DateTime endDate = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
+
+                    // The last-query date is saved only after every transaction is stored. If
+                    // saving one fails, the next run fetches the same range again.
+                    yenibankahesapbilgileri.EntegrasyonSonTarih = endDate;
+
+                    erp.SaveChanges();
+                }
             }
             catch (Exception x)
             {
@@ -446,10 +445,9 @@ namespace IxvoFen.Bankalar
 
         private decimal FiyatDonustur(string paraMiktari)
         {
-            // decimal.Parse uses the current culture, so the decimal and thousands separators the
-            // bank sends must match the server culture. A null or malformed amount throws, and the
-            // outer catch logs it.
-            decimal miktar = decimal.Parse(paraMiktari);
+            // decimal.Parse uses tr-TR, the culture whose separators the bank sends, whatever the
+            // server culture. A null or malformed amount throws, and the outer catch logs it.
+            decimal miktar = decimal.Parse(paraMiktari, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
 
             return miktar;
         }

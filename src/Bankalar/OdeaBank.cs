@@ -264,16 +264,16 @@ namespace IxvoFen.Bankalar
         }
 
         /// <summary>
-        /// Dots become commas before parsing with the current culture. Under a comma-decimal
-        /// culture "-150.25" becomes "-150,25", which parses to -150.25. Null or unparsable text
-        /// yields 0.
+        /// Dots become commas before parsing as tr-TR, a comma-decimal culture, so "-150.25"
+        /// becomes "-150,25" and parses to -150.25 on any server. Null or unparsable text yields
+        /// 0.
         /// </summary>
         private decimal FiyatDonustur(string paraMiktari)
         {
             try
             {
                 paraMiktari = paraMiktari.Replace(".", ",");
-                return Decimal.Parse(paraMiktari);
+                return Decimal.Parse(paraMiktari, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
             }
             catch (Exception)
             {

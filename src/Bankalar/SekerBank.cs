@@ -438,10 +438,10 @@ namespace IxvoFen.Bankalar
             decimal fiyatd = 0;
             try
             {
-                // The dot is swapped for a comma before parsing with the current culture.
-                // "1234.56" becomes "1234,56", which reads as 1234.56 only under a culture that
-                // uses a comma as the decimal separator. Null or unparseable input yields 0.
-                fiyatd = Decimal.Parse(fiyat.Replace(".", ","));
+                // The dot is swapped for a comma before parsing as tr-TR, so "1234.56" becomes
+                // "1234,56" and reads as 1234.56 whatever the server's culture. Null or
+                // unparseable input yields 0.
+                fiyatd = Decimal.Parse(fiyat.Replace(".", ","), System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
             }
             catch
             {

@@ -96,8 +96,8 @@ namespace IxvoFen.Bankalar
                                         <FIRMA_ANAHTAR>" + item.EntegrasyonKullaniciKey + @"</FIRMA_ANAHTAR>
                                         <SUBENO>" + item.SubeKodu + @"</SUBENO>
                                         <HESNO>" + item.HesapNo + @"</HESNO>
-                                        <BASTAR>" + baslangictarihi.ToString("dd/MM/yyyy") + @"</BASTAR>
-                                        <BITTAR>" + bitisTarihiDateTime.ToString("dd/MM/yyyy") + @"</BITTAR>
+                                        <BASTAR>" + baslangictarihi.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + @"</BASTAR>
+                                        <BITTAR>" + bitisTarihiDateTime.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + @"</BITTAR>
                                         <GON_IBAN_EH>E</GON_IBAN_EH>
                                         <SON_BKY_EH>E</SON_BKY_EH>
                                         <DEKONTNO_EH>E</DEKONTNO_EH>
@@ -352,18 +352,16 @@ namespace IxvoFen.Bankalar
         }
         /// <summary>
         /// Turns a bank amount string into a decimal. Every '.' is replaced with ',' and then the
-        /// text is parsed with the thread's current culture. Null, empty or unparsable input
+        /// text is parsed as tr-TR, whatever the server's culture. Null, empty or unparsable input
         /// returns 0, so a missing amount is stored as zero rather than failing the transaction.
         /// </summary>
         private decimal FiyatDonustur(string paraMiktari)
         {
             try
             {
-                // This only works when the current culture uses ',' for decimals. Under a
-                // '.'-decimal culture the swapped text may parse as a grouped number or fail and
-                // become 0.
+                // tr-TR uses ',' for decimals, so the swapped text reads the same on any server.
                 paraMiktari = paraMiktari.Replace(".", ",");
-                return decimal.Parse(paraMiktari);
+                return decimal.Parse(paraMiktari, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
             }
             catch (Exception)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.ServiceModel;
@@ -52,8 +53,8 @@ namespace IxvoFen.Bankalar
                 var hzr = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
                 DateTime baslangicTarihiDateTime = hzr.Item1;
                 DateTime bitisTarihiDateTime = hzr.Item2;
-                var sontarih = baslangicTarihiDateTime.ToString("dd/MM/yyyy");
-                var mevcuttarih = bitisTarihiDateTime.ToString("dd/MM/yyyy");
+                var sontarih = baslangicTarihiDateTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+                var mevcuttarih = bitisTarihiDateTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 // The request and response are logged before anything is interpreted, so a failed
                 // parse still leaves a trace.
                 RequestYaz(item.ID, string.Join("/", hesapnopart) + "," + sontarih.ToString() + "," + mevcuttarih.ToString());
@@ -298,11 +299,10 @@ namespace IxvoFen.Bankalar
         }
         private decimal FiyatDonustur(string fiyat)
         {
-            // Swaps '.' for ',' so the bank's amount string parses under a culture that uses ','
-            // as the decimal separator, e.g. "1250.75" becomes "1250,75" and parses as 1250.75
-            // there. Under a culture with '.' as separator the same input would not parse that
-            // way. A null or unparsable amount throws and ends up in the caller's catch.
-            return decimal.Parse(fiyat.Trim().Replace('.', ','));
+            // Swaps '.' for ',' and parses as tr-TR, which uses ',' as the decimal separator, so
+            // "1250.75" becomes "1250,75" and parses as 1250.75 on any server. A null or
+            // unparsable amount throws and ends up in the caller's catch.
+            return decimal.Parse(fiyat.Trim().Replace('.', ','), System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
         }
     }
 }
