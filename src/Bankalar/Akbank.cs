@@ -230,9 +230,8 @@ namespace IxvoFen.Bankalar
                                 hareketkaydet.Aciklama = hareket.Aciklama;
                                 hareketkaydet.KarsiHesapIBAN = "";
                                 hareketkaydet.VKN = "";
-                                // Unlike a new row, an update does not skip the customer's own tax
-                                // number, so an existing row may take it.
-                                if (!string.IsNullOrEmpty(hareket.VKN) && hareket.VKN.Trim() != "0")
+                                // As on a new row, an update skips the customer's own tax number.
+                                if (!string.IsNullOrEmpty(hareket.VKN) && hareket.VKN.Trim() != "0" && item.EntegrasyonMusteriVkno != hareket.VKN)
                                 {
                                     hareketkaydet.VKN = hareket.VKN.Trim();
                                 }

@@ -154,11 +154,6 @@ namespace IxvoFen.Bankalar
                     // This recomputes the same range that GetHesapHareketleri requested, since
                     // both pass the unchanged EntegrasyonSonTarih and 7.
                     var (_, bitisTarihi) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    // The next run's date window is moved forward before any balance or
-                    // transaction is saved, so an exception further down still leaves the window
-                    // advanced.
-                    bankaHesap.EntegrasyonSonTarih = bitisTarihi;
-                    erp.SaveChanges();
                     // The live balance row is keyed by currency, account number and company code,
                     // not by the account's ID.
                     Data.BankaHesaplariCanli bankaHesapCanli = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == item.HesapNo && bc.SirketKodu == sirketkodu).FirstOrDefault();
@@ -282,7 +277,7 @@ namespace IxvoFen.Bankalar
                                     {
                                         hareketKaydi.KarsiHesapIBAN = iban.Trim();
                                     }
-                                    hareketKaydi.Durum = "0";
+                                    hareketKaydi.Durum = hareketKaydi.Durum ?? "0";
                                     erp2.SaveChanges();
                                 }
                             }
@@ -293,6 +288,10 @@ namespace IxvoFen.Bankalar
                     {
                         Logyaz(item.ID, DateTime.Now, "Alternatifbank Entegrasyonu", "0 Adet Hareket Sorgulandı.");
                     }
+                    // The next run's date window is moved forward only after the balance and every
+                    // transaction are saved, so an exception above leaves the window in place.
+                    bankaHesap.EntegrasyonSonTarih = bitisTarihi;
+                    erp.SaveChanges();
                 }
             }
             catch (Exception e)

@@ -22,6 +22,8 @@ namespace IxvoFen.Bankalar
         private static readonly TimeSpan MaxPencere    = TimeSpan.FromDays(2);
         // Hangi tarihe kadar geriden çekme yapabiliriz. 60 gün max geriye dönüş.
         private static readonly TimeSpan MaxGeriyeDonus = TimeSpan.FromDays(60);
+        // The end of the range the last request asked for; the save stores it as the last date.
+        private DateTime sorguBitis;
 
         /// <summary>
         /// Sorgu aralığını hesaplar:
@@ -144,6 +146,7 @@ namespace IxvoFen.Bankalar
             try
             {
                 var (baslangicDt, bitisDt) = GetTarihAraligi(item.EntegrasyonSonTarih);
+                sorguBitis = bitisDt;
 
                 // When the start is clamped to now, the end equals the start. The range is then
                 // empty and the account is skipped without calling the bank.
@@ -435,8 +438,8 @@ namespace IxvoFen.Bankalar
                             }
                             else
                             {
-                                // Zaten kaydedilmiş; Durum'u "0" yap
-                                varmi.Durum = "0";
+                                // Zaten kaydedilmiş; Durum'u koru
+                                varmi.Durum = varmi.Durum ?? "0";
                                 db.SaveChanges();
                             }
                         }
@@ -458,12 +461,10 @@ namespace IxvoFen.Bankalar
                         .FirstOrDefault();
                     if (bh != null)
                     {
-                        // Recomputes the window from the stored date, using a fresh DateTime.Now,
-                        // rather than reusing the one queried. The result can be a few moments
-                        // later than the queried end. Each successful run moves the date forward
-                        // by at most 2 days, so a backlog catches up over several runs.
-                        var (_, bitisDt) = GetTarihAraligi(bh.EntegrasyonSonTarih);
-                        bh.EntegrasyonSonTarih = bitisDt;
+                        // Reuses the end that was queried, so nothing between it and this moment
+                        // is skipped. Each successful run moves the date forward by at most 2 days,
+                        // so a backlog catches up over several runs.
+                        bh.EntegrasyonSonTarih = sorguBitis;
                         erp.SaveChanges();
                     }
                 }

@@ -210,14 +210,6 @@ namespace IxvoFen.Bankalar
 				{
 					parabirimi = erp.Dovizturleri.Where(x => (int)x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
 
-					var bankahesap = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-					// The stored end date is moved forward before any movement is saved, so if
-					// saving later fails the next run starts after this window and the failed
-					// movements are not fetched again.
-					var bittarih = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
-					bankahesap.EntegrasyonSonTarih = bittarih;
-					erp.SaveChanges();
-
 					// The live balance row is matched on currency, account number and company
 					// code; the first run for an account creates it.
 					var bankahesapcanli = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == item.HesapNo && bc.SirketKodu == sirketkodu).FirstOrDefault();
@@ -342,9 +334,9 @@ namespace IxvoFen.Bankalar
 							}
 							else
 							{
-								// On an existing row only the description, counterparty fields and
-								// Durum are refreshed; amounts and balances keep their first
-								// stored values, and Durum is put back to "0".
+								// On an existing row only the description and counterparty fields
+								// are refreshed; Durum, amounts and balances keep their first
+								// stored values.
 								hareketcanli.Aciklama = hareket.Aciklama1 + " . " + hareket.Aciklama2;
 
 								if (!string.IsNullOrWhiteSpace(hareket.IBAN))
@@ -355,7 +347,7 @@ namespace IxvoFen.Bankalar
 								{
 									hareketcanli.VKN = hareket.VKNTCKN.ToString().Trim() ?? "";
 								}
-								hareketcanli.Durum = "0";
+								hareketcanli.Durum = hareketcanli.Durum ?? "0";
 								erp.SaveChanges();
 							}
 						}
@@ -366,6 +358,15 @@ namespace IxvoFen.Bankalar
 				else
 				{
 					Logyaz(item.ID, DateTime.Now, "IngBank Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+				}
+				using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
+				{
+					var bankahesap = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+					// The stored end date is moved forward only after every movement is saved, so
+					// if saving fails the next run fetches this window again.
+					var bittarih = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2;
+					bankahesap.EntegrasyonSonTarih = bittarih;
+					erp.SaveChanges();
 				}
 			}
 			catch (Exception ex)

@@ -75,7 +75,7 @@ namespace IxvoFen.Bankalar
                 // İşbankasi Hesap Sorgulama Api
                 var url = System.Configuration.ConfigurationManager.AppSettings["IsBankAuthenticateAdresi"];
                 // POST Paramaterler
-                var postData = "uid=" + item.EntegrasyonKullaniciAdi + "&pwd=" + item.EntegrasyonKullaniciSifre + "&BeginDate=" + begindatestr + "&EndDate=" + enddatestr;
+                var postData = "uid=" + Uri.EscapeDataString(item.EntegrasyonKullaniciAdi) + "&pwd=" + Uri.EscapeDataString(item.EntegrasyonKullaniciSifre) + "&BeginDate=" + begindatestr + "&EndDate=" + enddatestr;
                 // The handler limits the connection to TLS 1.2.
                 var handler = new HttpClientHandler { SslProtocols = System.Security.Authentication.SslProtocols.Tls12 };
                 using (var client = new HttpClient(handler))
@@ -179,16 +179,6 @@ namespace IxvoFen.Bankalar
                 var bankahesaplar_list = item;
                 using (Erp_EntitiyEntities db = new Erp_EntitiyEntities())
                 {
-                    var bankahesaplar = db.BankaHesaplari.Where(hs => hs.ID == bankahesaplar_list.ID).FirstOrDefault();
-                    // The weekly window is worked out again from the same last date used for the
-                    // request, so the stored end date matches the window that was queried.
-                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih);
-                    // The last-fetched date moves forward before the balance or movements are
-                    // saved; if saving them fails later, the next run still starts from the new
-                    // date.
-                    bankahesaplar.EntegrasyonSonTarih = bitisTarihiDateTime;
-                    // Kayıt atıldığı zaman hesaptaki bitiş tarihini set ediyorum.
-                    db.SaveChanges();
                     // Banka Hesaplarının şu anki Bakiyesinin Getirilmesi
                     var bankaHesapBakiyesi = db.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi &&
                         bc.HesapNo == tibhesap.Tanimlamalar.HesapNo && bc.SirketKodu == sirketkod).FirstOrDefault();
@@ -347,10 +337,9 @@ namespace IxvoFen.Bankalar
                                 // number; it throws if the bank row is missing or the id is not
                                 // numeric.
                                 bankahareket.BankaDriverId = Convert.ToInt32(bankalist.FirstOrDefault().EntegrasyonId);
-                                // Date and time are joined and parsed with the current culture, so
-                                // a day-month date such as "05.03.2022" depends on the host's
-                                // culture settings.
-                                bankahareket.IslemZamaniDT = Convert.ToDateTime($"{islemtairihi.Trim()} {islemsaati.Trim()}");
+                                // Date and time are joined and parsed as tr-TR, so a day-month
+                                // date such as "05.03.2022" reads the same on any host.
+                                bankahareket.IslemZamaniDT = Convert.ToDateTime($"{islemtairihi.Trim()} {islemsaati.Trim()}", System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
                                 bankahareket.IslemAciklama = durumaciklamasi.Trim() + ":" + (bankatemp.Aciklama ?? "").Trim();
                                 bankahareket.IslemTarihi = islemtairihi.Trim();
                                 bankahareket.IslemSaati = islemsaati.Trim();
@@ -382,10 +371,9 @@ namespace IxvoFen.Bankalar
                                 {
                                     bankahareket.Aciklama += "Karşı Hesap Unvan:" + bankatemp.KarsiHesSahipAdUnvan.Trim();
                                 }
-                                // Unlike the insert branch, the update branch copies the
-                                // counterparty VKN without excluding the company's own VKN or the
-                                // all-zero value.
-                                if (!string.IsNullOrWhiteSpace(bankatemp.KarsiHesapVKN))
+                                // As in the insert branch, the company's own VKN and the all-zero
+                                // value are not copied.
+                                if (!string.IsNullOrWhiteSpace(bankatemp.KarsiHesapVKN) && item.EntegrasyonMusteriVkno != bankatemp.KarsiHesapVKN && bankatemp.KarsiHesapVKN.Trim() != "0000000000")
                                 {
                                     bankahareket.VKN = bankatemp.KarsiHesapVKN.Trim();
                                 }
@@ -393,7 +381,8 @@ namespace IxvoFen.Bankalar
                                 // Aktif : 1 -> Atandı
                                 // Aktif : 2 -> Fatura Kesildi
                                 // Aktif : 3 -> Kasa Hareketi Yazıldı
-                                bankahareket.Durum = "0";
+                                // A status set downstream is kept.
+                                bankahareket.Durum = bankahareket.Durum ?? "0";
                                 db.SaveChanges();
                             }
                         }
@@ -405,6 +394,18 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, now, $"İşbankası Entegrasyonu", $"0 Adet Hareket Sorgulandı.");
+                }
+                using (Erp_EntitiyEntities db = new Erp_EntitiyEntities())
+                {
+                    var bankahesaplar = db.BankaHesaplari.Where(hs => hs.ID == bankahesaplar_list.ID).FirstOrDefault();
+                    // The weekly window is worked out again from the same last date used for the
+                    // request, so the stored end date matches the window that was queried.
+                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih);
+                    // The last-fetched date moves forward only after the balance and movements are
+                    // saved; if saving them fails, the next run fetches the same window again.
+                    bankahesaplar.EntegrasyonSonTarih = bitisTarihiDateTime;
+                    // Kayıt atıldığı zaman hesaptaki bitiş tarihini set ediyorum.
+                    db.SaveChanges();
                 }
             }
             catch (Exception ex)

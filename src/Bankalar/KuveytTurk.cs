@@ -47,9 +47,9 @@ namespace IxvoFen.Bankalar
         {
             // 06:00 - 22:00 Dışında Kuveyt Türk Erişim Olmuyor
             DateTime currentTime = DateTime.Now;
-            // Hours 6 through 22 pass this check, so a call at 22:59 still goes out; a call at
-            // 05:59 or 23:00 returns null, and the account is skipped without any log entry.
-            if (currentTime.Hour < 6 || currentTime.Hour > 22)
+            // Hours 6 through 21 pass this check; a call at 05:59 or 22:00 returns null, and the
+            // account is skipped without any log entry.
+            if (currentTime.Hour < 6 || currentTime.Hour >= 22)
             {
                 return null;
             }
@@ -139,20 +139,6 @@ namespace IxvoFen.Bankalar
                 // ERP'ye kaydetme işlemi
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
-                    // Banka Tablosu Update EntegrasyonSonTarih
-                    var bankahesapupdate = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    // The range is recomputed from the same EntegrasyonSonTarih that the request
-                    // used, so the stored end date matches the window that was actually fetched.
-                    // This holds only while GetHaftalikTarihAraligi gives the same result for the
-                    // same input on both calls.
-                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = item.EntegrasyonSonTarih.GetHaftalikTarihAraligi(7);
-                    DateTime sontarih = bitisTarihiDateTime;
-                    // The sync date moves forward before any balance or transaction is written. If
-                    // a later step throws, the catch only logs the error, and the next run starts
-                    // from the new date.
-                    bankahesapupdate.EntegrasyonSonTarih = sontarih;
-                    erp.SaveChanges();
-
                     BankaHesaplariCanli hesap_ = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == hesapno && bc.SirketKodu == sirketkodu).FirstOrDefault();
                     // A live balance row is created on the first sync and updated after that. Both
                     // the balance and the available balance are set from the same Balance value.
@@ -211,9 +197,8 @@ namespace IxvoFen.Bankalar
                                 yenikayit_.BankaDriverId = Convert.ToInt32(bankabul.FirstOrDefault().EntegrasyonId);
                                 yenikayit_.IslemZamaniDT = row.TranDate;
                                 yenikayit_.Aciklama = row.Description;
-                                // On insert, the sender identity is stored only when it differs
-                                // from the customer's own number. The update branch below does not
-                                // make this check.
+                                // On insert and on update, the sender identity is stored only when
+                                // it differs from the customer's own number.
                                 if (!string.IsNullOrWhiteSpace(row.SenderIdentityNumber) && item.EntegrasyonMusteriVkno != row.SenderIdentityNumber)
                                 {
                                     yenikayit_.VKN = row.SenderIdentityNumber.Trim();
@@ -249,10 +234,10 @@ namespace IxvoFen.Bankalar
                             else
                             {
                                 // For a known transaction, only the description, the counterparty
-                                // identity and IBAN are refreshed, and Durum is reset to "0". The
-                                // amounts and balances stay as they were first stored.
+                                // identity (with the insert's own-number rule) and IBAN are
+                                // refreshed. Durum, amounts and balances stay as first stored.
                                 hareketvarmi.Aciklama = row.Description;
-                                if (!string.IsNullOrWhiteSpace(row.SenderIdentityNumber))
+                                if (!string.IsNullOrWhiteSpace(row.SenderIdentityNumber) && item.EntegrasyonMusteriVkno != row.SenderIdentityNumber)
                                 {
                                     hareketvarmi.VKN = row.SenderIdentityNumber.Trim();
                                 }
@@ -260,7 +245,7 @@ namespace IxvoFen.Bankalar
                                 {
                                     hareketvarmi.KarsiHesapIBAN = row.Iban.Trim();
                                 }
-                                hareketvarmi.Durum = "0";
+                                hareketvarmi.Durum = hareketvarmi.Durum ?? "0";
                                 hareket_.SaveChanges();
                             }
                         }
@@ -270,6 +255,21 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, DateTime.Now, "KuveytTürk Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                }
+                using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
+                {
+                    // Banka Tablosu Update EntegrasyonSonTarih
+                    var bankahesapupdate = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    // The range is recomputed from the same EntegrasyonSonTarih that the request
+                    // used, so the stored end date matches the window that was actually fetched.
+                    // This holds only while GetHaftalikTarihAraligi gives the same result for the
+                    // same input on both calls.
+                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = item.EntegrasyonSonTarih.GetHaftalikTarihAraligi(7);
+                    DateTime sontarih = bitisTarihiDateTime;
+                    // The sync date moves forward only after the balance and every transaction are
+                    // written. If a step above throws, the next run fetches the same window again.
+                    bankahesapupdate.EntegrasyonSonTarih = sontarih;
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)

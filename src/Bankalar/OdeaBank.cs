@@ -103,15 +103,6 @@ namespace IxvoFen.Bankalar
                     // the account's configured currency. The live balance and the movements use
                     // this code.
                     parabirimi = erp.Dovizturleri.Where(x => (int)x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
-                    BankaHesaplari bankahesap = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-
-                    var haftalıkTarihAraligi = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    DateTime bitisTarihi = haftalıkTarihAraligi.Item2;
-                    // The account's last integration date moves to the end of the queried range
-                    // before any movement is stored. The next run starts from here even if saving
-                    // the movements below fails.
-                    bankahesap.EntegrasyonSonTarih = bitisTarihi;
-                    erp.SaveChanges();
 
                     // There is one live balance row per currency, account number and company. It
                     // is created on first sight and afterwards only its branch, balances and
@@ -172,7 +163,7 @@ namespace IxvoFen.Bankalar
                             string hareketno = "ODB-" + islemtarihi + "-" + hareketSaati + "-" + hesap_hareket.ReferansNo + "-" + hesap_hareket.DekontNo + "-" + hesap_hareket.HareketTutari;
 
                             // Movements already stored are matched on this key plus the rebuilt
-                            // date. A match refreshes only the description, the VKN and Durum.
+                            // date. A match refreshes only the description and the VKN.
                             BankaHareketCanliTempOb varbankhareket = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
                             if (varbankhareket == null)
                             {
@@ -188,7 +179,7 @@ namespace IxvoFen.Bankalar
                                 varbankhareket.AlacakBorc = FiyatDonustur(hesap_hareket.HareketTutari) < 0 ? "B" : "A";
                                 varbankhareket.Aciklama = hesap_hareket.Aciklamalar;
 
-                                if (!string.IsNullOrWhiteSpace(hesap_hareket.KarsiHesapVKNo))
+                                if (!string.IsNullOrWhiteSpace(hesap_hareket.KarsiHesapVKNo) && (item.EntegrasyonMusteriVkno != hesap_hareket.KarsiHesapVKNo))
                                 {
                                     varbankhareket.VKN = hesap_hareket.KarsiHesapVKNo.Trim();
                                 }
@@ -243,7 +234,7 @@ namespace IxvoFen.Bankalar
                                     varbankhareket.VKN = hesap_hareket.KarsiHesapVKNo.Trim();
                                 }
 
-                                varbankhareket.Durum = "0";
+                                varbankhareket.Durum = varbankhareket.Durum ?? "0";
                                 erp.SaveChanges();
                             }
 
@@ -254,6 +245,18 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, DateTime.Now,"OdeaBank Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                }
+                using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
+                {
+                    BankaHesaplari bankahesap = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+
+                    var haftalıkTarihAraligi = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    DateTime bitisTarihi = haftalıkTarihAraligi.Item2;
+                    // The account's last integration date moves to the end of the queried range
+                    // only after every movement is stored. If saving one fails, the next run
+                    // fetches the same range again.
+                    bankahesap.EntegrasyonSonTarih = bitisTarihi;
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)

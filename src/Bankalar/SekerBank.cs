@@ -39,7 +39,15 @@ namespace IxvoFen.Bankalar
                     SekerBankHesaplar hesap = await GetHesapHareketleri(item);
                     if (hesap != null)
                     {
-                        HareketleriErpKaydet(item, hesap);
+                        // A failed save is logged for this account, and the next account still runs.
+                        try
+                        {
+                            HareketleriErpKaydet(item, hesap);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logyaz(item.ID, DateTime.Now, "Şekerbank Entegrasyonu Hata", ex.ToString());
+                        }
                     }
                 }
             }
@@ -60,7 +68,7 @@ namespace IxvoFen.Bankalar
                     hesap.Hareketler = new List<HesapHareketi>();
 
                     //Örnek 2025.05.07 00:00
-                    var (baslangicTarih, bitisTarih) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 1);
+                    var (baslangicTarih, bitisTarih) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
                     // The range is whole days: the start day from 00:00 through the end day until
                     // 23:59.
                     string startDate = baslangicTarih.Date.ToString("yyyy.MM.dd 00:00");
@@ -73,9 +81,9 @@ namespace IxvoFen.Bankalar
                         <soap:Envelope xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xmlns:xsd=""http://www.w3.org/2001/XMLSchema"" xmlns:soap=""http://schemas.xmlsoap.org/soap/envelope/"">
                             <soap:Body>
                                 <GetTransactionsByTransactionDate xmlns=""http://tempuri.org/"">
-                                    <userName>{item.EntegrasyonKullaniciAdi}</userName>
-                                    <password>{item.EntegrasyonKullaniciSifre}</password>
-                                    <customerNo>{item.EntegrasyonKullaniciAdi}</customerNo>
+                                    <userName>{System.Security.SecurityElement.Escape(item.EntegrasyonKullaniciAdi)}</userName>
+                                    <password>{System.Security.SecurityElement.Escape(item.EntegrasyonKullaniciSifre)}</password>
+                                    <customerNo>{System.Security.SecurityElement.Escape(item.EntegrasyonKullaniciAdi)}</customerNo>
                                     <accountNo>{item.HesapNo}</accountNo>
                                     <startDate>{startDate}</startDate>
                                     <endDate>{endDate}</endDate>
@@ -119,11 +127,10 @@ namespace IxvoFen.Bankalar
                         }
 
                         hesap.Hesap = data.Hesap;
-                        //Tarihi olmayan hareket varsa hareketler alınmaz.
-                        if (data.Hareketler != null && data.Hareketler.Count > 0 && !data.Hareketler.Where(x => string.IsNullOrWhiteSpace(x.HareketTarihi)).Any())
+                        //Tarihi olmayan hareket alınmaz.
+                        if (data.Hareketler != null && data.Hareketler.Count > 0)
                         {
-                            // After the guard above this filter removes nothing, so the list is
-                            // unchanged.
+                            // Movements without a date are left out; the dated ones are kept.
                             data.Hareketler = data.Hareketler.Where(x => !string.IsNullOrWhiteSpace(x.HareketTarihi)).ToList();
 
                             hesap.Hareketler.AddRange(data.Hareketler);
@@ -164,25 +171,6 @@ namespace IxvoFen.Bankalar
             {
                 // A null currency on the account falls back to type 1.
                 Dovizturleri dovizturu = db.Dovizturleri.Where(hs => hs.DovizTuru == (item.DovizTuru == null ? (short)1 : item.DovizTuru)).FirstOrDefault();
-
-                // The stored date is moved on before any rows are written. If writing movements
-                // fails later, the next run still starts from the advanced date.
-                var sonTarih = db.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
-                if (sonTarih.EntegrasyonSonTarih!=null)
-                {
-                    // This range uses 7 while the fetch used 1. The new start is one day after
-                    // this range's end, capped at today so it never points into the future.
-                    var (baslangicTarih, bitisTarih) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    sonTarih.EntegrasyonSonTarih = bitisTarih.AddDays(1);
-                    if (sonTarih.EntegrasyonSonTarih > DateTime.Now.Date)sonTarih.EntegrasyonSonTarih = DateTime.Now.Date;
-                }
-                else
-                {
-                    // The first run for an account starts from today.
-                    sonTarih.EntegrasyonSonTarih = DateTime.Now.Date;
-                }
-                db.SaveChanges();
-
 
                 // The live balance row is keyed by account number and company code, so one row per
                 // account is updated in place.
@@ -303,7 +291,7 @@ namespace IxvoFen.Bankalar
                             else
                             {
                                 //Hareket varsa tekrar 1 de yapmayacak
-                                hareketcanli.Durum = "0";
+                                hareketcanli.Durum = hareketcanli.Durum ?? "0";
                                 db.SaveChanges();
                             }
                         }
@@ -314,6 +302,24 @@ namespace IxvoFen.Bankalar
                     {
                         Logyaz(item.ID, DateTime.Now, "Şekerbank Entegrasyonu", 0.ToString() + " Adet Hareket Sorgulandı.");
                     }
+
+                // The stored date is moved on only after every row is written. If writing a
+                // movement fails, the next run fetches the same days again.
+                var sonTarih = db.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
+                if (sonTarih.EntegrasyonSonTarih!=null)
+                {
+                    // The same 7-day range as the fetch. The new start is one day after this
+                    // range's end, capped at today so it never points into the future.
+                    var (baslangicTarih, bitisTarih) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    sonTarih.EntegrasyonSonTarih = bitisTarih.AddDays(1);
+                    if (sonTarih.EntegrasyonSonTarih > DateTime.Now.Date)sonTarih.EntegrasyonSonTarih = DateTime.Now.Date;
+                }
+                else
+                {
+                    // The first run for an account starts from today.
+                    sonTarih.EntegrasyonSonTarih = DateTime.Now.Date;
+                }
+                db.SaveChanges();
             }
         }
 

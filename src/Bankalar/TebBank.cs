@@ -179,14 +179,6 @@ namespace IxvoFen.Bankalar
                 {
                     parabirimi = erp.Dovizturleri.Where(x => (int)x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
 
-                    var hsp = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    // The stored end date is advanced before any movement is saved. If saving
-                    // movements later fails, the next run starts from the new date and the overlap
-                    // is what re-fetches them.
-                    var bitis = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).bitis;
-                    hsp.EntegrasyonSonTarih = bitis;
-
-                    erp.SaveChanges();
                     //satırın bankalar canlı tabloya aktarılması.
                     var HesapBilgisi = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == item.HesapNo && bc.SirketKodu == sirketkodu).FirstOrDefault();
                     if (HesapBilgisi == null)
@@ -320,20 +312,19 @@ namespace IxvoFen.Bankalar
                             {
                                 isolen.Aciklama = islem.Element("ACIKLAMA").Value.Trim();
                                 isolen.VKN = "";
-                                // Unlike the insert path, these refresh rules do not exclude the
-                                // company's own VKN.
-                                if (isolen.AlacakBorc == "A" && !string.IsNullOrWhiteSpace(borcluvkn))
+                                // As on the insert path, these refresh rules exclude the company's
+                                // own VKN.
+                                if (isolen.AlacakBorc == "A" && !string.IsNullOrWhiteSpace(borcluvkn) && item.EntegrasyonMusteriVkno != borcluvkn)
                                 {
                                     isolen.VKN = borcluvkn.Trim();
                                 }
-                                if (isolen.AlacakBorc == "B" && !string.IsNullOrWhiteSpace(alacakvkn))
+                                if (isolen.AlacakBorc == "B" && !string.IsNullOrWhiteSpace(alacakvkn) && item.EntegrasyonMusteriVkno != alacakvkn)
                                 {
                                     isolen.VKN = alacakvkn.Trim();
                                 }
-                                // Durum is reset to "0" on every refresh, so an already processed
-                                // row is marked for processing again whenever it reappears in a
-                                // later query.
-                                isolen.Durum = "0"; 
+                                // Durum keeps its value on a refresh, so an already processed row
+                                // is not marked for processing again when it reappears.
+                                isolen.Durum = isolen.Durum ?? "0"; 
                                 erp.SaveChanges();
                             }
                         }
@@ -343,6 +334,16 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, DateTime.Now, "Teb Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                }
+                using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
+                {
+                    var hsp = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    // The stored end date is advanced only after every movement is saved. If
+                    // saving one fails, the next run fetches the same window again.
+                    var bitis = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).bitis;
+                    hsp.EntegrasyonSonTarih = bitis;
+
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)

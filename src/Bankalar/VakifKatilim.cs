@@ -101,8 +101,7 @@ namespace IxvoFen.Bankalar
                         if (response.Success)
                         {
                             // The detail list starts empty and only gets rows when the call
-                            // succeeds. A failed transaction call still returns the account, so
-                            // the balance is updated with no transactions.
+                            // succeeds.
                             if (response.Value.Count() > 0)
                             {
                                 detail.AddRange(response.Value.ToList());
@@ -113,9 +112,9 @@ namespace IxvoFen.Bankalar
                                 vakifkathesap.detail = detail;
                             }
                         }
-                        // The result depends only on whether the suffix matched an account, not on
-                        // whether the transaction call succeeded.
-                        if (hesap != null)
+                        // The account is returned only when the suffix matched and the transaction
+                        // call succeeded, so a failed call does not advance the sync date.
+                        if (hesap != null && response.Success)
                         {
                             vakifkathesap.hesap = hesap;
 
@@ -166,13 +165,6 @@ namespace IxvoFen.Bankalar
                 ////HESAP TABANINA KAYDET
                 using (Erp_EntitiyEntities erpservisBase = new Erp_EntitiyEntities())
                 {
-                    var bankahesapgnc = erpservisBase.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    var tarihaeralik = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    // The sync date moves to the end of the window before any transaction is
-                    // written. An exception while saving transactions does not roll it back.
-                    bankahesapgnc.EntegrasyonSonTarih = tarihaeralik.bitis;
-
-                    erpservisBase.SaveChanges();
                     // There is one live balance row per account number and company code. It is
                     // created on the first sync and only its balance and timestamp change after
                     // that.
@@ -277,14 +269,15 @@ namespace IxvoFen.Bankalar
                             }
                             else
                             {
-                                // Existing rows get their counterparty, comment and Durum
-                                // refreshed, but amounts and dates are left as stored. VKN is set
-                                // here without the tax-number checks used on insert.
-                                kayit.VKN = hareket.Amount > 0 ? hareket.SenderTaxNumber : hareket.ReceiverTaxNumber;
+                                // Existing rows get their counterparty and comment refreshed, but
+                                // Durum, amounts and dates are left as stored. VKN is set with the
+                                // tax-number checks used on insert.
+                                if (!string.IsNullOrWhiteSpace(hareket.SenderTaxNumber) && item.EntegrasyonMusteriVkno != hareket.ReceiverTaxNumber)
+                                    kayit.VKN = hareket.Amount > 0 ? hareket.SenderTaxNumber : hareket.ReceiverTaxNumber;
                                 kayit.KarsiHesapIBAN = hareket.Amount > 0 ? hareket.SenderAccountNumber : hareket.ReceiverAccountNumber;
 
                                 kayit.Aciklama = hareket.Comment;
-                                kayit.Durum = "0";
+                                kayit.Durum = kayit.Durum ?? "0";
                                 erpservisBase.SaveChanges();
 
 
@@ -302,6 +295,17 @@ namespace IxvoFen.Bankalar
                 {
                     Logyaz(item.ID, DateTime.Now, "VAKIF KATILIM Entegrasyonu", "0 Adet Hareket Sorgulandı.");
 
+                }
+                using (Erp_EntitiyEntities erpservisBase = new Erp_EntitiyEntities())
+                {
+                    var bankahesapgnc = erpservisBase.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    var tarihaeralik = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    // The sync date moves to the end of the window only after every transaction is
+                    // written. An exception while saving them leaves it, and the window is fetched
+                    // again.
+                    bankahesapgnc.EntegrasyonSonTarih = tarihaeralik.bitis;
+
+                    erpservisBase.SaveChanges();
                 }
 
             }

@@ -102,16 +102,6 @@ namespace IxvoFen.Bankalar
                 var hesapno = vkfhesap.HesapNo.ToString();
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
-                    var bankahesabi = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    // Recomputed from the same EntegrasyonSonTarih read at the start of the run,
-                    // so it must stay identical to the range used in GetHesapHareketleri.
-                    var sorgu = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    var bitisTarihiDateTime = sorgu.Item2;
-                    // The stored end date is advanced before any live balance or transaction is
-                    // written, so if the saves below throw, this window is not fetched again on
-                    // the next run.
-                    bankahesabi.EntegrasyonSonTarih = bitisTarihiDateTime;
-                    erp.SaveChanges();
                     // Live balance rows are keyed by company, account number and currency, so one
                     // account number can hold a separate row per currency.
                     var bankahesapcanli = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == hesapno && bc.SirketKodu == sirketkod).FirstOrDefault();
@@ -223,8 +213,8 @@ namespace IxvoFen.Bankalar
                                 // be read from there or from AlacakBorc.
                                 hrktkontrol.Tutar = hareket.Tutar < 0 ? hareket.Tutar * (-1) : hareket.Tutar;
                                 hrktkontrol.TutarEksiArti = hareket.Tutar;
-                                // Status is reset to "0" on insert and on every update, so a
-                                // re-fetched transaction is processed again downstream.
+                                // Status is "0" on insert; an update keeps the status, so a
+                                // re-fetched transaction is not processed again downstream.
                                 hrktkontrol.Durum = "0";
                                 // The balance before the transaction is derived from the
                                 // post-transaction balance minus the signed amount, e.g. 1500
@@ -276,7 +266,7 @@ namespace IxvoFen.Bankalar
                                         }
                                     }
                                 }
-                                hrktkontrol.Durum = "0";
+                                hrktkontrol.Durum = hrktkontrol.Durum ?? "0";
                                 db.SaveChanges();
                             }
                         }
@@ -286,6 +276,19 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, erpKayitZamani, "VakıfBank Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                }
+                using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
+                {
+                    var bankahesabi = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    // Recomputed from the same EntegrasyonSonTarih read at the start of the run,
+                    // so it must stay identical to the range used in GetHesapHareketleri.
+                    var sorgu = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    var bitisTarihiDateTime = sorgu.Item2;
+                    // The stored end date is advanced only after the live balance and every
+                    // transaction are written, so if a save above throws, this window is fetched
+                    // again on the next run.
+                    bankahesabi.EntegrasyonSonTarih = bitisTarihiDateTime;
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)

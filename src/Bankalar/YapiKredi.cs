@@ -162,12 +162,6 @@ namespace IxvoFen.Bankalar
 
                 using (var erp = new Erp_EntitiyEntities())
                 {
-                    var bankaHesapBilgi = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    // The last fetched date is saved before the movements are written, so if a
-                    // later step throws, the next run starts after this window.
-                    bankaHesapBilgi.EntegrasyonSonTarih = bitistarihi;
-                    erp.SaveChanges();
-
                     // One live balance row per currency, account number and company code. The
                     // service's closing balance is used for the available balance as well.
                     var bankaHesapCanli = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == hesapno && bc.SirketKodu == sirketkodu).FirstOrDefault();
@@ -273,9 +267,8 @@ namespace IxvoFen.Bankalar
                             }
                             else
                             {
-                                // Existing rows only get their description, counterparty fields
-                                // and status refreshed; amounts and balances stay as first
-                                // recorded.
+                                // Existing rows only get their description and counterparty fields
+                                // refreshed; status, amounts and balances stay as first recorded.
                                 hareketKontrol.Aciklama = (hareket.Aciklama?.Trim()) ?? "";
 
                                 if (!string.IsNullOrWhiteSpace(karsivkn) && item.EntegrasyonMusteriVkno != karsivkn.Trim())
@@ -284,7 +277,7 @@ namespace IxvoFen.Bankalar
                                 }
 
                                 hareketKontrol.KarsiHesapIBAN = karsiiban;
-                                hareketKontrol.Durum = "0";
+                                hareketKontrol.Durum = hareketKontrol.Durum ?? "0";
                                 erp.SaveChanges();
                             }
                         }
@@ -295,6 +288,14 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, DateTime.Now, "Yapı Kredi Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                }
+                using (var erp = new Erp_EntitiyEntities())
+                {
+                    var bankaHesapBilgi = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    // The last fetched date is saved only after the movements are written, so if a
+                    // step above throws, the next run fetches this window again.
+                    bankaHesapBilgi.EntegrasyonSonTarih = bitistarihi;
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)

@@ -248,18 +248,6 @@ namespace IxvoFen.Bankalar
                 string bankaadi = "ZİRAAT KATILIM BANKASI A.Ş.";
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
-                    BankaHesaplari hsp = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    // This uses the same helper and arguments as the query in GetHesapHareketleri,
-                    // so the stored end date matches the range that was requested.
-                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-
-                    DateTime sonsorgulanantarih = bitisTarihiDateTime;
-                    // The last-queried date is moved forward and saved before any balance or
-                    // movement is written. If a later step throws, the next run still starts from
-                    // the new date.
-                    hsp.EntegrasyonSonTarih = sonsorgulanantarih;
-                    erp.SaveChanges();
-
                     // The live balance row is keyed by currency, account number and company code.
                     // It is inserted on the first run and only its balances and update time change
                     // after that.
@@ -323,14 +311,14 @@ namespace IxvoFen.Bankalar
 
                                 IQueryable<Data.Bankalar> bankalb = erp.Bankalar.Where(c => c.ID == item.BankaId);
                                 bankahesapharekett.BankaDriverId = Convert.ToInt32(bankalb.FirstOrDefault().EntegrasyonId);
-                                bankahesapharekett.IslemZamaniDT = Convert.ToDateTime(islemtairihi + " " + islemsaati);
+                                bankahesapharekett.IslemZamaniDT = Convert.ToDateTime(islemtairihi + " " + islemsaati, CultureInfo.GetCultureInfo("tr-TR"));
                                 bankahesapharekett.Aciklama = hareket.Aciklamalar.Trim();
                                 if (!string.IsNullOrWhiteSpace(hareket.KarsiHesapVKNo))
                                 {
                                     bankahesapharekett.VKN = hareket.KarsiHesapVKNo.Trim();
                                 }
                                 bankahesapharekett.IslemAciklama = hareket.IslemKodu + hareket.Aciklamalar;
-                                bankahesapharekett.IslemSonrasiBakiye = Convert.ToDecimal(hareket.SonBakiye.Trim().Replace(".", ",")) + Convert.ToDecimal(hareket.HareketTutari.Trim().Replace(".", ","));
+                                bankahesapharekett.IslemSonrasiBakiye = FiyatDonustur(hareket.SonBakiye.Trim()) + FiyatDonustur(hareket.HareketTutari.Trim());
                                 // A positive amount is recorded as "A" and zero or a negative
                                 // amount as "B".
                                 bankahesapharekett.AlacakBorc = (Convert.ToDecimal(hareket.HareketTutari) > 0) ? "A" : "B";
@@ -357,8 +345,8 @@ namespace IxvoFen.Bankalar
                             }
                             else
                             {
-                                // Existing rows only get their description and VKN refreshed, and
-                                // their status reset to "0". Amounts and balances are not touched.
+                                // Existing rows only get their description and VKN refreshed. Status,
+                                // amounts and balances are not touched.
                                 string bankatechid = bankahesapharekett.ErpEntegrasyonId;
                                 bankahesapharekett.Aciklama = hareket.Aciklamalar.Trim();
                                 if (!string.IsNullOrWhiteSpace(hareket.KarsiHesapVKNo))
@@ -370,7 +358,7 @@ namespace IxvoFen.Bankalar
                                         bankahesapharekett.VKN = hareket.KarsiHesapVKNo.Trim();
                                     }
                                 }
-                                bankahesapharekett.Durum = "0";
+                                bankahesapharekett.Durum = bankahesapharekett.Durum ?? "0";
                                 erp.SaveChanges();
                             }
 
@@ -381,6 +369,20 @@ namespace IxvoFen.Bankalar
                 else
                 {
                     Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu", 0.ToString() + " Adet Hareket Sorgulandı.");
+                }
+                using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
+                {
+                    BankaHesaplari hsp = erp.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
+                    // This uses the same helper and arguments as the query in GetHesapHareketleri,
+                    // so the stored end date matches the range that was requested.
+                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+
+                    DateTime sonsorgulanantarih = bitisTarihiDateTime;
+                    // The last-queried date is moved forward and saved only after the balance and
+                    // every movement are written. If a step above throws, the next run fetches the
+                    // same range again.
+                    hsp.EntegrasyonSonTarih = sonsorgulanantarih;
+                    erp.SaveChanges();
                 }
             }
             catch (Exception ex)
