@@ -378,8 +378,9 @@ namespace IxvoFen.Bankalar
 
                                 bnkhareket.BankaAdi = bankaadi;
                                 bnkhareket.HesapNo = hlkhesap.HesapNo;
-                                // Upper-cases the trimmed IBAN set above; a blank one stays unset.
-                                bnkhareket.KarsiHesapIBAN = bnkhareket.KarsiHesapIBAN?.ToUpper();
+                                // The trimmed IBAN upper-cased; a missing one, such as a fee's, is
+                                // stored empty.
+                                bnkhareket.KarsiHesapIBAN = (hareket.KarsiHesapIBAN ?? "").Trim().ToUpper();
                                 bnkhareket.BankaHesapErpId = item.ID;
                                 bnkhareket.ErpEntegrasyonId = hareketno;
                                 erp2.BankaHareketCanliTempOb.Add(bnkhareket);

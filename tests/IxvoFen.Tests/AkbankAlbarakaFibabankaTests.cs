@@ -16,7 +16,8 @@ namespace IxvoFen.Tests
             await new Akbank().HareketleriSorgulaVeAl();
             foreach (var a in Ortam.Hesaplar("1"))
                 Ortam.Dogrula(a, a.Movements.Where(m => m.Time >= DateTime.Now.AddDays(-7)), "dd.MM.yyyy",
-                    m => $"AK-{a["HesapNo"]}-{m["fis"]}-{m.Time:yyyyMMddHHmmssffffff}");
+                    m => $"AK-{a["HesapNo"]}-{m["fis"]}-{m.Time:yyyyMMddHHmmssffffff}",
+                    (m, h) => Assert.Equal(m["vkn"] == a["EntegrasyonMusteriVkno"] ? "" : m["vkn"] ?? "", h.VKN));
             Ortam.HataLoglandi(103, "Akbank Entegrasyonu Hata", "System.ServiceModel.FaultException: Kullanıcı adı veya şifre hatalı.");
         }
 
@@ -47,6 +48,24 @@ namespace IxvoFen.Tests
             }
             Ortam.HataLoglandi(4703, "Albaraka Entegrasyonu Hata", "Kullanıcı adı veya şifre hatalı.");
         }
+
+        [Fact]
+        public async Task HareketsizHaftadaBakiyeYazilirTarihIlerler()
+        {
+            Ortam.Hazirla();
+            Ortam.Degistir(4702, h => h.EntegrasyonSonTarih = DateTime.Today.AddDays(-25));
+            await new Albaraka().HareketleriSorgulaVeAl();   // the reply lists only 4701's day -20
+            Ortam.BakiyeDogru(Ortam.DefterHesabi(4702), 200m);
+            Assert.Equal(DateTime.Today.AddDays(-18), Ortam.Hesap(4702).EntegrasyonSonTarih);
+            Assert.Empty(Ortam.Hareketler(4702));
+        }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(4701, () => new Albaraka().HareketleriSorgulaVeAl());
+        }
     }
 
     public class FibabankaTests
@@ -55,12 +74,19 @@ namespace IxvoFen.Tests
         public async Task HesaplarVeHareketlerYazilirYanlisSifreLoglanir()
         {
             Ortam.Hazirla();
-            await new Fibabanka().HareketleriSorgulaVeAl();
+            await Ortam.Kulturde("en-US", () => new Fibabanka().HareketleriSorgulaVeAl());
             await new Fibabanka().HareketleriSorgulaVeAl();
             foreach (var a in Ortam.Hesaplar("11"))
                 Ortam.Dogrula(a, a.Movements.Where(m => m.Time >= DateTime.Today.AddDays(-3)), "dd-MM-yyyy",
                     m => $"FIBA-{a["EntegrasyonMusteriNo"]}-{a["HesapNo"]}-{m["ref"]}-{m.No}");
             Ortam.HataLoglandi(1103, "Fibabanka Entegrasyonu Hata", "Hata Kodu: 101");
+        }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(1101, () => new Fibabanka().HareketleriSorgulaVeAl());
         }
     }
 }

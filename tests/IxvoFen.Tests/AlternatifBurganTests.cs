@@ -31,6 +31,13 @@ namespace IxvoFen.Tests
             Ortam.HataLoglandi(202, "Alternatifbank Entegrasyonu Hata", "Hesap bulunamadı.");
             Assert.NotEmpty(Ortam.Hareketler(201));
         }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(201, () => new AlternatifBank().HareketleriSorgulaVeAl());
+        }
     }
 
     public class BurganBankTests
@@ -60,6 +67,13 @@ namespace IxvoFen.Tests
             await new BurganBank().HareketleriSorgulaVeAl();
             Ortam.HataLoglandi(701, "BurganBank Entegrasyonu Hata", "İstek Hatası:Hesap bulunamadı");
             Ortam.HataLoglandi(702, "BurganBank Entegrasyonu Hata", "Mevcut hesap numarasıyla ilişkilendirilmiş hesap bulunmamaktadır.");
+        }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(701, () => new BurganBank().HareketleriSorgulaVeAl());
         }
     }
 

@@ -42,5 +42,19 @@ namespace IxvoFen.Tests
             Assert.Empty(Ortam.Hareketler(902));
             Assert.NotEmpty(Ortam.Hareketler(901));
         }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(901, () => new Denizbank().HareketleriSorgulaVeAl());
+        }
+
+        [Fact]
+        public Task HareketServisiHataVerirseSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.HareketHatasi(901, () => new Denizbank().HareketleriSorgulaVeAl(), "Hesap Hareketleri Getirme Hatası:Hareket servisi");
+        }
     }
 }

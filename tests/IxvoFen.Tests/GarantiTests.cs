@@ -27,7 +27,7 @@ namespace IxvoFen.Tests
             Ortam.Hazirla();
             SonTarihKur();
             var garanti = new Garanti();
-            await garanti.HareketleriSorgulaVeAl();
+            await Ortam.Kulturde("en-US", () => garanti.HareketleriSorgulaVeAl());
             await garanti.HareketleriSorgulaVeAl();
 
             foreach (var a in Ortam.Hesaplar("28"))
@@ -70,6 +70,14 @@ namespace IxvoFen.Tests
             Assert.Equal(DateTime.Today.AddDays(-2), Ortam.Hesap(2802).EntegrasyonSonTarih);
             Ortam.HataLoglandi(2802, "Garanti Entegrasyonu Hata", "Hesap Bulunamadı");
             Assert.NotEmpty(Ortam.Hareketler(2801));
+        }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            SonTarihKur();
+            return Ortam.SonTarihKalir(2801, () => new Garanti().HareketleriSorgulaVeAl());
         }
     }
 }

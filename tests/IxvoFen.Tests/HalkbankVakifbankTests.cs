@@ -15,13 +15,18 @@ namespace IxvoFen.Tests
         public Task HalkbankHareketVeBakiyeleriKaydeder()
             => Kaydeder(() => new Halkbank().HareketleriSorgulaVeAl(), 2900, "dd.MM.yyyy",
                 (a, m) => $"HLK-{a["HesapNo"]}-{m.Time:ddMMyyyy}-{m.Time:HHmmss}-{m.No}-{a.Id * 1000 + m.No}",
-                (m, h) => Assert.Equal((bool?)m.Data["iptal"] == true ? "1" : "0", h.Durum),
+                (m, h) =>
+                {
+                    Assert.Equal((bool?)m.Data["iptal"] == true ? "1" : "0", h.Durum);
+                    Assert.Equal(m["iban"] ?? "", h.KarsiHesapIBAN);   // a fee comes without a counterparty IBAN
+                },
                 "Halkbank Entegrasyonu Hata", "Kullanıcı adı veya şifre hatalı.");
 
         [Fact]
         public Task VakifbankHareketVeBakiyeleriKaydeder()
             => Kaydeder(() => new Vakifbank().HareketleriSorgulaVeAl(), 3100, "yyyy-MM-dd",
-                (a, m) => $"VKF-{a["HesapNo"]}-{a.Id * 10000 + m.No}-{a.Id * 1000 + m.No}-{m.Time:yyyy-MM-ddTHH:mm:ss}", null,
+                (a, m) => $"VKF-{a["HesapNo"]}-{a.Id * 10000 + m.No}-{a.Id * 1000 + m.No}-{m.Time:yyyy-MM-ddTHH:mm:ss}",
+                (m, h) => Assert.Equal(m["iban"], h.KarsiHesapIBAN),
                 "Vakıfbank Entegrasyonu Hata", "Kurum kullanıcı adı veya şifresi hatalı.");
 
         [Fact]
@@ -44,6 +49,29 @@ namespace IxvoFen.Tests
             Assert.NotEmpty(Ortam.Hareketler(3102));
         }
 
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemezHalkbank()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(2901, () => new Halkbank().HareketleriSorgulaVeAl());
+        }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemezVakifbank()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(3101, () => new Vakifbank().HareketleriSorgulaVeAl());
+        }
+
+        [Fact]
+        public async Task HalkbankBoslukluHesapNoBulunur()
+        {
+            Ortam.Hazirla();
+            Ortam.Degistir(2902, h => h.HesapNo = " 13000478 ");
+            await new Halkbank().HareketleriSorgulaVeAl();
+            Assert.NotEmpty(Ortam.Hareketler(2902));
+        }
+
         /// <summary>Runs the job twice: accounts kod+1 and kod+2 hold the ledger's balances and last three days'
         /// movements, the wrong-password account kod+3 only the bank's error.</summary>
         private static async Task Kaydeder(Func<Task> calistir, int kod, string tarihBicimi, Func<Account, Movement, string> anahtar,
@@ -57,9 +85,8 @@ namespace IxvoFen.Tests
             {
                 var canli = Ortam.Dogrula(a, Ledger.Between(a, bas, DateTime.Now), tarihBicimi, m => anahtar(a, m), (m, h) =>
                 {
-                    Assert.Equal(m["iban"], h.KarsiHesapIBAN);
                     Assert.Equal(m["vkn"], h.VKN);
-                    dahasi?.Invoke(m, h);
+                    dahasi(m, h);
                 });
                 Assert.Equal(Ortam.Defter.CurrencyCode(a), canli.ParaBirimi);
                 Assert.Equal(a["Iban"], canli.IBAN);

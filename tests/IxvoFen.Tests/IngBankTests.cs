@@ -47,5 +47,12 @@ namespace IxvoFen.Tests
             Assert.Empty(Ortam.Hareketler(1502));
             Assert.NotEmpty(Ortam.Hareketler(1501));
         }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(1501, () => new IngBank().HareketleriSorgulaVeAl());
+        }
     }
 }

@@ -46,6 +46,7 @@ namespace IxvoFen.Tests
                     Assert.Equal($"KT-{a["HesapNo"]}-{a.Id * 10000 + m.No}-{m.Time:yyyyMMdd}{m.No:D4}-{m.Amount.ToString("0.00", Tr)}", h.ErpEntegrasyonId);
                     Assert.Equal($"{m.Time:H:m:s}", h.IslemSaati);
                     Assert.Equal(m["iban"], h.KarsiHesapIBAN);
+                    Assert.Equal(m.Amount > 0 ? m["vkn"] : null, h.VKN);
                 });
             Ortam.HataLoglandi(4803, "KuveytTürk Entegrasyonu Hata", "Başarısız:Kullanıcı adı veya şifre hatalı.");
             Assert.Null(Ortam.Canli(4803));
@@ -67,6 +68,34 @@ namespace IxvoFen.Tests
                 });
             Ortam.HataLoglandi(5103, "VAKIF KATILIM Entegrasyonu Hata", "Kullanıcı adı veya şifre hatalı.");
             Assert.Null(Ortam.Canli(5103));
+        }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemezEmlakKatilim()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(4901, () => new EmlakKatilim().HareketleriSorgulaVeAl());
+        }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemezKuveytTurk()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(4801, () => new KuveytTurk().HareketleriSorgulaVeAl());
+        }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemezVakifKatilim()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(5101, () => new VakifKatilim().HareketleriSorgulaVeAl());
+        }
+
+        [Fact]
+        public Task VakifKatilimHareketServisiHataVerirseSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.HareketHatasi(5101, () => new VakifKatilim().HareketleriSorgulaVeAl(), "Hesap detayı getirme hatası:Hareket servisi");
         }
 
         /// <summary>A Kuveyt Türk or Vakıf Katılım account's live row and its rows of the ledger's movements since <paramref name="bas"/>.</summary>

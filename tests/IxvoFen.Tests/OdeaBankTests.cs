@@ -45,5 +45,12 @@ namespace IxvoFen.Tests
             Assert.Empty(Ortam.Hareketler(1902));
             Assert.NotEmpty(Ortam.Hareketler(1901));
         }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(1901, () => new OdeaBank().HareketleriSorgulaVeAl());
+        }
     }
 }

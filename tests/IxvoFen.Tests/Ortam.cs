@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Entity.Core.EntityClient;
+using System.Globalization;
 using System.Linq;
+using System.Threading.Tasks;
 using BankStandIn;
 using IxvoFen.Data;
+using Npgsql;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -75,6 +78,48 @@ namespace IxvoFen.Tests
             {
                 degisiklik(erp.BankaHesaplari.Where(h => h.ID == hesapId).FirstOrDefault());
                 erp.SaveChanges();
+            }
+        }
+
+        /// <summary>Runs the bank while every movement insert fails (a database error): the error is logged and the
+        /// account's EntegrasyonSonTarih stays as it was, so the next run fetches the same window again.</summary>
+        public static async Task SonTarihKalir(int hesapId, Func<Task> calistir)
+        {
+            var once = Hesap(hesapId).EntegrasyonSonTarih;
+            Sql("ALTER TABLE bankahareketcanlitempob ADD CONSTRAINT kayit_hatasi CHECK (false) NOT VALID");
+            try { await calistir(); }
+            finally { Sql("ALTER TABLE bankahareketcanlitempob DROP CONSTRAINT kayit_hatasi"); }
+            Assert.Contains(Loglar(hesapId), l => l.LogBaslik.Contains("Hata"));
+            Assert.Equal(once, Hesap(hesapId).EntegrasyonSonTarih);
+        }
+
+        /// <summary>Runs the bank while the stand-in answers the account's movement call with an error: the error is
+        /// logged and the account's EntegrasyonSonTarih stays as seeded.</summary>
+        public static async Task HareketHatasi(int hesapId, Func<Task> calistir, string detay)
+        {
+            var hesap = DefterHesabi(hesapId);
+            hesap.Data["hareketHatasi"] = true;
+            try { await calistir(); }
+            finally { hesap.Data.Remove("hareketHatasi"); }
+            Assert.Contains(Loglar(hesapId), l => l.LogDetay.StartsWith(detay));
+            Assert.Null(Hesap(hesapId).EntegrasyonSonTarih);
+        }
+
+        /// <summary>Runs the bank as on a server of another culture, e.g. en-US: dot decimals, month before day.</summary>
+        public static async Task Kulturde(string kultur, Func<Task> calistir)
+        {
+            var (eski, varsayilan) = (CultureInfo.CurrentCulture, CultureInfo.DefaultThreadCurrentCulture);
+            CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(kultur);
+            try { await calistir(); }
+            finally { (CultureInfo.CurrentCulture, CultureInfo.DefaultThreadCurrentCulture) = (eski, varsayilan); }
+        }
+
+        private static void Sql(string komut)
+        {
+            using (var baglanti = new NpgsqlConnection(Baglanti))
+            {
+                baglanti.Open();
+                using (var k = new NpgsqlCommand(komut, baglanti)) k.ExecuteNonQuery();
             }
         }
 

@@ -51,5 +51,12 @@ namespace IxvoFen.Tests
             Ortam.HataLoglandi(6702, "Yapı Kredi Entegrasyonu Hata", "Hesap Bulunamadı");
             Assert.NotEmpty(Ortam.Hareketler(6701));
         }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(6701, () => new YapiKredi().HareketleriSorgulaVeAl());
+        }
     }
 }

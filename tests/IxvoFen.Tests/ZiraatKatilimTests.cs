@@ -13,7 +13,7 @@ namespace IxvoFen.Tests
         public async Task BakiyeVeHareketlerYazilirSifresiYanlisHesapGecitHatasiAlir()
         {
             Ortam.Hazirla();
-            await new ZiraatKatilim().HareketleriSorgulaVeAl();
+            await Ortam.Kulturde("en-US", () => new ZiraatKatilim().HareketleriSorgulaVeAl());
             await new ZiraatKatilim().HareketleriSorgulaVeAl();
 
             foreach (var a in Ortam.Hesaplar("52"))
@@ -42,6 +42,13 @@ namespace IxvoFen.Tests
             Assert.Contains(Ortam.Loglar(5202), l => l.LogDetay == "Müşteri bulunamadı: 4587999");
             Assert.Null(Ortam.Canli("10045872-2"));
             Assert.NotEmpty(Ortam.Hareketler(5201));
+        }
+
+        [Fact]
+        public Task KayitHatasindaSonTarihIlerlemez()
+        {
+            Ortam.Hazirla();
+            return Ortam.SonTarihKalir(5201, () => new ZiraatKatilim().HareketleriSorgulaVeAl());
         }
     }
 }

@@ -46,11 +46,11 @@ namespace BankStandIn.Banks
             }
             else
             {
-                var hesapNo = Soap.Value(op, "hesapNo");
                 var from = Day(Soap.Value(op, "basTarih"));
                 var to = Day(Soap.Value(op, "sonTarih")).AddDays(1).AddTicks(-1);
                 body.Append("<result />");
-                foreach (var a in mine.Where(a => string.IsNullOrEmpty(hesapNo) || a["HesapNo"].Split('-')[1] == hesapNo))
+                // Every account of the customer with movements in the window; one with none gets no entry at all.
+                foreach (var a in mine.Where(a => Ledger.Between(a, from, to).Any()))
                 {
                     body.Append($"<hesapHareketleri><musteriNo>{Soap.Esc(musteriNo)}</musteriNo><hesapNo>{Soap.Esc(a["HesapNo"].Split('-')[1])}</hesapNo>");
                     foreach (var m in Ledger.Between(a, from, to))

@@ -14,8 +14,11 @@ namespace BankStandIn.Banks
             => Soap.Reply(req, $"<{op}Response xmlns=\"{svc}\"><{op}Result xmlns:a=\"http://schemas.datacontract.org/2004/07/BOA.Integration.Base\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\">{result}</{op}Result></{op}Response>");
 
         /// <summary>The failed result for wrong credentials, with the bank's error code.</summary>
-        public static string KimlikHatasi(string errorCode)
-            => $"<a:ErrorMessage>Kullanıcı adı veya şifre hatalı.</a:ErrorMessage><a:Results><a:Result><a:ErrorCode>{errorCode}</a:ErrorCode><a:ErrorMessage>Kullanıcı adı veya şifre hatalı.</a:ErrorMessage></a:Result></a:Results><a:Success>false</a:Success><a:Value i:nil=\"true\"/>";
+        public static string KimlikHatasi(string errorCode) => Hata(errorCode, "Kullanıcı adı veya şifre hatalı.");
+
+        /// <summary>A failed result with the bank's error code and message.</summary>
+        public static string Hata(string errorCode, string message)
+            => $"<a:ErrorMessage>{message}</a:ErrorMessage><a:Results><a:Result><a:ErrorCode>{errorCode}</a:ErrorCode><a:ErrorMessage>{message}</a:ErrorMessage></a:Result></a:Results><a:Success>false</a:Success><a:Value i:nil=\"true\"/>";
 
         /// <summary>The successful result up to the open Value element (the caller closes it).</summary>
         public static StringBuilder Basarili(string model)

@@ -57,6 +57,8 @@ namespace BankStandIn.Banks
                 var a = accounts.FirstOrDefault(x => x["HesapNo"] == hesapNo);
                 if (a == null)
                     return Error(200, "ACC-404", "Hesap bulunamadı.");
+                if (a["hareketHatasi"] != null)   // a test's bank-side failure of the movement call
+                    return Error(200, "TRX-500", "Hareket servisi geçici olarak kullanılamıyor.");
                 var from = WallClock((string)q["StartDate"]);
                 var to = WallClock((string)q["FinishDate"]);
                 var moves = new JArray(Ledger.Between(a, from, to).Select(m => new JObject

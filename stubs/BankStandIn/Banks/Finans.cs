@@ -37,13 +37,14 @@ namespace BankStandIn.Banks
                   .Append("<debitOrCreditCode>").Append(m.Amount < 0 ? "B" : "A").Append("</debitOrCreditCode>")
                   .Append("<transactionDate>").Append(m.Time.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)).Append("</transactionDate>")
                   .Append("<transactionId>").Append(account.Id * 1000 + m.No).Append("</transactionId>")
-                  .Append("<muhasebeFisNo>").Append(Soap.Esc(m["fis"])).Append("</muhasebeFisNo>")
+                  .Append(m["fis"] == null ? "" : "<muhasebeFisNo>" + Soap.Esc(m["fis"]) + "</muhasebeFisNo>")
                   .Append("<transactionDescription>").Append(Soap.Esc(m["aciklama"])).Append("</transactionDescription>")
                   .Append("<processCode>").Append(Soap.Esc(m["kod"])).Append("</processCode>")
                   .Append("<transactionAmount>").Append(Soap.Amount(Math.Abs(m.Amount))).Append("</transactionAmount>")
                   .Append("<transactionBalance>").Append(Soap.Amount(m.BalanceAfter)).Append("</transactionBalance>")
                   .Append("<reserveField1>").Append(m.No).Append("</reserveField1>")
                   .Append("<opponentIBAN>").Append(Soap.Esc(m["iban"])).Append("</opponentIBAN>")
+                  .Append("<opponentTAXNoPIDNo>").Append(Soap.Esc(m["vkn"])).Append("</opponentTAXNoPIDNo>")
                   .Append("<currencyCode>").Append(currency == "TRY" ? "TL" : currency).Append("</currencyCode>")
                   .Append("</transactions>");
             }

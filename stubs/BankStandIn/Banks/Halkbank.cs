@@ -45,7 +45,8 @@ namespace BankStandIn.Banks
                         .Append($"<b:DekontNo>{a.Id * 1000 + m.No}</b:DekontNo><b:EkstreAciklama>{Soap.Esc(m["aciklama"])}</b:EkstreAciklama>")
                         .Append($"<b:HareketTutari>{Tl(m.Amount)}</b:HareketTutari><b:Iptal>{((bool?)m.Data["iptal"] == true ? "E" : "H")}</b:Iptal>")
                         .Append($"<b:IslemKod>{Soap.Esc(m["kod"])}</b:IslemKod><b:KarsiAdSoyad>{Soap.Esc(m["ad"])}</b:KarsiAdSoyad>")
-                        .Append($"<b:KarsiHesapIBAN>{Soap.Esc(m["iban"])}</b:KarsiHesapIBAN><b:KarsiKimlikNo>{Soap.Esc(m["vkn"])}</b:KarsiKimlikNo>")
+                        .Append(m["iban"] == null ? "" : $"<b:KarsiHesapIBAN>{Soap.Esc(m["iban"])}</b:KarsiHesapIBAN>")
+                        .Append($"<b:KarsiKimlikNo>{Soap.Esc(m["vkn"])}</b:KarsiKimlikNo>")
                         .Append($"<b:Saat>{m.Time:HH:mm:ss}</b:Saat><b:Sirano>{m.No}</b:Sirano><b:Tarih>{m.Time.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)}</b:Tarih>")
                         .Append("</b:Hareket>");
                 body.Append($"</b:Hareketler><b:HesapAdi>{Soap.Esc(a["name"])}</b:HesapAdi><b:HesapCinsi>{(cins == "TRY" ? "TL" : cins)}</b:HesapCinsi>")

@@ -13,9 +13,9 @@ namespace BankStandIn.Banks
 
         public override Reply Handle(Request req)
         {
-            // The form is sent as it is, not URL-encoded: split on '&' and the first '='.
+            // A url-encoded form: split on '&' and the first '=', then decode each value.
             var form = req.Body.Split('&').Select(p => p.Split(new[] { '=' }, 2))
-                .ToDictionary(p => p[0], p => p.Length > 1 ? p[1] : "");
+                .ToDictionary(p => p[0], p => p.Length > 1 ? Uri.UnescapeDataString(p[1].Replace('+', ' ')) : "");
             form.TryGetValue("uid", out var uid);
             form.TryGetValue("pwd", out var pwd);
             var accounts = Ledger.AccountsOf("30").Where(a => a["EntegrasyonKullaniciAdi"] == uid).ToList();
@@ -53,6 +53,6 @@ namespace BankStandIn.Banks
         }
 
         private static DateTime Date(System.Collections.Generic.Dictionary<string, string> form, string key)
-            => DateTime.ParseExact(Uri.UnescapeDataString(form[key].Replace('+', ' ')), "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+            => DateTime.ParseExact(form[key], "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
     }
 }

@@ -41,7 +41,7 @@ namespace BankStandIn.Banks
                 foreach (var m in Ledger.Between(a, from, to))
                 {
                     sb.Append("<HesapHareketleri>")
-                      .Append("<HareketTarihi>").Append(m.Time.ToString("yyyy.MM.dd", CultureInfo.InvariantCulture)).Append("</HareketTarihi>")
+                      .Append("<HareketTarihi>").Append(m["tarihsiz"] != null ? "" : m.Time.ToString("yyyy.MM.dd", CultureInfo.InvariantCulture)).Append("</HareketTarihi>")
                       .Append("<HareketSaati>").Append(m.Time.ToString("HH:mm:ss", CultureInfo.InvariantCulture)).Append("</HareketSaati>")
                       .Append("<HareketTutari>").Append(Soap.Amount(Math.Abs(m.Amount))).Append("</HareketTutari>")
                       .Append("<DovizKodu>").Append(currency).Append("</DovizKodu>")

@@ -27,7 +27,7 @@ namespace BankStandIn.Banks
                 return Result(req, "01", "");
             if (account["EntegrasyonKullaniciKey"] != (string)q.Element("FIRMA_ANAHTAR"))
                 return Result(req, "03", "");
-            // Whole days; the dates come as dd/MM/yyyy, or dd.MM.yyyy under tr-TR.
+            // Whole days; the dates come as dd/MM/yyyy.
             DateTime from = Date((string)q.Element("BASTAR")), to = Date((string)q.Element("BITTAR")).AddDays(1).AddTicks(-1);
             decimal balance = account.Balance(), blocked = (decimal?)account.Data["bloke"] ?? 0m;
             string own = account["EntegrasyonMusteriVkno"] ?? "";
@@ -63,6 +63,6 @@ namespace BankStandIn.Banks
                 + $"<ns2:errorCode>{code}</ns2:errorCode><ns2:outputDataXML>{Soap.Esc(output)}</ns2:outputDataXML></ns2:return></ns2:TEBWebSrvResponse>");
 
         private static DateTime Date(string s)
-            => DateTime.ParseExact(s.Trim(), new[] { "dd/MM/yyyy", "dd.MM.yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None);
+            => DateTime.ParseExact(s.Trim(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
     }
 }

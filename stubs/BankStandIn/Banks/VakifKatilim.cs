@@ -41,6 +41,8 @@ namespace BankStandIn.Banks
                 var from = Boa.Time(Soap.Value(op, "BeginDate"));
                 var to = Boa.Time(Soap.Value(op, "EndDate"));
                 var a = mine.FirstOrDefault(x => x["HesapNo"] == number + "-" + Soap.Value(op, "AccountSuffix"));
+                if (a?["hareketHatasi"] != null)   // a test's bank-side failure of the movement call
+                    return Boa.Reply(req, Svc, name, Boa.Hata("TRX", "Hareket servisi geçici olarak kullanılamıyor."));
                 foreach (var m in a == null ? Enumerable.Empty<Movement>() : Ledger.Between(a, from, to))
                 {
                     bool gelen = m.Amount > 0;

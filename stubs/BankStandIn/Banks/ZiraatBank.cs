@@ -1,7 +1,7 @@
 // Stands in for T.C. Ziraat Bankası's HesapHareketleri web service (SOAP 1.1, operation SorgulaHesapHareket) that
 // ZiraatBank (EntegrasyonId "24") calls. Accounts are found by kurumKod + musteriNo + ekNo (HesapNo parts 1 and 2),
 // the password is checked ("sifre" key, else the account's EntegrasyonKullaniciSifre), movements are those of the
-// requested days (dd/MM/yyyy, '.' accepted as the separator), balances come from the ledger.
+// requested days (dd/MM/yyyy), balances come from the ledger.
 // Ledger keys of its own: account "blokeli" (blocked amount), "subeAdi"; movement "aciklama", "islemTipi", "vkn",
 // "iban", "islemAciklama".
 using System;
@@ -40,7 +40,7 @@ namespace BankStandIn.Banks
         }
 
         private static DateTime Day(string s)
-            => DateTime.ParseExact(s.Trim().Replace('.', '/'), "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            => DateTime.ParseExact(s.Trim(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
         private static int Part(Account a, int i) => int.Parse(a["HesapNo"].Split('/', '-')[i]);
 
