@@ -55,6 +55,9 @@ namespace IxvoFen.Tests
             Ortam.HataLoglandi(3002, "İşbankası Entegrasyonu Hata", "Hesap Bulunamadı.");
             Assert.NotEmpty(Ortam.Hareketler(3001));
         }
+
+        [Fact]
+        public Task IslenmisHareketinDurumuKorunur() => Ortam.DurumKorunur(3001, () => new IsBank().HareketleriSorgulaVeAl());
     }
 
     public class TebBankTests
@@ -78,6 +81,9 @@ namespace IxvoFen.Tests
             Ortam.Hazirla();
             return Ortam.SonTarihKalir(2701, () => new TebBank().HareketleriSorgulaVeAl());
         }
+
+        [Fact]
+        public Task IslenmisHareketinDurumuKorunur() => Ortam.DurumKorunur(2701, () => new TebBank().HareketleriSorgulaVeAl());
     }
 
     public class SekerBankTests

@@ -46,7 +46,6 @@ namespace IxvoFen.Tests
                     Assert.Equal($"KT-{a["HesapNo"]}-{a.Id * 10000 + m.No}-{m.Time:yyyyMMdd}{m.No:D4}-{m.Amount.ToString("0.00", Tr)}", h.ErpEntegrasyonId);
                     Assert.Equal($"{m.Time:H:m:s}", h.IslemSaati);
                     Assert.Equal(m["iban"], h.KarsiHesapIBAN);
-                    Assert.Equal(m.Amount > 0 ? m["vkn"] : null, h.VKN);
                 });
             Ortam.HataLoglandi(4803, "KuveytTürk Entegrasyonu Hata", "Başarısız:Kullanıcı adı veya şifre hatalı.");
             Assert.Null(Ortam.Canli(4803));

@@ -105,6 +105,22 @@ namespace IxvoFen.Tests
             Assert.Null(Hesap(hesapId).EntegrasyonSonTarih);
         }
 
+        /// <summary>Runs the bank twice, with the account's stored rows marked as processed downstream (Durum "2")
+        /// in between: fetching them again keeps that status.</summary>
+        public static async Task DurumKorunur(int hesapId, Func<Task> calistir)
+        {
+            Hazirla();
+            await calistir();
+            using (var erp = new Erp_EntitiyEntities())
+            {
+                foreach (var h in erp.BankaHareketCanliTempOb.Where(h => h.BankaHesapErpId == hesapId).ToList()) h.Durum = "2";
+                erp.SaveChanges();
+            }
+            await calistir();
+            Assert.NotEmpty(Hareketler(hesapId));
+            Assert.All(Hareketler(hesapId), h => Assert.Equal("2", h.Durum));
+        }
+
         /// <summary>Runs the bank as on a server of another culture, e.g. en-US: dot decimals, month before day.</summary>
         public static async Task Kulturde(string kultur, Func<Task> calistir)
         {
