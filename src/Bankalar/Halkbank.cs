@@ -259,10 +259,6 @@ namespace IxvoFen.Bankalar
 
                 using (Data.Erp_EntitiyEntities erp = new Data.Erp_EntitiyEntities())
                 {
-                    var dovizturleri = erp.Dovizturleri
-                        .Where(d => d.DovizTuru == item.DovizTuru)
-                        .FirstOrDefault();
-
                     // The live balance row is found by the bank's currency code, trimmed account
                     // number and company code, the values a new row is stored with, and exactly
                     // one is kept per combination.
