@@ -62,10 +62,7 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(4701, () => new Albaraka().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(4701, () => new Albaraka().HareketleriSorgulaVeAl());
     }
 
     public class FibabankaTests
@@ -84,9 +81,6 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(1101, () => new Fibabanka().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(1101, () => new Fibabanka().HareketleriSorgulaVeAl());
     }
 }

@@ -34,10 +34,7 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(201, () => new AlternatifBank().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(201, () => new AlternatifBank().HareketleriSorgulaVeAl());
     }
 
     public class BurganBankTests
@@ -71,10 +68,7 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(701, () => new BurganBank().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(701, () => new BurganBank().HareketleriSorgulaVeAl());
     }
 
     internal static class Banka12

@@ -45,16 +45,10 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(901, () => new Denizbank().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(901, () => new Denizbank().HareketleriSorgulaVeAl());
 
         [Fact]
         public Task HareketServisiHataVerirseSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.HareketHatasi(901, () => new Denizbank().HareketleriSorgulaVeAl(), "Hesap Hareketleri Getirme Hatası:Hareket servisi");
-        }
+            => Ortam.HareketHatasi(901, () => new Denizbank().HareketleriSorgulaVeAl(), "Hesap Hareketleri Getirme Hatası:Hareket servisi");
     }
 }

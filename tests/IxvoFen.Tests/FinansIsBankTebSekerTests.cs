@@ -24,10 +24,7 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(2001, () => new Finans().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(2001, () => new Finans().HareketleriSorgulaVeAl());
     }
 
     public class IsBankTests
@@ -77,10 +74,7 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(2701, () => new TebBank().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(2701, () => new TebBank().HareketleriSorgulaVeAl());
 
         [Fact]
         public Task IslenmisHareketinDurumuKorunur() => Ortam.DurumKorunur(2701, () => new TebBank().HareketleriSorgulaVeAl());
@@ -115,7 +109,6 @@ namespace IxvoFen.Tests
         [Fact]
         public async Task KayitHatasindaSonTarihIlerlemez()
         {
-            Ortam.Hazirla();
             await Ortam.SonTarihKalir(2301, () => new SekerBank().HareketleriSorgulaVeAl());
             Assert.NotNull(Ortam.Canli(2302));   // the failure did not stop the next account
         }

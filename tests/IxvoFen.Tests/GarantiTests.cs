@@ -74,10 +74,6 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            SonTarihKur();
-            return Ortam.SonTarihKalir(2801, () => new Garanti().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(2801, () => new Garanti().HareketleriSorgulaVeAl(), SonTarihKur);
     }
 }

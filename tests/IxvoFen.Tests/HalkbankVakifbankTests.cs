@@ -51,17 +51,11 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemezHalkbank()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(2901, () => new Halkbank().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(2901, () => new Halkbank().HareketleriSorgulaVeAl());
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemezVakifbank()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(3101, () => new Vakifbank().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(3101, () => new Vakifbank().HareketleriSorgulaVeAl());
 
         [Fact]
         public async Task HalkbankBoslukluHesapNoBulunur()

@@ -50,9 +50,6 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(1501, () => new IngBank().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(1501, () => new IngBank().HareketleriSorgulaVeAl());
     }
 }

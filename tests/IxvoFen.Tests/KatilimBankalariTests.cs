@@ -71,31 +71,19 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemezEmlakKatilim()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(4901, () => new EmlakKatilim().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(4901, () => new EmlakKatilim().HareketleriSorgulaVeAl());
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemezKuveytTurk()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(4801, () => new KuveytTurk().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(4801, () => new KuveytTurk().HareketleriSorgulaVeAl());
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemezVakifKatilim()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(5101, () => new VakifKatilim().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(5101, () => new VakifKatilim().HareketleriSorgulaVeAl());
 
         [Fact]
         public Task VakifKatilimHareketServisiHataVerirseSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.HareketHatasi(5101, () => new VakifKatilim().HareketleriSorgulaVeAl(), "Hesap detayı getirme hatası:Hareket servisi");
-        }
+            => Ortam.HareketHatasi(5101, () => new VakifKatilim().HareketleriSorgulaVeAl(), "Hesap detayı getirme hatası:Hareket servisi");
 
         /// <summary>A Kuveyt Türk or Vakıf Katılım account's live row and its rows of the ledger's movements since <paramref name="bas"/>.</summary>
         private static void Hesap(Account a, DateTime bas, string tarihBicimi, Action<Movement, BankaHareketCanliTempOb> dahasi)

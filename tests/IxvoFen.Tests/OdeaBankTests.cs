@@ -48,9 +48,6 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(1901, () => new OdeaBank().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(1901, () => new OdeaBank().HareketleriSorgulaVeAl());
     }
 }

@@ -83,8 +83,10 @@ namespace IxvoFen.Tests
 
         /// <summary>Runs the bank while every movement insert fails (a database error): the error is logged and the
         /// account's EntegrasyonSonTarih stays as it was, so the next run fetches the same window again.</summary>
-        public static async Task SonTarihKalir(int hesapId, Func<Task> calistir)
+        public static async Task SonTarihKalir(int hesapId, Func<Task> calistir, Action hazirlik = null)
         {
+            Hazirla();
+            hazirlik?.Invoke();
             var once = Hesap(hesapId).EntegrasyonSonTarih;
             Sql("ALTER TABLE bankahareketcanlitempob ADD CONSTRAINT kayit_hatasi CHECK (false) NOT VALID");
             try { await calistir(); }
@@ -97,6 +99,7 @@ namespace IxvoFen.Tests
         /// logged and the account's EntegrasyonSonTarih stays as seeded.</summary>
         public static async Task HareketHatasi(int hesapId, Func<Task> calistir, string detay)
         {
+            Hazirla();
             var hesap = DefterHesabi(hesapId);
             hesap.Data["hareketHatasi"] = true;
             try { await calistir(); }

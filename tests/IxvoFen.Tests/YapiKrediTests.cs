@@ -54,9 +54,6 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(6701, () => new YapiKredi().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(6701, () => new YapiKredi().HareketleriSorgulaVeAl());
     }
 }

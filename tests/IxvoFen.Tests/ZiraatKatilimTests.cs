@@ -46,9 +46,6 @@ namespace IxvoFen.Tests
 
         [Fact]
         public Task KayitHatasindaSonTarihIlerlemez()
-        {
-            Ortam.Hazirla();
-            return Ortam.SonTarihKalir(5201, () => new ZiraatKatilim().HareketleriSorgulaVeAl());
-        }
+            => Ortam.SonTarihKalir(5201, () => new ZiraatKatilim().HareketleriSorgulaVeAl());
     }
 }
