@@ -727,4 +727,11 @@ namespace IxvoFen.Data
         public int? SureMinSaat { get; set; }
         public int? SureMaxSaat { get; set; }
     }
+    // Entity sets declared by Erp_EntitiyEntities; no job reads their members.
+    public class TicketsYazilim { }
+    public class TicketsYazilimKategori { }
+    public class TurmobMukellefSorgu { }
+    public class Urunler { }
+    public class UrunVersiyonlari { }
+    public class WebBankaUser { }
 }
