@@ -28,7 +28,7 @@ namespace IxvoFen.Services
         private readonly Vakifbank _vakifbank = new Vakifbank();
         private readonly EmlakKatilim _emlakkatilim = new EmlakKatilim();
         private readonly Halkbank _halkbank = new Halkbank();
-        private readonly VakifKatilim _vakifkatilibank = new VakifKatilim();
+        private readonly VakifKatilim _vakifKatilim = new VakifKatilim();
         private readonly ZiraatBank _ziraatbank = new ZiraatBank();
         private readonly YapiKredi _yapikredibank = new YapiKredi();
         private readonly Denizbank _denizbank = new Denizbank();
@@ -62,7 +62,7 @@ namespace IxvoFen.Services
                     Task.Run(() => _anadoluBank.HareketleriSorgulaVeAl(), ct),
                     Task.Run(() => _ziraatKatilim.HareketleriSorgulaVeAl(), ct),
                     Task.Run(() => _emlakkatilim.HareketleriSorgulaVeAl(), ct),
-                    Task.Run(() => _vakifkatilibank.HareketleriSorgulaVeAl(), ct),
+                    Task.Run(() => _vakifKatilim.HareketleriSorgulaVeAl(), ct),
                     Task.Run(() => _ziraatbank.HareketleriSorgulaVeAl(), ct),
                     Task.Run(() => _yapikredibank.HareketleriSorgulaVeAl(), ct),
                     Task.Run(() => _denizbank.HareketleriSorgulaVeAl(), ct),
