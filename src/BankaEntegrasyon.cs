@@ -183,7 +183,7 @@ namespace IxvoFen
                 await _jobScheduler.IsiCalistirmayaDene(
                     "sistem:log-temizleme",
                     TimeSpan.FromMinutes(45),
-                    async (ct) => await LogTemizlemeSaatiKontrolAsync(ct),
+                    LogTemizlemeSaatiKontrolAsync,
                     ServiceHelper.LogYaz,
                     token);
             }
