@@ -43,7 +43,7 @@ namespace IxvoFen.Bankalar
             }
         }
 
-        private async Task<VakitKatilimHesap> GetHesapHareketleri(BankaHesaplari item)
+        private async Task<VakifKatilimHesap> GetHesapHareketleri(BankaHesaplari item)
         {
             var today = DateTime.Now;
             try
@@ -86,7 +86,7 @@ namespace IxvoFen.Bankalar
                             return null;
                         }
                         List<CustomerTransactionDetailResponseModel> detail = new List<CustomerTransactionDetailResponseModel>();
-                        VakitKatilimHesap vakifkathesap = new VakitKatilimHesap();
+                        VakifKatilimHesap vakifkathesap = new VakifKatilimHesap();
                         CustomerTransactionRequest reqdetail = new CustomerTransactionRequest
                         {
 
@@ -152,7 +152,7 @@ namespace IxvoFen.Bankalar
             }
         }
 
-        private void HareketleriErpKaydet(BankaHesaplari item, VakitKatilimHesap vakifkatilimhesap)
+        private void HareketleriErpKaydet(BankaHesaplari item, VakifKatilimHesap vakifkatilimhesap)
         {
             int katsayi = -1;
             var today = DateTime.Now;

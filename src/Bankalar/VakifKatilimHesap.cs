@@ -6,7 +6,7 @@ namespace IxvoFen.Bankalar
     /// <summary>
     /// Pairs the selected account record with its transactions for one sync run.
     /// </summary>
-    public class VakitKatilimHesap
+    public class VakifKatilimHesap
     {
         public AccountListResponseModel hesap { get; set; }
         /// <summary>
