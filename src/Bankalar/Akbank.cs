@@ -78,11 +78,11 @@ namespace IxvoFen.Bankalar
             // The statement window runs from seven days before now up to now, both sent as
             // yyyyMMddHHmmssffffff.
             var kacgunceki = DateTime.Now.AddDays(-7);
-            // The scope makes any outgoing message headers set by Create apply to the call made
-            // inside it.
+            // The scope makes any outgoing message headers set by BasicAuthEkle apply to the call
+            // made inside it.
             using (var scope = new OperationContextScope(akbank.InnerChannel))
             {
-                Create(akbank.ClientCredentials.UserName.UserName, akbank.ClientCredentials.UserName.Password);
+                BasicAuthEkle(akbank.ClientCredentials.UserName.UserName, akbank.ClientCredentials.UserName.Password);
                 // This second send timeout replaces the 15 seconds set above, so the call goes out
                 // with 10 seconds.
                 akbank.Endpoint.Binding.SendTimeout = TimeSpan.FromSeconds(10);

@@ -17,7 +17,7 @@ namespace IxvoFen.Bankalar
         /// </summary>
         public void Logyaz(int hesapid, System.DateTime tarih, string baslik, string detay)
         {
-            using (Erp_EntitiyEntities erpntt = new Erp_EntitiyEntities())
+            using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
                 string sunucuadi = System.Net.Dns.GetHostName();
                 var log = new BankaCanliEntegrasyonLoglari()
@@ -27,7 +27,7 @@ namespace IxvoFen.Bankalar
                     LogBaslik = "Sunucu : " + sunucuadi + ", " + baslik,
                     LogDetay = detay
                 };
-                var bankahesap = erpntt.BankaHesaplari.Where(c => c.ID == hesapid).FirstOrDefault();
+                var bankahesap = erp.BankaHesaplari.Where(c => c.ID == hesapid).FirstOrDefault();
                 if (bankahesap != null)
                 {
                     try
@@ -38,10 +38,10 @@ namespace IxvoFen.Bankalar
                     {
                     }
                 }
-                erpntt.BankaCanliEntegrasyonLoglari.Add(log);
+                erp.BankaCanliEntegrasyonLoglari.Add(log);
                 // Unlike RequestYaz and ResponseYaz, failures here are not caught and reach the
                 // caller.
-                erpntt.SaveChanges();
+                erp.SaveChanges();
 
             }
         }
@@ -49,16 +49,16 @@ namespace IxvoFen.Bankalar
         /// Keeps only the latest response per account and overwrites the previous one. Every
         /// failure, including an unknown id, is swallowed so logging never stops a sync.
         /// </summary>
-        public void ResponseYaz(int BankaId, string Response)
+        public void ResponseYaz(int hesapid, string Response)
         {
             try
             {
-                using (Erp_EntitiyEntities erpntity = new Erp_EntitiyEntities())
+                using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
-                    BankaHesaplari hesap = erpntity.BankaHesaplari.Where(b => b.ID == BankaId).FirstOrDefault();
+                    BankaHesaplari hesap = erp.BankaHesaplari.Where(b => b.ID == hesapid).FirstOrDefault();
                     hesap.CanliContentResponse = Response;
                     hesap.CanliSonKontrolTarihi = System.DateTime.Now;
-                    erpntity.SaveChanges();
+                    erp.SaveChanges();
                 }
             }
             catch { }
@@ -66,18 +66,18 @@ namespace IxvoFen.Bankalar
         /// <summary>
         /// Same rules as ResponseYaz, for the outgoing request.
         /// </summary>
-        public void RequestYaz(int BankaId, string Request)
+        public void RequestYaz(int hesapid, string Request)
         {
 
             try
             {
-                using (Erp_EntitiyEntities erpntity = new Erp_EntitiyEntities())
+                using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
 
-                    BankaHesaplari hesap = erpntity.BankaHesaplari.Where(b => b.ID == BankaId).FirstOrDefault();
+                    BankaHesaplari hesap = erp.BankaHesaplari.Where(b => b.ID == hesapid).FirstOrDefault();
                     hesap.CanliContentRequest = Request;
                     hesap.CanliSonKontrolTarihi = System.DateTime.Now;
-                    erpntity.SaveChanges();
+                    erp.SaveChanges();
 
                 }
             }
@@ -88,7 +88,7 @@ namespace IxvoFen.Bankalar
         /// OperationContext, or Current is null. Encoding.Default is the machine's ANSI code page,
         /// so non-ASCII credentials encode differently per machine.
         /// </summary>
-        public void Create(string username, string password)
+        public void BasicAuthEkle(string username, string password)
         {
             string authInfo = username + ":" + password;
             authInfo = System.Convert.ToBase64String(Encoding.Default.GetBytes(authInfo));
@@ -115,7 +115,7 @@ namespace IxvoFen.Bankalar
             {
                 //change it into 2 hexadecimal digits
                 //for each byte
-                strBuilder.Append(value[i].ToString("x2").ToLower());
+                strBuilder.Append(value[i].ToString("x2"));
             }
 
             return strBuilder.ToString();
@@ -125,7 +125,7 @@ namespace IxvoFen.Bankalar
         /// Dashes are removed first, so "0A-1B" and "0A1B" give the same bytes. An odd trailing
         /// character is ignored, and non-hex pairs throw FormatException.
         /// </summary>
-        public byte[] ConvertFromStringToHex(string inputHex)
+        public byte[] ConvertFromHexToBytes(string inputHex)
         {
             inputHex = inputHex.Replace("-", "");
             byte[] res = new byte[inputHex.Length / 2];

@@ -24,7 +24,7 @@ namespace IxvoFen.Bankalar
             var pwd = "<secure-password>";
             var ip = IpGetir();
             var md5 = MD5Hash(ip + pwd);
-            byte[] hex = ConvertFromStringToHex(md5);
+            byte[] hex = ConvertFromHexToBytes(md5);
             garantitoken = Convert.ToBase64String(hex);
         }
 
