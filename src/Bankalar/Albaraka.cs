@@ -220,7 +220,7 @@ namespace IxvoFen.Bankalar
                             // tarih is read as yyyyMMdd and saat as HHmmss. Characters 0-3 are the
                             // year, 4-5 the month and 6-7 the day, giving "dd.MM.yyyy" here. A
                             // shorter string throws ArgumentOutOfRangeException.
-                            string islemtairihi = $"{ds.tarih.Substring(6, 2).ToString()}.{ds.tarih.Substring(4, 2).ToString()}.{ds.tarih.Substring(0, 4).ToString()}";
+                            string islemtarihi = $"{ds.tarih.Substring(6, 2).ToString()}.{ds.tarih.Substring(4, 2).ToString()}.{ds.tarih.Substring(0, 4).ToString()}";
                             var saat = $"{ds.saat.Substring(0, 2)}:{ds.saat.Substring(2, 2)}:{ds.saat.Substring(4, 2)}";
                             // Built as "yyyy.MM.dd HH:mm:ss" for Convert.ToDateTime, which parses
                             // using the current culture.
@@ -232,7 +232,7 @@ namespace IxvoFen.Bankalar
 
                             // An existing row matches only when both the key and the transaction
                             // date are equal.
-                            var banakahareketcanli = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtairihi).FirstOrDefault();
+                            var banakahareketcanli = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
                             if (banakahareketcanli == null)
                             {
                                 banakahareketcanli = new BankaHareketCanliTempOb();
@@ -263,7 +263,7 @@ namespace IxvoFen.Bankalar
                                 }
 
                                 banakahareketcanli.IslemAciklama = ds.Code + ":" + ds.aciklama;
-                                banakahareketcanli.IslemTarihi = islemtairihi;
+                                banakahareketcanli.IslemTarihi = islemtarihi;
                                 banakahareketcanli.IslemSaati = saat;
                                 banakahareketcanli.ParaBirimi = paraBirimi;
                                 banakahareketcanli.Tutar = FiyatDonustur(ds.islemTutari);

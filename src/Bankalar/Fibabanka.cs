@@ -151,17 +151,17 @@ namespace IxvoFen.Bankalar
                         // transactionDate arrives as yyyyMMdd and is rebuilt as dd-MM-yyyy; for
                         // example "20240315" becomes "15-03-2024". A value shorter than eight
                         // characters throws here.
-                        var islemtairihi = hareket.transactionDate.Substring(6, 2) + "-" + hareket.transactionDate.Substring(4, 2) + "-" + hareket.transactionDate.Substring(0, 4);
+                        var islemtarihi = hareket.transactionDate.Substring(6, 2) + "-" + hareket.transactionDate.Substring(4, 2) + "-" + hareket.transactionDate.Substring(0, 4);
                         // transactionTime arrives as HHmmss; "093005" becomes "09:30:05".
                         var islemsaati = hareket.transactionTime.Substring(0, 2) + ":" + hareket.transactionTime.Substring(2, 2) + ":" + hareket.transactionTime.Substring(4, 2);
                         // Parsed as tr-TR, whose day-month order matches the text above, whatever
                         // the server's culture.
-                        var tarih = Convert.ToDateTime(islemtairihi + " " + islemsaati, CultureInfo.GetCultureInfo("tr-TR"));
+                        var tarih = Convert.ToDateTime(islemtarihi + " " + islemsaati, CultureInfo.GetCultureInfo("tr-TR"));
                         var hareketno = "FIBA-" + item.EntegrasyonMusteriNo + "-" + item.HesapNo + "-" + hareket.referenceNumber + "-" + hareket.transactionNo;
                         // Duplicate check is keyed on the composite id plus the dd-MM-yyyy date
                         // string, so the same reference and transaction number on another day is
                         // stored as a new row.
-                        var br = ent.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtairihi).FirstOrDefault();
+                        var br = ent.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
                         if (br == null)
                         {
                             br = new BankaHareketCanliTempOb();
@@ -183,7 +183,7 @@ namespace IxvoFen.Bankalar
                             // Any transactionType other than "borc" is recorded as a credit.
                             br.AlacakBorc = hareket.transactionType == "borc" ? "B" : "A";
                             br.IslemAciklama = GetMT940Description(hareket.MT940);
-                            br.IslemTarihi = islemtairihi;
+                            br.IslemTarihi = islemtarihi;
                             br.IslemSaati = islemsaati;
                             br.ParaBirimi = pb;
                             // Tutar always holds the absolute amount, while TutarEksiArti keeps

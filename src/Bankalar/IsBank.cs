@@ -304,12 +304,12 @@ namespace IxvoFen.Bankalar
                             string hareketno = "TIB-" + item.HesapNo + "-" + hareketsiraid + "-" + durumaciklamasi;
 
                             // işlem saatinde sıkıntı olduğu için buraya taşıdım.
-                            string islemtairihi = bankatemp.Tarih.Replace("/", ".");
+                            string islemtarihi = bankatemp.Tarih.Replace("/", ".");
                             string islemsaati = bankatemp.ISL_Saat != null ? bankatemp.ISL_Saat : "";
                             // Because each run looks back at least a week, the same movement
                             // arrives again; this lookup turns the repeat into an update of the
                             // existing row.
-                            var bankahareket = db.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtairihi && h.HesapNo == item.HesapNo).FirstOrDefault();
+                            var bankahareket = db.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi && h.HesapNo == item.HesapNo).FirstOrDefault();
                             if (bankahareket == null)
                             {
                                 bankahareket = new Data.BankaHareketCanliTempOb();
@@ -339,9 +339,9 @@ namespace IxvoFen.Bankalar
                                 bankahareket.BankaDriverId = Convert.ToInt32(bankalist.FirstOrDefault().EntegrasyonId);
                                 // Date and time are joined and parsed as tr-TR, so a day-month
                                 // date such as "05.03.2022" reads the same on any host.
-                                bankahareket.IslemZamaniDT = Convert.ToDateTime($"{islemtairihi.Trim()} {islemsaati.Trim()}", System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
+                                bankahareket.IslemZamaniDT = Convert.ToDateTime($"{islemtarihi.Trim()} {islemsaati.Trim()}", System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
                                 bankahareket.IslemAciklama = durumaciklamasi.Trim() + ":" + (bankatemp.Aciklama ?? "").Trim();
-                                bankahareket.IslemTarihi = islemtairihi.Trim();
+                                bankahareket.IslemTarihi = islemtarihi.Trim();
                                 bankahareket.IslemSaati = islemsaati.Trim();
                                 // Tutar is the unsigned amount, so "-250.00" becomes 250.00, while
                                 // TutarEksiArti keeps the sign; the debit/credit flag below

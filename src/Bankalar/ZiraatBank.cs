@@ -133,7 +133,7 @@ namespace IxvoFen.Bankalar
                         using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                         {
                             var tarih = hareket.islemTarihi.ToString("yyyy-MM-dd HH:mm:ss");
-                            string islemtairihi = tarih.Split(' ')[0];
+                            string islemtarihi = tarih.Split(' ')[0];
                             string islemsaati = tarih.Split(' ')[1];
                             // The bank's "TL" is normalised to "TRY". Other codes pass through
                             // upper-cased.
@@ -145,7 +145,7 @@ namespace IxvoFen.Bankalar
                             // updated, so changing its format makes every existing movement look
                             // new.
                             var hareketno = "ZRTB-" + item.HesapNo + "-" + hareket.dekontNo + "-" + hareket.islemTipi + "-" + hareket.timeStamp;
-                            var hareketcanli = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtairihi && h.HesapNo == item.HesapNo).FirstOrDefault();
+                            var hareketcanli = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi && h.HesapNo == item.HesapNo).FirstOrDefault();
                             if (hareketcanli == null)
                             {
                                 hareketcanli = new BankaHareketCanliTempOb();
@@ -153,7 +153,7 @@ namespace IxvoFen.Bankalar
                                 hareketcanli.SirketKodu = sirketkodu;
                                 var bankalb = erp.Bankalar.Where(c => c.ID == item.BankaId);
                                 hareketcanli.BankaDriverId = Convert.ToInt32(bankalb.FirstOrDefault().EntegrasyonId);
-                                hareketcanli.IslemZamaniDT = Convert.ToDateTime(islemtairihi + " " + islemsaati);
+                                hareketcanli.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati);
                                 hareketcanli.Aciklama = (hareket.aciklama?.Trim()) ?? "";
                                 hareketcanli.IslemNo = (hareket.muhref?.Trim()) ?? "";
                                 hareketcanli.DekontNo = hareket.dekontNo.Trim();
@@ -179,7 +179,7 @@ namespace IxvoFen.Bankalar
                                 // operation type. It is not parsed anywhere.
                                 hareketcanli.IslemAciklama = "İslem Aciklama:" + hareket.islemAciklama + " İslem Tipi:" + hareket.islemTipi;
                                 hareketcanli.AlacakBorc = hareket.borcAlacak;
-                                hareketcanli.IslemTarihi = islemtairihi;
+                                hareketcanli.IslemTarihi = islemtarihi;
                                 hareketcanli.IslemSaati = islemsaati;
                                 hareketcanli.ParaBirimi = parabirimi2;
                                 hareketcanli.Tutar = FiyatDonustur(hareket.tutar);

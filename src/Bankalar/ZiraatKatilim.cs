@@ -290,18 +290,18 @@ namespace IxvoFen.Bankalar
                         // movement does not leave unsaved changes from others in a shared context.
                         using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                         {
-                            string islemtairihi = hareket.Tarih.Trim().Replace("/", ".");
+                            string islemtarihi = hareket.Tarih.Trim().Replace("/", ".");
                             string islemsaati = hareket.Saat.Trim().ToString();
                             // The composite key is built from the account number, dekont number,
                             // customer number, reference number, operation code, date and time. A
                             // movement that comes back in a later overlapping weekly query yields
                             // the same key, so it updates the existing row instead of inserting a
                             // duplicate.
-                            string hareketno = "ZRTK-" + item.HesapNo + "-" + hareket.DekontNo + "-" + hareket.MusteriNo + "-" + hareket.ReferansNo.ToString() + "-" + hareket.IslemKodu + "-" + islemtairihi + "-" + islemsaati;
+                            string hareketno = "ZRTK-" + item.HesapNo + "-" + hareket.DekontNo + "-" + hareket.MusteriNo + "-" + hareket.ReferansNo.ToString() + "-" + hareket.IslemKodu + "-" + islemtarihi + "-" + islemsaati;
                             // The lookup matches on key, date and account number, so the same key
                             // under another account is treated as a separate row.
                             var bankahesapharekett = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno
-                                           && h.IslemTarihi == islemtairihi
+                                           && h.IslemTarihi == islemtarihi
                                            && h.HesapNo == item.HesapNo).FirstOrDefault();
                             if (bankahesapharekett == null)
                             {
@@ -311,7 +311,7 @@ namespace IxvoFen.Bankalar
 
                                 IQueryable<Data.Bankalar> bankalb = erp.Bankalar.Where(c => c.ID == item.BankaId);
                                 bankahesapharekett.BankaDriverId = Convert.ToInt32(bankalb.FirstOrDefault().EntegrasyonId);
-                                bankahesapharekett.IslemZamaniDT = Convert.ToDateTime(islemtairihi + " " + islemsaati, CultureInfo.GetCultureInfo("tr-TR"));
+                                bankahesapharekett.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati, CultureInfo.GetCultureInfo("tr-TR"));
                                 bankahesapharekett.Aciklama = hareket.Aciklamalar.Trim();
                                 if (!string.IsNullOrWhiteSpace(hareket.KarsiHesapVKNo))
                                 {
@@ -322,7 +322,7 @@ namespace IxvoFen.Bankalar
                                 // A positive amount is recorded as "A" and zero or a negative
                                 // amount as "B".
                                 bankahesapharekett.AlacakBorc = (Convert.ToDecimal(hareket.HareketTutari) > 0) ? "A" : "B";
-                                bankahesapharekett.IslemTarihi = islemtairihi;
+                                bankahesapharekett.IslemTarihi = islemtarihi;
                                 bankahesapharekett.IslemSaati = islemsaati;
                                 bankahesapharekett.ParaBirimi = parabirimi;
                                 // Tutar holds the absolute value, with the minus sign removed from
