@@ -155,7 +155,7 @@ namespace IxvoFen.Bankalar
         private void HareketleriErpKaydet(BankaHesaplari item, AlbarakaHesap albarakahesap)
         {
             // Multiplier that turns debit amounts negative.
-            int ayy = -1;
+            int carpan = -1;
             try
             {
 
@@ -273,7 +273,7 @@ namespace IxvoFen.Bankalar
                                 banakahareketcanli.TutarEksiArti = banakahareketcanli.Tutar;
                                 if (ds.borcAlacak == "B")
                                 {
-                                    banakahareketcanli.TutarEksiArti = banakahareketcanli.TutarEksiArti * ayy;
+                                    banakahareketcanli.TutarEksiArti = banakahareketcanli.TutarEksiArti * carpan;
                                 }
                                 banakahareketcanli.Durum = "0";
                                 banakahareketcanli.Bakiye = FiyatDonustur(ds.bakiye);

@@ -286,7 +286,7 @@ namespace IxvoFen.Bankalar
 
         private void HareketleriErpKaydet(BankaHesaplari item, Ekstre ekstre)
         {
-            int bad = -1;
+            int carpan = -1;
             try
             {
                 string bae = "";
@@ -416,9 +416,9 @@ namespace IxvoFen.Bankalar
                                 // Borç ise işaretini ters çevir
                                 if (bhct.AlacakBorc == "B")
                                 {
-                                    // bad is -1, so a debit ("B") is stored with a negative signed
+                                    // carpan is -1, so a debit ("B") is stored with a negative signed
                                     // amount, and any other value stays positive.
-                                    bhct.TutarEksiArti = bhct.TutarEksiArti * bad;
+                                    bhct.TutarEksiArti = bhct.TutarEksiArti * carpan;
                                 }
 
                                 bhct.Durum                  = "0";

@@ -185,7 +185,7 @@ namespace IxvoFen.Bankalar
 
         private void HareketleriErpKaydet(BankaHesaplari item, XElement hesap)
         {
-            int alacakborcbakiye = -1;
+            int carpan = -1;
             var now = DateTime.Now;
             string bankaAdi = "BURGAN BANK A.Ş.";
             string parabirimi = hesap.Element("DovizKodu").Value.ToString();
@@ -299,7 +299,7 @@ namespace IxvoFen.Bankalar
                                 ob.TutarEksiArti = FiyatDonustur(hareket.Element("Tutar").Value.ToString());
                                 // Tutar is the absolute amount. A TutarEksiArti of -150.00 times
                                 // -1 gives 150.00, while a positive amount is kept as is.
-                                ob.Tutar = ob.TutarEksiArti > 0 ? ob.TutarEksiArti : ob.TutarEksiArti * alacakborcbakiye;
+                                ob.Tutar = ob.TutarEksiArti > 0 ? ob.TutarEksiArti : ob.TutarEksiArti * carpan;
                                 ob.IslemSonrasiBakiye = FiyatDonustur(hareket.Element("SonBakiye").Value.ToString());
                                 // This is the balance before the transaction. If SonBakiye is
                                 // 1000.00 and Tutar is -150.00, Bakiye is 1150.00.

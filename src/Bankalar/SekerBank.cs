@@ -165,7 +165,7 @@ namespace IxvoFen.Bankalar
 
         public void HareketleriErpKaydet(Data.BankaHesaplari item, SekerBankHesaplar hesap)
         {
-            int dekont = -1;
+            int carpan = -1;
             string bankaadi = "ŞEKERBANK T.A.Ş.";
             using (var db = new Erp_EntitiyEntities())
             {
@@ -267,7 +267,7 @@ namespace IxvoFen.Bankalar
                                 hareketcanli.Tutar = FiyatDonustur(hareket.HareketTutari);
                                 hareketcanli.TutarEksiArti = hareketcanli.Tutar;
                                 if (hareketcanli.AlacakBorc == "B")
-                                    hareketcanli.TutarEksiArti = hareketcanli.TutarEksiArti * dekont;
+                                    hareketcanli.TutarEksiArti = hareketcanli.TutarEksiArti * carpan;
                                 hareketcanli.Durum = "0";
                                 hareketcanli.Bakiye = FiyatDonustur(hareket.AcilisBakiye);
                                 hareketcanli.IslemSonrasiBakiye = FiyatDonustur(hareket.KapanisBakiye);

@@ -165,7 +165,7 @@ namespace IxvoFen.Bankalar
         /// </summary>
         private void HareketleriErpKaydet(BankaHesaplari item, XElement hesap)
         {
-            int hesaptiptipi = -1;
+            int carpan = -1;
 
             var simdikitarih = DateTime.Now;
 
@@ -287,10 +287,10 @@ namespace IxvoFen.Bankalar
                                 isolen.AlacakliVKN = islem.Element("ALACAKLI_VKN").Value.Trim();
                                 isolen.BorcluVKN = islem.Element("BORCLU_VKN").Value.Trim();
                                 isolen.Tutar = FiyatDonustur(islem.Element("TUTAR").Value.ToString());
-                                // hesaptiptipi is -1, so a "B" (borç) movement becomes negative
+                                // carpan is -1, so a "B" (borç) movement becomes negative
                                 // and an "A" movement stays positive. For example TUTAR 150,00
                                 // with BA "B" gives -150,00.
-                                isolen.TutarEksiArti = isolen.AlacakBorc == "B" ? isolen.Tutar * hesaptiptipi : isolen.Tutar;
+                                isolen.TutarEksiArti = isolen.AlacakBorc == "B" ? isolen.Tutar * carpan : isolen.Tutar;
                                 isolen.IslemSonrasiBakiye = FiyatDonustur(islem.Element("ANLIK_BKY").Value.ToString());
                                 // Bakiye is derived as the balance before this movement. With
                                 // ANLIK_BKY 1000 and a signed amount of -150, the stored value is
