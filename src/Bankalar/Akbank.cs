@@ -261,8 +261,7 @@ namespace IxvoFen.Bankalar
         private decimal FiyatDonustur(string str)
         {
             str = str.Replace(",", ".");
-            decimal time = decimal.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
-            return time;
+            return decimal.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// The bank's movement status is inverted for the ERP: "1" becomes "0" and "0" becomes "1".

@@ -340,8 +340,7 @@ namespace IxvoFen.Bankalar
         private decimal FiyatDonustur(string paraMiktari)
         {
             paraMiktari = paraMiktari.Trim().Replace(",", ".");
-            decimal dec = decimal.Parse(paraMiktari, System.Globalization.CultureInfo.InvariantCulture);
-            return dec;
+            return decimal.Parse(paraMiktari, System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Holds the matched account detail and its movement list. The movement list stays null

@@ -305,8 +305,7 @@ namespace IxvoFen.Bankalar
             // 1234.56. A value with both thousands and decimal separators, such as "1.234,56",
             // becomes "1.234.56" and throws.
             str = str.Replace(",", ".");
-            var result = decimal.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
-            return result;
+            return decimal.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

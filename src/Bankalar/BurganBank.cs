@@ -369,7 +369,7 @@ namespace IxvoFen.Bankalar
             }
             catch (Exception)
             {
-                return decimal.Parse("0");
+                return 0;
             }
         }
     }

@@ -237,8 +237,7 @@ namespace IxvoFen.Bankalar
             // The service sends a dot as the decimal separator; it is swapped for a comma and
             // parsed as tr-TR, so "1234.56" gives 1234.56 whatever the server's culture. A null
             // amount throws here.
-            var tutar = decimal.Parse(paraMiktari.Trim().Replace(".", ","), CultureInfo.GetCultureInfo("tr-TR"));
-            return tutar;
+            return decimal.Parse(paraMiktari.Trim().Replace(".", ","), CultureInfo.GetCultureInfo("tr-TR"));
         }
 
         private string GetMT940Description(string code)

@@ -368,8 +368,7 @@ namespace IxvoFen.Bankalar
         private decimal FiyatDonustur(string str)
         {
             str = str.Replace(".", ",");
-            decimal decimalchange = decimal.Parse(str, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
-            return decimalchange;
+            return decimal.Parse(str, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
         }
     }
 }

@@ -304,8 +304,7 @@ namespace IxvoFen.Bankalar
         /// </summary>
         private decimal FiyatDonustur(string paraMiktari)
         {
-            decimal yenifiyat = decimal.Parse(paraMiktari, CultureInfo.InvariantCulture);
-            return yenifiyat;
+            return decimal.Parse(paraMiktari, CultureInfo.InvariantCulture);
         }
     }
 }

@@ -444,9 +444,7 @@ namespace IxvoFen.Bankalar
         {
             // decimal.Parse uses tr-TR, the culture whose separators the bank sends, whatever the
             // server culture. A null or malformed amount throws, and the outer catch logs it.
-            decimal miktar = decimal.Parse(paraMiktari, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
-
-            return miktar;
+            return decimal.Parse(paraMiktari, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
         }
 
     }

@@ -423,8 +423,7 @@ namespace IxvoFen.Bankalar
         /// </summary>
         decimal FiyatDonustur(string paraMiktari)
         {
-            var deger = decimal.Parse(paraMiktari, System.Globalization.CultureInfo.InvariantCulture);
-            return deger;
+            return decimal.Parse(paraMiktari, System.Globalization.CultureInfo.InvariantCulture);
         }
         public bool HasValue(string input) => !string.IsNullOrEmpty(input);
     }

@@ -280,7 +280,7 @@ namespace IxvoFen.Bankalar
             }
             catch (Exception)
             {
-                return Decimal.Parse("0");
+                return 0;
             }
         }
 

@@ -396,8 +396,7 @@ namespace IxvoFen.Bankalar
         {
             // The invariant culture requires "." as the decimal separator, for example "1234.56".
             // A null value throws, and this is caught by the caller's catch.
-            Decimal tutar = Decimal.Parse(paraMiktari, CultureInfo.InvariantCulture);
-            return tutar;
+            return Decimal.Parse(paraMiktari, CultureInfo.InvariantCulture);
         }
     }
     public class ZRTKhesapHareketleri
