@@ -314,7 +314,7 @@ namespace IxvoFen.Bankalar
                 }
                 else
                 {
-                    Logyaz(item.ID, DateTime.Now, "Albaraka Entegrasyonu", $"{0.ToString()} Adet Hareket Sorgulandı.");
+                    Logyaz(item.ID, DateTime.Now, "Albaraka Entegrasyonu", "0 Adet Hareket Sorgulandı.");
                 }
                 using (var erp = new Erp_EntitiyEntities())
                 {

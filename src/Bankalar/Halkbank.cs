@@ -414,7 +414,7 @@ namespace IxvoFen.Bankalar
                 else
                 {
 
-                    Logyaz(item.ID, DateTime.Now, "Halkbank Entegrasyonu", 0.ToString() + " Adet Hareket Sorgulandı.");
+                    Logyaz(item.ID, DateTime.Now, "Halkbank Entegrasyonu", "0 Adet Hareket Sorgulandı.");
                 }
                 using (Data.Erp_EntitiyEntities erp = new Data.Erp_EntitiyEntities())
                 {

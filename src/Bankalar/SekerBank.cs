@@ -300,7 +300,7 @@ namespace IxvoFen.Bankalar
                     }
                     else
                     {
-                        Logyaz(item.ID, DateTime.Now, "Şekerbank Entegrasyonu", 0.ToString() + " Adet Hareket Sorgulandı.");
+                        Logyaz(item.ID, DateTime.Now, "Şekerbank Entegrasyonu", "0 Adet Hareket Sorgulandı.");
                     }
 
                 // The stored date is moved on only after every row is written. If writing a

@@ -368,7 +368,7 @@ namespace IxvoFen.Bankalar
                 }
                 else
                 {
-                    Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu", 0.ToString() + " Adet Hareket Sorgulandı.");
+                    Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu", "0 Adet Hareket Sorgulandı.");
                 }
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
