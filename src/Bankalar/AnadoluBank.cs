@@ -295,7 +295,7 @@ namespace IxvoFen.Bankalar
                 {
                     // When the account has no currency type, type 1 is used. If that lookup gives
                     // no central bank code, the currency from the bank response is used instead.
-                    var drv = erp.Dovizturleri.Where(hs => hs.DovizTuru == (item.DovizTuru ?? (short)1)).FirstOrDefault();
+                    var drv = erp.Dovizturleri.Where(hs => hs.DovizTuru == (item.DovizTuru ?? 1)).FirstOrDefault();
                     bae = drv != null ? drv.MerkezBankasıKodu : "";
                     if (hesapbilgisi != null && string.IsNullOrWhiteSpace(bae))
                     {

@@ -114,7 +114,7 @@ namespace IxvoFen.Bankalar
                 var bc = (from bakcanli in ent.BankaHesaplariCanli where bakcanli.HesapNo == item.HesapNo && bakcanli.SirketKodu == sirketkodu select bakcanli).FirstOrDefault();
                 // Currency code is looked up from the account's currency type; if no row matches,
                 // pb becomes null and the "TRY" set above is lost.
-                pb = (from pbr in ent.Dovizturleri where (int?)pbr.DovizTuru == item.DovizTuru select pbr.MerkezBankasıKodu).FirstOrDefault();
+                pb = (from pbr in ent.Dovizturleri where pbr.DovizTuru == item.DovizTuru select pbr.MerkezBankasıKodu).FirstOrDefault();
                 if (bc == null)
                 {
                     bc = new Data.BankaHesaplariCanli();

@@ -208,7 +208,7 @@ namespace IxvoFen.Bankalar
 			{
 				using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
 				{
-					parabirimi = erp.Dovizturleri.Where(x => (int)x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
+					parabirimi = erp.Dovizturleri.Where(x => x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
 
 					// The live balance row is matched on currency, account number and company
 					// code; the first run for an account creates it.

@@ -102,7 +102,7 @@ namespace IxvoFen.Bankalar
                     // The currency reported by the service is replaced by the central bank code of
                     // the account's configured currency. The live balance and the movements use
                     // this code.
-                    parabirimi = erp.Dovizturleri.Where(x => (int)x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
+                    parabirimi = erp.Dovizturleri.Where(x => x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
 
                     // There is one live balance row per currency, account number and company. It
                     // is created on first sight and afterwards only its branch, balances and

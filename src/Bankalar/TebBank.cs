@@ -177,7 +177,7 @@ namespace IxvoFen.Bankalar
             {
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
-                    parabirimi = erp.Dovizturleri.Where(x => (int)x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
+                    parabirimi = erp.Dovizturleri.Where(x => x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
 
                     //satırın bankalar canlı tabloya aktarılması.
                     var HesapBilgisi = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == item.HesapNo && bc.SirketKodu == sirketkodu).FirstOrDefault();

@@ -87,7 +87,7 @@ namespace IxvoFen.Bankalar
                             }
                             else
                             {
-                                var parabirimi = erp.Dovizturleri.Where(x => (int)x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
+                                var parabirimi = erp.Dovizturleri.Where(x => x.DovizTuru == item.DovizTuru).Select(x => x.MerkezBankasıKodu).FirstOrDefault();
                                 canliHesabi = new BankaHesaplariCanli();
                                 canliHesabi.SirketKodu = sirketkodu;
                                 canliHesabi.HesapNo = item.HesapNo;
