@@ -139,7 +139,7 @@ namespace IxvoFen.Bankalar
 
                 }
 
-                int akbankdurum = 0;
+                int hareketsayisi = 0;
                 if (hesap.Detay != null)
                 {
                     Logyaz(item.ID, DateTime.Now, "Akbank Entegrasyonu", hesap.Detay.Count().ToString() + " Adet Hareket Sorgulandı.");
@@ -223,7 +223,7 @@ namespace IxvoFen.Bankalar
                                 erp.SaveChanges();
                                 // Counts only newly added movements; updates to existing ones are
                                 // not counted in the log line below.
-                                akbankdurum++;
+                                hareketsayisi++;
                             }
                             else
                             {
@@ -240,7 +240,7 @@ namespace IxvoFen.Bankalar
                             }
                         }
                     }
-                    Logyaz(item.ID, DateTime.Now, "Akbank Entegrasyonu", akbankdurum.ToString() + " Adet Hareket Kaydedildi.");
+                    Logyaz(item.ID, DateTime.Now, "Akbank Entegrasyonu", hareketsayisi.ToString() + " Adet Hareket Kaydedildi.");
                 }
                 else
                 {

@@ -346,7 +346,7 @@ namespace IxvoFen.Bankalar
                     }
                 }
                     
-                int x = 0;
+                int hareketsayisi = 0;
                 // Hareketler is null when no account matched or the transaction call returned an
                 // error.
                 if (hesap.Hareketler != null)
@@ -404,7 +404,7 @@ namespace IxvoFen.Bankalar
                                 erps.SaveChanges();
                                 // Counts only inserted rows, so the logged saved count can be
                                 // lower than the queried count when transactions repeat.
-                                x++;
+                                hareketsayisi++;
                             }
                             else
                             {
@@ -415,7 +415,7 @@ namespace IxvoFen.Bankalar
                         }
 
                     }
-                    Logyaz(item.ID, DateTime.Now, "Denizbank Entegrasyonu", x.ToString() + " Adet Hareket Kaydedildi.");
+                    Logyaz(item.ID, DateTime.Now, "Denizbank Entegrasyonu", hareketsayisi.ToString() + " Adet Hareket Kaydedildi.");
                 }
                 else
                 {

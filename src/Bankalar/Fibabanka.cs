@@ -138,7 +138,7 @@ namespace IxvoFen.Bankalar
                     ent.SaveChanges();
                 }
             }
-            int a = 0;
+            int hareketsayisi = 0;
             if (fibabankaData.transaction != null && fibabankaData.transaction.Count() > 0)
             {
                 Logyaz(item.ID, ays, "Fibabanka Entegrasyonu", fibabankaData.transaction.Count().ToString() + " Adet Hareket Sorgulandı.");
@@ -202,7 +202,7 @@ namespace IxvoFen.Bankalar
                             br.ErpEntegrasyonId = hareketno;
                             ent.BankaHareketCanliTempOb.Add(br);
                             ent.SaveChanges();
-                            a++;
+                            hareketsayisi++;
                         }
                         else
                         {
@@ -217,7 +217,7 @@ namespace IxvoFen.Bankalar
                         }
                     }
                 }
-                Logyaz(item.ID, DateTime.Now, "Fibabanka Entegrasyonu", a.ToString() + " Adet Hareket Kaydedildi.");
+                Logyaz(item.ID, DateTime.Now, "Fibabanka Entegrasyonu", hareketsayisi.ToString() + " Adet Hareket Kaydedildi.");
             }
             else
             {

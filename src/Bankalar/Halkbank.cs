@@ -293,7 +293,7 @@ namespace IxvoFen.Bankalar
                 }
 
 
-                int x = 0;
+                int hareketsayisi = 0;
 
                 if (hlkhesap.Hareketler != null)
                 {
@@ -382,7 +382,7 @@ namespace IxvoFen.Bankalar
                                 erp2.BankaHareketCanliTempOb.Add(bnkhareket);
                                 erp2.SaveChanges();
 
-                                x++;
+                                hareketsayisi++;
 
 
                             }
@@ -408,7 +408,7 @@ namespace IxvoFen.Bankalar
                         }//using bitiş
                     } // foreach bitiş
 
-                    Logyaz(item.ID, DateTime.Now, "Halkbank Entegrasyonu", x.ToString() + " Adet Hareket Kaydedildi.");
+                    Logyaz(item.ID, DateTime.Now, "Halkbank Entegrasyonu", hareketsayisi.ToString() + " Adet Hareket Kaydedildi.");
 
                 }
                 else
@@ -433,9 +433,9 @@ namespace IxvoFen.Bankalar
                     erp.SaveChanges();
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                Logyaz(item.ID, DateTime.Now, "Halkbank Entegrasyonu Hata", x.Message);
+                Logyaz(item.ID, DateTime.Now, "Halkbank Entegrasyonu Hata", ex.Message);
             }
 
         }

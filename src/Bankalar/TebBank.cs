@@ -209,7 +209,7 @@ namespace IxvoFen.Bankalar
                     }
                 }
 
-                int yenihesapdk = 0;
+                int hareketsayisi = 0;
                 // Elements() never returns null, so this branch always runs. If DETAYLAR itself is
                 // missing, the Element call throws and is caught below.
                 if (hesap.Element("DETAYLAR").Elements("DETAY") != null)
@@ -306,7 +306,7 @@ namespace IxvoFen.Bankalar
                                 isolen.ErpEntegrasyonId = hareketno;
                                 erp.BankaHareketCanliTempOb.Add(isolen);
                                 erp.SaveChanges();
-                                yenihesapdk++;
+                                hareketsayisi++;
                             }
                             else
                             {
@@ -329,7 +329,7 @@ namespace IxvoFen.Bankalar
                             }
                         }
                     }
-                    Logyaz(item.ID, DateTime.Now, "Teb Entegrasyonu", yenihesapdk.ToString() + " Adet Hareket Kaydedildi.");
+                    Logyaz(item.ID, DateTime.Now, "Teb Entegrasyonu", hareketsayisi.ToString() + " Adet Hareket Kaydedildi.");
                 }
                 else
                 {

@@ -278,7 +278,7 @@ namespace IxvoFen.Bankalar
                     }
 
                 }
-                int hcnarti = 0;
+                int hareketsayisi = 0;
                 if (hesap.Hareketler != null)
                 {
                     Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu", hesap.Hareketler.Count().ToString() + " Adet Hareket Sorgulandı.");
@@ -341,7 +341,7 @@ namespace IxvoFen.Bankalar
                                 erp.SaveChanges();
                                 // The counter counts only newly inserted movements, so the
                                 // "Kaydedildi" count can be lower than the queried count.
-                                hcnarti++;
+                                hareketsayisi++;
                             }
                             else
                             {
@@ -364,7 +364,7 @@ namespace IxvoFen.Bankalar
 
                         }
                     }
-                    Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu", hcnarti.ToString() + " Adet Hareket Kaydedildi.");
+                    Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu", hareketsayisi.ToString() + " Adet Hareket Kaydedildi.");
                 }
                 else
                 {
