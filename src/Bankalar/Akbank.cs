@@ -172,8 +172,8 @@ namespace IxvoFen.Bankalar
                             {
                                 hareketkaydet = new Data.BankaHareketCanliTempOb();
                                 hareketkaydet.SirketKodu = sirketkodu;
-                                var banka24 = erp.Bankalar.Where(c => c.ID == item.BankaId);
-                                hareketkaydet.BankaDriverId = Convert.ToInt32(banka24.FirstOrDefault().EntegrasyonId);
+                                var banka = erp.Bankalar.Where(c => c.ID == item.BankaId);
+                                hareketkaydet.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
                                 hareketkaydet.IslemNo = hareket.FaturaNo;
                                 // The date is built from the same TimeStamp pieces and parsed with
                                 // the current culture; the space after the first dash is part of

@@ -392,11 +392,11 @@ namespace IxvoFen.Bankalar
                                 bhct.SirketKodu     = sirketkodu;
                                 // BankaDriverId is set only when the bank's EntegrasyonId parses
                                 // as an integer. Otherwise it keeps its default value.
-                                Data.Bankalar bankaz = db.Bankalar.Where(c => c.ID == item.BankaId).FirstOrDefault();
-                                if(bankaz != null)
+                                Data.Bankalar banka = db.Bankalar.Where(c => c.ID == item.BankaId).FirstOrDefault();
+                                if(banka != null)
                                 {
-                                    if (bankaz.EntegrasyonId != null) { 
-                                        if (int.TryParse(bankaz.EntegrasyonId, out int engbanka))
+                                    if (banka.EntegrasyonId != null) { 
+                                        if (int.TryParse(banka.EntegrasyonId, out int engbanka))
                                         {
                                             bhct.BankaDriverId = engbanka;
                                         }

@@ -376,10 +376,10 @@ namespace IxvoFen.Bankalar
                             {
                                 add = new BankaHareketCanliTempOb();
                                 add.SirketKodu = sirketkodu;
-                                var bankaid = erps.Bankalar.Where(c => c.ID == item.BankaId);
+                                var banka = erps.Bankalar.Where(c => c.ID == item.BankaId);
                                 // The driver id comes from the bank row's EntegrasyonId text and
                                 // throws if that value is not numeric.
-                                add.BankaDriverId = Convert.ToInt32(bankaid.FirstOrDefault().EntegrasyonId);
+                                add.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
                                 add.IslemZamaniDT = harita.Date;
                                 add.Aciklama = harita.BankDescription; //açıklama buralara yazılabilir.
                                 add.AlacakBorc = harita.DebitCreditType;

@@ -328,8 +328,8 @@ namespace IxvoFen.Bankalar
 
                                 Data.BankaHareketCanliTempOb bnkhareket = new Data.BankaHareketCanliTempOb();
                                 bnkhareket.SirketKodu = sirketkod;
-                                var bnkemri = erp2.Bankalar.Where(c => c.ID == item.BankaId);
-                                bnkhareket.BankaDriverId = Convert.ToInt32(bnkemri.FirstOrDefault().EntegrasyonId);
+                                var banka = erp2.Bankalar.Where(c => c.ID == item.BankaId);
+                                bnkhareket.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
                                 // Convert.ToDateTime parses "dd.MM.yyyy HH:mm:ss" as tr-TR, so the
                                 // server's culture does not change how dates are read.
                                 bnkhareket.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati, System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
