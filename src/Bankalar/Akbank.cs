@@ -45,7 +45,7 @@ namespace IxvoFen.Bankalar
                 var result = await CallServerAsync(item);
                 // An empty or whitespace-only response is taken to mean a wrong account number or
                 // branch code, and is logged as such.
-                if (result.InnerXml != null && result.InnerXml.Trim().ToString() != "")
+                if (result.InnerXml != null && result.InnerXml.Trim() != "")
                 {
                     ResponseYaz(item.ID, result.InnerXml);
                     // Namespaces are stripped so the plain element names on Hesap and Detay match
@@ -54,8 +54,7 @@ namespace IxvoFen.Bankalar
                     XmlSerializer serializer = new XmlSerializer(typeof(Hesap));
                     using (StringReader reader = new StringReader(doc))
                     {
-                        var hesap = (Hesap)serializer.Deserialize(reader);
-                        return hesap;
+                        return (Hesap)serializer.Deserialize(reader);
                     }
                 }
                 Logyaz(item.ID, DateTime.Now, "Akbank Entegrasyonu Hata", "Hesap Numarası veya şubekodu yanlış");
@@ -86,8 +85,7 @@ namespace IxvoFen.Bankalar
                 // This second send timeout replaces the 15 seconds set above, so the call goes out
                 // with 10 seconds.
                 akbank.Endpoint.Binding.SendTimeout = TimeSpan.FromSeconds(10);
-                var content = akbank.GetExtreWithParamsAsync(null, item.HesapNo, null, item.SubeKodu, kacgunceki.ToString("yyyyMMddHHmmssffffff"), DateTime.Now.ToString("yyyyMMddHHmmssffffff"));
-                return content;
+                return akbank.GetExtreWithParamsAsync(null, item.HesapNo, null, item.SubeKodu, kacgunceki.ToString("yyyyMMddHHmmssffffff"), DateTime.Now.ToString("yyyyMMddHHmmssffffff"));
             }
         }
 
@@ -158,8 +156,8 @@ namespace IxvoFen.Bankalar
                             var saat = hareket.TimeStamp.Substring(8, 2);
                             var dakika = hareket.TimeStamp.Substring(10, 2);
                             var sn = hareket.TimeStamp.Substring(12, 2);
-                            var islemtarihi = gun.ToString() + "." + ay.ToString() + "." + yil.ToString();
-                            var islemsaati = saat.ToString() + ":" + dakika.ToString() + ":" + sn.ToString();
+                            var islemtarihi = gun + "." + ay + "." + yil;
+                            var islemsaati = saat + ":" + dakika + ":" + sn;
                             // The movement key joins account number, FisNo and the full TimeStamp
                             // with an "AK-" prefix. Example: account 123, FisNo 45, TimeStamp
                             // 20240102153045000000 gives "AK-123-45-20240102153045000000".
