@@ -211,7 +211,7 @@ namespace IxvoFen.Bankalar
                 {
                     Logyaz(item.ID, DateTime.Now, "Albaraka Entegrasyonu", $"{albarakahesap.hareketliste.Count().ToString()} Adet Hareket Sorgulandı.");
 
-                    foreach (var ds in albarakahesap.hareketliste)
+                    foreach (var hareket in albarakahesap.hareketliste)
                     {
                         // Each transaction gets its own context and SaveChanges, so rows saved
                         // earlier stay saved if a later row throws.
@@ -220,70 +220,70 @@ namespace IxvoFen.Bankalar
                             // tarih is read as yyyyMMdd and saat as HHmmss. Characters 0-3 are the
                             // year, 4-5 the month and 6-7 the day, giving "dd.MM.yyyy" here. A
                             // shorter string throws ArgumentOutOfRangeException.
-                            string islemtarihi = $"{ds.tarih.Substring(6, 2).ToString()}.{ds.tarih.Substring(4, 2).ToString()}.{ds.tarih.Substring(0, 4).ToString()}";
-                            var saat = $"{ds.saat.Substring(0, 2)}:{ds.saat.Substring(2, 2)}:{ds.saat.Substring(4, 2)}";
+                            string islemtarihi = $"{hareket.tarih.Substring(6, 2)}.{hareket.tarih.Substring(4, 2)}.{hareket.tarih.Substring(0, 4)}";
+                            var saat = $"{hareket.saat.Substring(0, 2)}:{hareket.saat.Substring(2, 2)}:{hareket.saat.Substring(4, 2)}";
                             // Built as "yyyy.MM.dd HH:mm:ss" for Convert.ToDateTime, which parses
                             // using the current culture.
-                            var tarih = $"{ds.tarih.Substring(0, 4).ToString()}.{ds.tarih.Substring(4, 2).ToString()}.{ds.tarih.Substring(6, 2).ToString()} {ds.saat.Substring(0, 2)}:{ds.saat.Substring(2, 2)}:{ds.saat.Substring(4, 2)}";
+                            var tarih = $"{hareket.tarih.Substring(0, 4)}.{hareket.tarih.Substring(4, 2)}.{hareket.tarih.Substring(6, 2)} {hareket.saat.Substring(0, 2)}:{hareket.saat.Substring(2, 2)}:{hareket.saat.Substring(4, 2)}";
                             // Identity key made of the account number, receipt number and sequence
                             // number. A later overlapping week finds the same key and updates the
                             // row instead of adding a duplicate.
-                            var hareketno = $"ALB-{item.HesapNo}-{ds.fisNo.ToString()}-{ds.SeqNumber.ToString()}";
+                            var hareketno = $"ALB-{item.HesapNo}-{hareket.fisNo.ToString()}-{hareket.SeqNumber.ToString()}";
 
                             // An existing row matches only when both the key and the transaction
                             // date are equal.
-                            var banakahareketcanli = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
-                            if (banakahareketcanli == null)
+                            var bankahareketcanli = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
+                            if (bankahareketcanli == null)
                             {
-                                banakahareketcanli = new BankaHareketCanliTempOb();
-                                banakahareketcanli.SirketKodu = sirketkodu;
+                                bankahareketcanli = new BankaHareketCanliTempOb();
+                                bankahareketcanli.SirketKodu = sirketkodu;
                                 // Stores the bank's integration id as an int. This throws if that
                                 // id is not numeric.
-                                banakahareketcanli.BankaDriverId = Convert.ToInt32(erp.Bankalar.Where(c => c.ID == item.BankaId).FirstOrDefault().EntegrasyonId);
-                                banakahareketcanli.IslemNo = ds.MuhRefNo.ToString();
-                                banakahareketcanli.IslemZamaniDT = Convert.ToDateTime(tarih);
-                                banakahareketcanli.AlacakBorc = ds.borcAlacak;
-                                banakahareketcanli.Aciklama = ds.aciklama;
-                                banakahareketcanli.KarsiHesapIBAN = "";
-                                banakahareketcanli.VKN = "";
+                                bankahareketcanli.BankaDriverId = Convert.ToInt32(erp.Bankalar.Where(c => c.ID == item.BankaId).FirstOrDefault().EntegrasyonId);
+                                bankahareketcanli.IslemNo = hareket.MuhRefNo.ToString();
+                                bankahareketcanli.IslemZamaniDT = Convert.ToDateTime(tarih);
+                                bankahareketcanli.AlacakBorc = hareket.borcAlacak;
+                                bankahareketcanli.Aciklama = hareket.aciklama;
+                                bankahareketcanli.KarsiHesapIBAN = "";
+                                bankahareketcanli.VKN = "";
 
-                                if (!string.IsNullOrWhiteSpace(ds.karsiHesapTcknVkn))
+                                if (!string.IsNullOrWhiteSpace(hareket.karsiHesapTcknVkn))
                                 {
                                     // On insert, a counterparty tax id equal to the account
                                     // owner's own tax id is left blank.
-                                    if (item.EntegrasyonMusteriVkno != ds.karsiHesapTcknVkn)
+                                    if (item.EntegrasyonMusteriVkno != hareket.karsiHesapTcknVkn)
                                     {
-                                        banakahareketcanli.VKN = ds.karsiHesapTcknVkn.Trim();
+                                        bankahareketcanli.VKN = hareket.karsiHesapTcknVkn.Trim();
                                     }
                                 }
 
-                                if (!string.IsNullOrWhiteSpace(ds.karsiHesapIban))
+                                if (!string.IsNullOrWhiteSpace(hareket.karsiHesapIban))
                                 {
-                                    banakahareketcanli.KarsiHesapIBAN = ds.karsiHesapIban.Trim();
+                                    bankahareketcanli.KarsiHesapIBAN = hareket.karsiHesapIban.Trim();
                                 }
 
-                                banakahareketcanli.IslemAciklama = ds.Code + ":" + ds.aciklama;
-                                banakahareketcanli.IslemTarihi = islemtarihi;
-                                banakahareketcanli.IslemSaati = saat;
-                                banakahareketcanli.ParaBirimi = paraBirimi;
-                                banakahareketcanli.Tutar = FiyatDonustur(ds.islemTutari);
+                                bankahareketcanli.IslemAciklama = hareket.Code + ":" + hareket.aciklama;
+                                bankahareketcanli.IslemTarihi = islemtarihi;
+                                bankahareketcanli.IslemSaati = saat;
+                                bankahareketcanli.ParaBirimi = paraBirimi;
+                                bankahareketcanli.Tutar = FiyatDonustur(hareket.islemTutari);
                                 // The signed amount starts equal to the amount. Only "B" rows are
                                 // negated, so 150.25 becomes -150.25 and every other code stays
                                 // positive.
-                                banakahareketcanli.TutarEksiArti = banakahareketcanli.Tutar;
-                                if (ds.borcAlacak == "B")
+                                bankahareketcanli.TutarEksiArti = bankahareketcanli.Tutar;
+                                if (hareket.borcAlacak == "B")
                                 {
-                                    banakahareketcanli.TutarEksiArti = banakahareketcanli.TutarEksiArti * carpan;
+                                    bankahareketcanli.TutarEksiArti = bankahareketcanli.TutarEksiArti * carpan;
                                 }
-                                banakahareketcanli.Durum = "0";
-                                banakahareketcanli.Bakiye = FiyatDonustur(ds.bakiye);
-                                banakahareketcanli.IslemSonrasiBakiye = FiyatDonustur(ds.islemsonrasibakiye);
-                                banakahareketcanli.BankaAdi = "ALBARAKA TÜRK KATILIM BANKASI A.Ş.";
-                                banakahareketcanli.HesapNo = item.HesapNo;
-                                banakahareketcanli.KarsiHesapIBAN = ds.karsiHesapIban?.Trim() ?? "";
-                                banakahareketcanli.BankaHesapErpId = item.ID;
-                                banakahareketcanli.ErpEntegrasyonId = hareketno;
-                                erp.BankaHareketCanliTempOb.Add(banakahareketcanli);
+                                bankahareketcanli.Durum = "0";
+                                bankahareketcanli.Bakiye = FiyatDonustur(hareket.bakiye);
+                                bankahareketcanli.IslemSonrasiBakiye = FiyatDonustur(hareket.islemsonrasibakiye);
+                                bankahareketcanli.BankaAdi = "ALBARAKA TÜRK KATILIM BANKASI A.Ş.";
+                                bankahareketcanli.HesapNo = item.HesapNo;
+                                bankahareketcanli.KarsiHesapIBAN = hareket.karsiHesapIban?.Trim() ?? "";
+                                bankahareketcanli.BankaHesapErpId = item.ID;
+                                bankahareketcanli.ErpEntegrasyonId = hareketno;
+                                erp.BankaHareketCanliTempOb.Add(bankahareketcanli);
                                 erp.SaveChanges();
                                 hrk = hrk + 1;
                             }
@@ -292,20 +292,20 @@ namespace IxvoFen.Bankalar
                                 // Updates touch only the description, counterparty fields and
                                 // status, with the same own-tax-id rule as on insert. The amount,
                                 // date and balances keep their first stored values.
-                                banakahareketcanli.Aciklama = ds.aciklama;
-                                banakahareketcanli.KarsiHesapIBAN = "";
-                                banakahareketcanli.VKN = "";
+                                bankahareketcanli.Aciklama = hareket.aciklama;
+                                bankahareketcanli.KarsiHesapIBAN = "";
+                                bankahareketcanli.VKN = "";
 
-                                if (!string.IsNullOrWhiteSpace(ds.karsiHesapTcknVkn) && item.EntegrasyonMusteriVkno != ds.karsiHesapTcknVkn)
+                                if (!string.IsNullOrWhiteSpace(hareket.karsiHesapTcknVkn) && item.EntegrasyonMusteriVkno != hareket.karsiHesapTcknVkn)
                                 {
-                                    banakahareketcanli.VKN = ds.karsiHesapTcknVkn.Trim();
+                                    bankahareketcanli.VKN = hareket.karsiHesapTcknVkn.Trim();
                                 }
 
-                                if (!string.IsNullOrWhiteSpace(ds.karsiHesapIban))
+                                if (!string.IsNullOrWhiteSpace(hareket.karsiHesapIban))
                                 {
-                                    banakahareketcanli.KarsiHesapIBAN = ds.karsiHesapIban.Trim();
+                                    bankahareketcanli.KarsiHesapIBAN = hareket.karsiHesapIban.Trim();
                                 }
-                                banakahareketcanli.Durum = banakahareketcanli.Durum ?? "0";
+                                bankahareketcanli.Durum = bankahareketcanli.Durum ?? "0";
                                 erp.SaveChanges();
                             }
                         }
