@@ -267,14 +267,13 @@ namespace IxvoFen.Bankalar
                     // HesapNo must have the form "<hesapNo>-<ekNo>" with integer parts, for
                     // example "12345-1". A missing dash or a non-numeric part throws here, and the
                     // catch below logs it and returns null for this account.
-                    int hesapno = int.Parse(hesapnosplit[0].ToString());
-                    int ekno = int.Parse(hesapnosplit[1].ToString());
+                    int hesapno = int.Parse(hesapnosplit[0]);
+                    int ekno = int.Parse(hesapnosplit[1]);
                     // The bank can return several statements in one response, so only the one
                     // matching this account's number and suffix is used. A null ekstreler list
                     // throws and is logged. If nothing matches, null is returned and the ERP is
                     // not touched.
-                    Ekstre ekstre = hareketData.ekstreler.Where(x => x.hesapBilgisi.hesapNo == hesapno && x.hesapBilgisi.ekNo == ekno).FirstOrDefault();
-                    return ekstre;
+                    return hareketData.ekstreler.Where(x => x.hesapBilgisi.hesapNo == hesapno && x.hesapBilgisi.ekNo == ekno).FirstOrDefault();
                 }
             }
             catch (Exception ex)
@@ -289,17 +288,17 @@ namespace IxvoFen.Bankalar
             int carpan = -1;
             try
             {
-                string bae = "";
+                string paraBirimi = "";
                 var hesapbilgisi = ekstre.hesapBilgisi;
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
                     // When the account has no currency type, type 1 is used. If that lookup gives
                     // no central bank code, the currency from the bank response is used instead.
                     var drv = erp.Dovizturleri.Where(hs => hs.DovizTuru == (item.DovizTuru ?? 1)).FirstOrDefault();
-                    bae = drv != null ? drv.MerkezBankasıKodu : "";
-                    if (hesapbilgisi != null && string.IsNullOrWhiteSpace(bae))
+                    paraBirimi = drv != null ? drv.MerkezBankasıKodu : "";
+                    if (hesapbilgisi != null && string.IsNullOrWhiteSpace(paraBirimi))
                     {
-                        bae = hesapbilgisi.paraBirimi ?? "";
+                        paraBirimi = hesapbilgisi.paraBirimi ?? "";
                     }
                     if (hesapbilgisi != null)
                     {
@@ -316,7 +315,7 @@ namespace IxvoFen.Bankalar
                                 HesapNo = hesapno,
                                 IBAN = hesapbilgisi.iban,
                                 BankaAdi = "ANADOLUBANK A.Ş.",
-                                ParaBirimi = bae,
+                                ParaBirimi = paraBirimi,
                                 HesapErpId = item.ID,
                                 GuncellemeTarihi = DateTime.Now,
                                 SubeNo = hesapbilgisi.subeKod.ToString(),
@@ -332,7 +331,7 @@ namespace IxvoFen.Bankalar
                             bhc.HesapNo = hesapno;
                             bhc.IBAN = hesapbilgisi.iban;
                             bhc.BankaAdi = "ANADOLUBANK A.Ş.";
-                            bhc.ParaBirimi = bae;
+                            bhc.ParaBirimi = paraBirimi;
                             bhc.HesapErpId = item.ID;
                             bhc.GuncellemeTarihi = DateTime.Now;
                             bhc.SubeNo = hesapbilgisi.subeKod.ToString();
@@ -409,7 +408,7 @@ namespace IxvoFen.Bankalar
                                 bhct.IslemAciklama  = hareket?.mt940Kodu + ":" + hareket?.aciklama;
                                 bhct.IslemTarihi    = islemtarihi;
                                 bhct.IslemSaati     = islemsaati;
-                                bhct.ParaBirimi     = bae;
+                                bhct.ParaBirimi     = paraBirimi;
                                 bhct.Tutar          = hareket?.tutar ?? 0m;
                                 bhct.TutarEksiArti  = bhct.Tutar;
 
