@@ -38,10 +38,10 @@ namespace IxvoFen.Bankalar
                 // already logged, and that account is skipped.
                 foreach (var item in bankahesaplari)
                 {
-                    var x = await GetHesapHareketleri(item);
-                    if (x != null)
+                    var hesap = await GetHesapHareketleri(item);
+                    if (hesap != null)
                     {
-                        HareketleriErpKaydet(item, x);
+                        HareketleriErpKaydet(item, hesap);
                     }
                 }
             }
@@ -54,13 +54,13 @@ namespace IxvoFen.Bankalar
             {
                 // Item1 of the seven-day range is the query start and Item2 the end. The same
                 // range is computed again for the end date and for the stored date.
-                DateTime sontarih = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item1;
+                DateTime baslangicTarihi = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item1;
 
                 // The start date is clamped to no later than three days before now, so every query
                 // reaches back at least three days even if the stored date is recent.
-                if (sontarih > now.AddDays(-3))
+                if (baslangicTarihi > now.AddDays(-3))
                 {
-                    sontarih = now.AddDays(-3);
+                    baslangicTarihi = now.AddDays(-3);
                 }
                 var endpoint = System.Configuration.ConfigurationManager.AppSettings["BurganBankAdresi"];
                 var soapAction = "http://tempuri.org/Login";
@@ -98,7 +98,7 @@ namespace IxvoFen.Bankalar
 
                         try
                         {
-                            var errmesssage = XDocument.Parse(responseString)
+                            var errmessage = XDocument.Parse(responseString)
                                                     .Descendants(ns + "LoginResult")
                                                     .Descendants("RESULT")
                                                     .Descendants("sourcevalue")
@@ -106,7 +106,7 @@ namespace IxvoFen.Bankalar
                                                     .Descendants("value").FirstOrDefault();
                             // If the error text node is absent, the inner catch keeps just the
                             // "Token Hatası:" prefix.
-                            errmessagestr = errmessagestr + errmesssage.Value.Trim();
+                            errmessagestr = errmessagestr + errmessage.Value.Trim();
                         }
                         catch (Exception)
                         {
@@ -124,7 +124,7 @@ namespace IxvoFen.Bankalar
                                         <NETBANKPACKET>
                                             <PACKETTYPE>HesapHareketleri</PACKETTYPE>
                                             <HESAPLAR><HESAPNO>{item.Iban}</HESAPNO></HESAPLAR>
-                                            <BASLANGICTARIHI>{sontarih.ToString("yyyyMMdd")}</BASLANGICTARIHI>
+                                            <BASLANGICTARIHI>{baslangicTarihi.ToString("yyyyMMdd")}</BASLANGICTARIHI>
                                             <BITISTARIHI>{ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7).Item2.ToString("yyyyMMdd")}</BITISTARIHI>
                                         </NETBANKPACKET>
                                     </requestXML>
@@ -165,7 +165,7 @@ namespace IxvoFen.Bankalar
                     // The account node is matched on HesapNo after trimming, although the request
                     // was sent with the IBAN. If nothing matches, the account is logged and
                     // skipped.
-                    var hesap = hesaplar.Where(x => x.Element("HesapNo").Value.ToString().Trim() == item.HesapNo).FirstOrDefault();
+                    var hesap = hesaplar.Where(x => x.Element("HesapNo").Value.Trim() == item.HesapNo).FirstOrDefault();
                     if (hesap == null)
                     {
                         Logyaz(item.ID, now, "BurganBank Entegrasyonu Hata", "Mevcut hesap numarasıyla ilişkilendirilmiş hesap bulunmamaktadır.");
@@ -188,7 +188,7 @@ namespace IxvoFen.Bankalar
             int carpan = -1;
             var now = DateTime.Now;
             string bankaAdi = "BURGAN BANK A.Ş.";
-            string parabirimi = hesap.Element("DovizKodu").Value.ToString();
+            string parabirimi = hesap.Element("DovizKodu").Value;
             try
             {
                 using (var erp = new Erp_EntitiyEntities())
@@ -220,16 +220,16 @@ namespace IxvoFen.Bankalar
                         canliHesap.GuncellemeTarihi = DateTime.Now;
                         // The service returns a single Bakiye, so it fills both the balance and
                         // the available balance.
-                        canliHesap.Bakiye = FiyatDonustur(hesap.Element("Bakiye").Value.ToString());
-                        canliHesap.KullanilabilirBakiye = FiyatDonustur(hesap.Element("Bakiye").Value.ToString());
+                        canliHesap.Bakiye = FiyatDonustur(hesap.Element("Bakiye").Value);
+                        canliHesap.KullanilabilirBakiye = FiyatDonustur(hesap.Element("Bakiye").Value);
                         erp.BankaHesaplariCanli.Add(canliHesap);
                         erp.SaveChanges();
                     }
                     else
                     {
                         canliHesap.GuncellemeTarihi = DateTime.Now;
-                        canliHesap.Bakiye = FiyatDonustur(hesap.Element("Bakiye").Value.ToString());
-                        canliHesap.KullanilabilirBakiye = FiyatDonustur(hesap.Element("Bakiye").Value.ToString());
+                        canliHesap.Bakiye = FiyatDonustur(hesap.Element("Bakiye").Value);
+                        canliHesap.KullanilabilirBakiye = FiyatDonustur(hesap.Element("Bakiye").Value);
                         erp.SaveChanges();
                     }
                 }
@@ -246,18 +246,17 @@ namespace IxvoFen.Bankalar
                         using (var erp = new Erp_EntitiyEntities())
                         {
                             string islemtarihistr = hareket.Element("IslemTarihi").Value;
-                            string islemsaatistr = hareket.Element("IslemSaati").Value;
+                            string islemsaati = hareket.Element("IslemSaati").Value;
 
                             string islemtarihiyil = islemtarihistr.Substring(0, 4);
                             string islemtarihiay = islemtarihistr.Substring(4, 2);
                             string islemtarihigun = islemtarihistr.Substring(6, 2);
                             string islemtarihi = islemtarihiyil + "-" + islemtarihiay + "-" + islemtarihigun;
-                            string islemsaati = islemsaatistr;
 
                             // The movement key is "BRGNB-" plus the date (yyyyMMdd), the time and
                             // FisNo. Together with IslemTarihi it decides whether a row already
                             // exists, so changing this format makes earlier rows look new.
-                            string hareketno = "BRGNB-" + islemtarihistr + "-" + islemsaatistr + "-" + hareket.Element("FisNo").Value.ToString();
+                            string hareketno = "BRGNB-" + islemtarihistr + "-" + islemsaati + "-" + hareket.Element("FisNo").Value;
 
                             var ob = erp.BankaHareketCanliTempOb
                                 .Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi)
@@ -294,13 +293,13 @@ namespace IxvoFen.Bankalar
                                 // EntegrasyonMusteriVkno is not stored, on insert or on update.
                                 if (!string.IsNullOrWhiteSpace(karsiVkn) && item.EntegrasyonMusteriVkno != karsiVkn)
                                     ob.VKN = karsiVkn;
-                                ob.IslemiYapanSube = hareket.Element("IslemiYapanSube").Value.ToString();
-                                ob.IslemAciklama = hareket.Element("FonksiyonKodu").Value.ToString();
-                                ob.TutarEksiArti = FiyatDonustur(hareket.Element("Tutar").Value.ToString());
+                                ob.IslemiYapanSube = hareket.Element("IslemiYapanSube").Value;
+                                ob.IslemAciklama = hareket.Element("FonksiyonKodu").Value;
+                                ob.TutarEksiArti = FiyatDonustur(hareket.Element("Tutar").Value);
                                 // Tutar is the absolute amount. A TutarEksiArti of -150.00 times
                                 // -1 gives 150.00, while a positive amount is kept as is.
                                 ob.Tutar = ob.TutarEksiArti > 0 ? ob.TutarEksiArti : ob.TutarEksiArti * carpan;
-                                ob.IslemSonrasiBakiye = FiyatDonustur(hareket.Element("SonBakiye").Value.ToString());
+                                ob.IslemSonrasiBakiye = FiyatDonustur(hareket.Element("SonBakiye").Value);
                                 // This is the balance before the transaction. If SonBakiye is
                                 // 1000.00 and Tutar is -150.00, Bakiye is 1150.00.
                                 ob.Bakiye = ob.IslemSonrasiBakiye - ob.TutarEksiArti;
