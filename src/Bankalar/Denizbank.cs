@@ -65,13 +65,12 @@ namespace IxvoFen.Bankalar
                 // HesapNo must have the form branch-customer-suffix; with fewer than three parts
                 // the indexing throws and the catch logs it.
                 var hesapnosplt = item.HesapNo.Split('-');
-                var customerNo = hesapnosplt[1].ToString();
-                var accountsuffix = hesapnosplt[2].ToString();
-                var branchno = hesapnosplt[0].ToString();
+                var customerNo = hesapnosplt[1];
+                var accountsuffix = hesapnosplt[2];
+                var branchno = hesapnosplt[0];
 
                 var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
 
-                DateTime baslangictarihi = baslangicTarihiDateTime;
                 
 
                 using (var client = new HttpClient())
@@ -114,14 +113,14 @@ namespace IxvoFen.Bankalar
                         
                         string privateKey = item.EntegrasyonPrivateKey.Replace(" ", "").Replace("\n", "").Replace("\r", "");
                         
-                        byte[] publicKeyBytes = Convert.FromBase64String(privateKey);
+                        byte[] privateKeyBytes = Convert.FromBase64String(privateKey);
 
 
 
                         // The stored key is base64 of a DER-encoded PKCS#8 private key once spaces
                         // and line breaks are stripped; the cast below throws if the key is not an
                         // RSA CRT key, and the outer catch logs it for this account.
-                        AsymmetricKeyParameter asymmetricKeyParameter = PrivateKeyFactory.CreateKey(publicKeyBytes);
+                        AsymmetricKeyParameter asymmetricKeyParameter = PrivateKeyFactory.CreateKey(privateKeyBytes);
                         RsaPrivateCrtKeyParameters rsaPrivateKey = (RsaPrivateCrtKeyParameters)asymmetricKeyParameter;
 
                         RSAParameters rsaParameters = new RSAParameters
@@ -150,16 +149,16 @@ namespace IxvoFen.Bankalar
                     var response = await client.SendAsync(request);
                    
                     var responseBody = await response.Content.ReadAsStringAsync();
-                    var myDeserializedClass = JsonConvert.DeserializeObject<HesapRoot>(responseBody);
+                    var hesapRoot = JsonConvert.DeserializeObject<HesapRoot>(responseBody);
 
 
                     // A null Data means the account list call failed, and the error description is
                     // read from the same response in the else branch.
-                    if (myDeserializedClass.Data != null)
+                    if (hesapRoot.Data != null)
                     {
                         // Matches the account on suffix, customer number and branch code, all
                         // trimmed and compared as text.
-                        var hesabım = myDeserializedClass.Data.AccountList.Where(x => x.AccountSuffix.ToString().Trim() == accountsuffix && x.CustomerNo.ToString().Trim() == customerNo && x.BranchCode.ToString().Trim() == branchno).FirstOrDefault();
+                        var hesabım = hesapRoot.Data.AccountList.Where(x => x.AccountSuffix.ToString().Trim() == accountsuffix && x.CustomerNo.ToString().Trim() == customerNo && x.BranchCode.ToString().Trim() == branchno).FirstOrDefault();
 
                         if (hesabım == null)
                         {
@@ -200,7 +199,7 @@ namespace IxvoFen.Bankalar
                             AccountNo =  customerNo,
                             AccountSuffix = accountsuffix,
                             SerialNumber = "",
-                            StartDate = baslangictarihi.ToString("yyyy-MM-ddTHH:mm:ss+03:00"),
+                            StartDate = baslangicTarihiDateTime.ToString("yyyy-MM-ddTHH:mm:ss+03:00"),
                             FinishDate = bitisTarihiDateTime.ToString("yyyy-MM-ddTHH:mm:ss+03:00"),
                             Doviz = 0
                         }
@@ -218,9 +217,9 @@ namespace IxvoFen.Bankalar
 
                             string privateKey = item.EntegrasyonPrivateKey.Replace(" ", "").Replace("\n", "").Replace("\r", "");
 
-                            byte[] publicKeyBytes = Convert.FromBase64String(privateKey);
+                            byte[] privateKeyBytes = Convert.FromBase64String(privateKey);
 
-                            AsymmetricKeyParameter asymmetricKeyParameter = PrivateKeyFactory.CreateKey(publicKeyBytes);
+                            AsymmetricKeyParameter asymmetricKeyParameter = PrivateKeyFactory.CreateKey(privateKeyBytes);
                             RsaPrivateCrtKeyParameters rsaPrivateKey = (RsaPrivateCrtKeyParameters)asymmetricKeyParameter;
 
                             RSAParameters rsaParameters = new RSAParameters
@@ -277,10 +276,7 @@ namespace IxvoFen.Bankalar
                                     {
                                         var transactionstr = account["Transactions"].ToString();
 
-                                        List<Transaction> deserializetransaction = JsonConvert.DeserializeObject<List<Transaction>>(transactionstr);
-
-
-                                        denizBankhesap.Hareketler = deserializetransaction;
+                                        denizBankhesap.Hareketler = JsonConvert.DeserializeObject<List<Transaction>>(transactionstr);
                                     }
                                 }
                             }
@@ -311,7 +307,6 @@ namespace IxvoFen.Bankalar
             var bankadi = "DENİZBANK A.Ş.";
             var hesapno = item.HesapNo;
             var ibanadres = item.Iban;
-            var bankahesapekid = item.ID;
             string parabirimi = hesap.Hesaplar.CurrencyCode;
             try
             {
@@ -354,53 +349,53 @@ namespace IxvoFen.Bankalar
 
                     Logyaz(item.ID, DateTime.Now, "Denizbank Entegrasyonu", hesap.Hareketler.Count().ToString() + "  Adet Hareketi Sorgulandı.");
 
-                    foreach (var harita in hesap.Hareketler)
+                    foreach (var hareket in hesap.Hareketler)
                     {
                         using (var erps = new Erp_EntitiyEntities())
                         {
                             // Month and day are not zero-padded, e.g. 2024-3-5, and the lookup
                             // compares against this exact text, so changing the format would make
                             // existing rows miss the match and be inserted again.
-                            var islemtarihi = harita.Date.Year.ToString() + "-" + harita.Date.Month.ToString() + "-" + harita.Date.Day.ToString();
-                            var pk = harita.Date.Hour.ToString() + ":" + harita.Date.Minute.ToString() + ":" + harita.Date.Second.ToString();
+                            var islemtarihi = hareket.Date.Year.ToString() + "-" + hareket.Date.Month.ToString() + "-" + hareket.Date.Day.ToString();
+                            var islemsaati = hareket.Date.Hour.ToString() + ":" + hareket.Date.Minute.ToString() + ":" + hareket.Date.Second.ToString();
                             // The transaction key is "KT-" + account number + receipt number +
                             // serial number; together with the date string it decides whether a
                             // row is new or already stored.
-                            var hareketno = "KT-" + hesapno + "-" + harita.ReceiptNumber.ToString() + "-" + harita.SerialNumber.ToString();
+                            var hareketno = "KT-" + hesapno + "-" + hareket.ReceiptNumber.ToString() + "-" + hareket.SerialNumber.ToString();
                             // A fresh context per transaction keeps one failed save from leaving
                             // earlier pending rows in the same context, but an exception still
                             // ends the loop through the outer catch.
-                            var add = erps.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
+                            var hareketKaydi = erps.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
 
-                            if (add == null)
+                            if (hareketKaydi == null)
                             {
-                                add = new BankaHareketCanliTempOb();
-                                add.SirketKodu = sirketkodu;
+                                hareketKaydi = new BankaHareketCanliTempOb();
+                                hareketKaydi.SirketKodu = sirketkodu;
                                 var banka = erps.Bankalar.Where(c => c.ID == item.BankaId);
                                 // The driver id comes from the bank row's EntegrasyonId text and
                                 // throws if that value is not numeric.
-                                add.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
-                                add.IslemZamaniDT = harita.Date;
-                                add.Aciklama = harita.BankDescription; //açıklama buralara yazılabilir.
-                                add.AlacakBorc = harita.DebitCreditType;
-                                add.IslemAciklama = harita.TransactionName;
-                                add.IslemSonrasiBakiye = Convert.ToDecimal(harita.BalanceAfterTransaction);
-                                add.IslemTarihi = islemtarihi;
-                                add.IslemSaati = pk;
-                                add.ParaBirimi = parabirimi;
+                                hareketKaydi.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
+                                hareketKaydi.IslemZamaniDT = hareket.Date;
+                                hareketKaydi.Aciklama = hareket.BankDescription; //açıklama buralara yazılabilir.
+                                hareketKaydi.AlacakBorc = hareket.DebitCreditType;
+                                hareketKaydi.IslemAciklama = hareket.TransactionName;
+                                hareketKaydi.IslemSonrasiBakiye = Convert.ToDecimal(hareket.BalanceAfterTransaction);
+                                hareketKaydi.IslemTarihi = islemtarihi;
+                                hareketKaydi.IslemSaati = islemsaati;
+                                hareketKaydi.ParaBirimi = parabirimi;
                                 // Tutar holds the magnitude and TutarEksiArti keeps the sign; an
                                 // Amount of -150 gives Tutar 150 and TutarEksiArti -150.
-                                add.Tutar = harita.Amount > 0 ? Convert.ToDecimal(harita.Amount) : Convert.ToDecimal(harita.Amount) * -1;
-                                add.TutarEksiArti = Convert.ToDecimal(harita.Amount);
+                                hareketKaydi.Tutar = hareket.Amount > 0 ? Convert.ToDecimal(hareket.Amount) : Convert.ToDecimal(hareket.Amount) * -1;
+                                hareketKaydi.TutarEksiArti = Convert.ToDecimal(hareket.Amount);
                                 // Status "A" maps to Durum "0" and every other value, including
                                 // null, to "1".
-                                add.Durum = harita.IslemDurumu == "A" ? "0" : "1";
-                                add.Bakiye = Convert.ToDecimal(harita.BalanceBeforeTransaction);
-                                add.BankaAdi = bankadi;
-                                add.HesapNo = hesapno;
-                                add.BankaHesapErpId = bankahesapekid;
-                                add.ErpEntegrasyonId = hareketno;
-                                erps.BankaHareketCanliTempOb.Add(add);
+                                hareketKaydi.Durum = hareket.IslemDurumu == "A" ? "0" : "1";
+                                hareketKaydi.Bakiye = Convert.ToDecimal(hareket.BalanceBeforeTransaction);
+                                hareketKaydi.BankaAdi = bankadi;
+                                hareketKaydi.HesapNo = hesapno;
+                                hareketKaydi.BankaHesapErpId = item.ID;
+                                hareketKaydi.ErpEntegrasyonId = hareketno;
+                                erps.BankaHareketCanliTempOb.Add(hareketKaydi);
                                 erps.SaveChanges();
                                 // Counts only inserted rows, so the logged saved count can be
                                 // lower than the queried count when transactions repeat.
@@ -408,8 +403,8 @@ namespace IxvoFen.Bankalar
                             }
                             else
                             {
-                                add.Aciklama = harita.BankDescription;
-                                add.Durum = harita.IslemDurumu == "A" ? "0" : "1";
+                                hareketKaydi.Aciklama = hareket.BankDescription;
+                                hareketKaydi.Durum = hareket.IslemDurumu == "A" ? "0" : "1";
                                 erps.SaveChanges();
                             }
                         }
@@ -424,7 +419,7 @@ namespace IxvoFen.Bankalar
                 using (var erp = new Erp_EntitiyEntities())
                 {
                     //sorgu saatini değiştiriyoruz
-                    var hesa = erp.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
+                    var bankaHesap = erp.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
                     
                     // The same week window is recomputed from the stored EntegrasyonSonTarih with
                     // the same arguments as the fetch, so the end saved here is the end of the
@@ -433,7 +428,7 @@ namespace IxvoFen.Bankalar
 
                     // The window advances only after every transaction is written, so if an insert
                     // throws, the next run fetches the same window again.
-                    hesa.EntegrasyonSonTarih = bitisTarihiDateTime;
+                    bankaHesap.EntegrasyonSonTarih = bitisTarihiDateTime;
                     erp.SaveChanges();
                 }
 
