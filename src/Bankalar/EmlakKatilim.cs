@@ -63,15 +63,13 @@ namespace IxvoFen.Bankalar
                     DateTime baslangicTarihiDateTime = h.Item1;
                     DateTime bitisTarihiDateTime = h.Item2;
 
-                    DateTime tarih = baslangicTarihiDateTime;
-
                     // Round-tripping through "yyyy-MM-dd" strips the time of day, so 14:35 becomes
                     // midnight of the same date.
                     var req = new AccountStatetmentRequest()
                     {
                         AccountNumber = int.Parse(hesapno),
                         AccountSuffix = short.Parse(ekno),
-                        BeginDate = DateTime.Parse(tarih.ToString("yyyy-MM-dd")),
+                        BeginDate = DateTime.Parse(baslangicTarihiDateTime.ToString("yyyy-MM-dd")),
                         EndDate = DateTime.Parse(bitisTarihiDateTime.ToString("yyyy-MM-dd")),
                         ExtUName = item.EntegrasyonKullaniciAdi,
                         ExtUPassword = item.EntegrasyonKullaniciSifre,
@@ -123,7 +121,7 @@ namespace IxvoFen.Bankalar
         /// </summary>
         private void HareketleriErpKaydet(BankaHesaplari item, string sirketKodu, AccountContract emlkhesap)
         {
-            DateTime islemtarihi1 = DateTime.Now;
+            DateTime now = DateTime.Now;
             string para = "";
 
             try
@@ -143,15 +141,14 @@ namespace IxvoFen.Bankalar
                     var b = erp.BankaHesaplariCanli.Where(bc => bc.HesapNo == hesapno && bc.SirketKodu == sirketKodu).FirstOrDefault();
                     if (b == null)
                     {
-                        var p = para;
                         b = new BankaHesaplariCanli();
                         b.SirketKodu = sirketKodu;
                         b.HesapNo = hesapno;
                         b.IBAN = emlkhesap.IBAN;
                         b.BankaAdi = ad;
-                        b.ParaBirimi = p;
+                        b.ParaBirimi = para;
                         b.HesapErpId = item.ID;
-                        b.GuncellemeTarihi = islemtarihi1;
+                        b.GuncellemeTarihi = now;
                         b.SubeNo = emlkhesap.BranchName;
                         b.Bakiye = emlkhesap.Balance;
                         // No separate available balance is read, so both fields take the same
@@ -162,7 +159,7 @@ namespace IxvoFen.Bankalar
                     }
                     else
                     {
-                        b.GuncellemeTarihi = islemtarihi1;
+                        b.GuncellemeTarihi = now;
                         b.Bakiye = emlkhesap.Balance;
                         b.KullanilabilirBakiye = emlkhesap.Balance;
                         erp.SaveChanges();
@@ -171,7 +168,7 @@ namespace IxvoFen.Bankalar
                 int kayitsayisi = 0;
                 if (emlkhesap.Details != null)
                 {
-                    Logyaz(item.ID, islemtarihi1, "Emlak Katilim Entegrasyonu", emlkhesap.Details.Count().ToString() + " Adet Hareket Sorgulandı.");
+                    Logyaz(item.ID, now, "Emlak Katilim Entegrasyonu", emlkhesap.Details.Count().ToString() + " Adet Hareket Sorgulandı.");
                     foreach (var t in emlkhesap.Details)
                     {
 
@@ -180,14 +177,14 @@ namespace IxvoFen.Bankalar
                         // later one fails.
                         using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                         {
-                            var IslemTarihi = t.SystemDate.ToString("yyyy-MM-dd");
+                            var islemtarihi = t.SystemDate.ToString("yyyy-MM-dd");
                             var saat = t.SystemDate.ToString("HH:mm:ss");
                             var aktarimzamani = t.SystemDate.ToString("yyyy-MM-dd HH:mm:ss");
                             // Deduplication key. The same business key, reference and
                             // second-precision timestamp on the same account always map to the
                             // same row.
                             string hareketno = "EMLK-" + item.HesapNo + "-" + t.BusinessKey.ToString() + "-" + t.TranRef + "-" + aktarimzamani + "-" + hesapno;
-                            var h = erp.BankaHareketCanliTempOb.Where(hr => hr.ErpEntegrasyonId == hareketno && hr.IslemTarihi == IslemTarihi).FirstOrDefault();
+                            var h = erp.BankaHareketCanliTempOb.Where(hr => hr.ErpEntegrasyonId == hareketno && hr.IslemTarihi == islemtarihi).FirstOrDefault();
                             // A positive amount is incoming, so the counterparty is the sender.
                             // Zero or negative uses the receiver.
                             var digerhesapiban = t.Amount > 0 ? t.SenderIBAN : t.ReceiverIBAN;
@@ -202,9 +199,9 @@ namespace IxvoFen.Bankalar
                                 // Parsed back from the formatted string, so fractions of a second
                                 // are dropped.
                                 h.IslemZamaniDT = Convert.ToDateTime(aktarimzamani);
-                                h.Aciklama = t.Description ?? null;
+                                h.Aciklama = t.Description;
 
-                                // IBAN düzeltmesi: Boşsa NULL, doluysa trim ile kaydet
+                                // IBAN: boşsa NULL, doluysa trim ile kaydet
                                 if (!string.IsNullOrWhiteSpace(digerhesapiban))
                                 {
                                     h.KarsiHesapIBAN = digerhesapiban.Trim();
@@ -213,7 +210,7 @@ namespace IxvoFen.Bankalar
                                 // Zero counts as "B".
                                 h.AlacakBorc = t.Amount > 0 ? "A" : "B";
                                 h.IslemAciklama = t.Description;
-                                h.IslemTarihi = IslemTarihi;
+                                h.IslemTarihi = islemtarihi;
                                 h.IslemSaati = saat;
                                 h.ParaBirimi = para;
                                 // Debit is used when non-zero, otherwise Credit.
@@ -237,7 +234,7 @@ namespace IxvoFen.Bankalar
                             {
                                 // Existing rows get only their description and counterparty IBAN
                                 // refreshed; Durum keeps its value.
-                                h.Aciklama = t.Description ?? null;
+                                h.Aciklama = t.Description;
 
                                 if (!string.IsNullOrWhiteSpace(digerhesapiban))
                                 {
@@ -250,11 +247,11 @@ namespace IxvoFen.Bankalar
                             }
                         }
                     }
-                    Logyaz(item.ID, islemtarihi1, "Emlak Katilim Entegrasyonu", kayitsayisi + " Adet Hareket Kaydedildi.");
+                    Logyaz(item.ID, now, "Emlak Katilim Entegrasyonu", kayitsayisi + " Adet Hareket Kaydedildi.");
                 }
                 else
                 {
-                    Logyaz(item.ID, islemtarihi1, "Emlak Katilim Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                    Logyaz(item.ID, now, "Emlak Katilim Entegrasyonu", "0 Adet Hareket Sorgulandı.");
                 }
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
@@ -264,8 +261,7 @@ namespace IxvoFen.Bankalar
                     var h = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
 
 
-                    DateTime bitisTarihiDateTime = h.Item2;
-                    el.EntegrasyonSonTarih = bitisTarihiDateTime;
+                    el.EntegrasyonSonTarih = h.Item2;
                     // Committed after balances and transactions, so an exception above leaves the
                     // date and the same window is fetched again.
                     erp.SaveChanges();
@@ -273,7 +269,7 @@ namespace IxvoFen.Bankalar
             }
             catch (Exception ex)
             {
-                Logyaz(item.ID, islemtarihi1, "Emlak Katilim Entegrasyonu Hata", ex.ToString() ?? "");
+                Logyaz(item.ID, now, "Emlak Katilim Entegrasyonu Hata", ex.ToString() ?? "");
 
             }
         }
