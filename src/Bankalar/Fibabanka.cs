@@ -80,13 +80,12 @@ namespace IxvoFen.Bankalar
                     }
                     else
                     {
-                        var fibabankaData = new FibabankaData()
+                        return new FibabankaData()
                         {
                             balance = result.balance,
                             transaction = result.transactionTable,
                             useableBalance = result.usableBalance
                         };
-                        return fibabankaData;
                     }
                 }
             }
@@ -104,9 +103,9 @@ namespace IxvoFen.Bankalar
         }
         private void HareketleriErpKaydet(BankaHesaplari item, FibabankaData fibabankaData)
         {
-            var ays = DateTime.Now;
+            var now = DateTime.Now;
             var pb = "TRY";
-            var ayt = "FİBABANKA";
+            var bankaadi = "FİBABANKA";
             using (Erp_EntitiyEntities ent = new Erp_EntitiyEntities())
             {
                 // Live balance row is matched by account number and company code, and is created
@@ -121,10 +120,10 @@ namespace IxvoFen.Bankalar
                     bc.SirketKodu = sirketkodu;
                     bc.HesapNo = item.HesapNo;
                     bc.IBAN = item.Iban;
-                    bc.BankaAdi = ayt;
+                    bc.BankaAdi = bankaadi;
                     bc.ParaBirimi = pb;
                     bc.HesapErpId = item.ID;
-                    bc.GuncellemeTarihi = ays;
+                    bc.GuncellemeTarihi = now;
                     bc.Bakiye = FiyatDonustur(fibabankaData.balance);
                     bc.KullanilabilirBakiye = FiyatDonustur(fibabankaData.useableBalance);
                     ent.BankaHesaplariCanli.Add(bc);
@@ -132,7 +131,7 @@ namespace IxvoFen.Bankalar
                 }
                 else
                 {
-                    bc.GuncellemeTarihi = ays;
+                    bc.GuncellemeTarihi = now;
                     bc.Bakiye = FiyatDonustur(fibabankaData.balance);
                     bc.KullanilabilirBakiye = FiyatDonustur(fibabankaData.useableBalance);
                     ent.SaveChanges();
@@ -141,7 +140,7 @@ namespace IxvoFen.Bankalar
             int hareketsayisi = 0;
             if (fibabankaData.transaction != null && fibabankaData.transaction.Count() > 0)
             {
-                Logyaz(item.ID, ays, "Fibabanka Entegrasyonu", fibabankaData.transaction.Count().ToString() + " Adet Hareket Sorgulandı.");
+                Logyaz(item.ID, now, "Fibabanka Entegrasyonu", fibabankaData.transaction.Count().ToString() + " Adet Hareket Sorgulandı.");
                 foreach (var hareket in fibabankaData.transaction)
                 {
                     // A fresh context per transaction means each row is saved on its own, so an
@@ -171,7 +170,7 @@ namespace IxvoFen.Bankalar
                             // integer.
                             br.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
                             br.IslemNo = hareket.referenceNumber.ToString();
-                            br.IslemZamaniDT = Convert.ToDateTime(tarih);
+                            br.IslemZamaniDT = tarih;
                             br.Aciklama = hareket.accountTransactionExplanation;
                             // The counterparty tax number is skipped when it equals the company's
                             // own number, so a transfer between the company's own accounts does
@@ -196,7 +195,7 @@ namespace IxvoFen.Bankalar
                             // 1250.00.
                             br.Bakiye = FiyatDonustur(hareket.currentBalance) - FiyatDonustur(hareket.transactionAmount);
                             br.IslemSonrasiBakiye = FiyatDonustur(hareket.currentBalance);
-                            br.BankaAdi = ayt;
+                            br.BankaAdi = bankaadi;
                             br.HesapNo = item.HesapNo;
                             br.BankaHesapErpId = item.ID;
                             br.ErpEntegrasyonId = hareketno;
