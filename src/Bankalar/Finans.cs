@@ -55,7 +55,6 @@ namespace IxvoFen.Bankalar
                     // The query covers a 7-day range worked out from the account's last stored
                     // integration date.
                     var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    DateTime baslangictarihi = baslangicTarihiDateTime;
 
                     var request = new HttpRequestMessage(HttpMethod.Post, item.EntegrasyonWebServisAdres + "getTransactionInfo");
                     request.Headers.Add("SOAPAction", "urn:getTransactionInfo");
@@ -83,7 +82,7 @@ namespace IxvoFen.Bankalar
                     // The milliseconds and the Z are fixed text in the format, so the local time
                     // is sent as it is, with no conversion to UTC.
                     contentstr = contentstr.Replace("ENDDATE", bitisTarihiDateTime.ToString("yyyy-MM-ddTHH:mm:ss.241Z"));
-                    contentstr = contentstr.Replace("STARTDATE", baslangictarihi.ToString("yyyy-MM-ddTHH:mm:ss.241Z"));
+                    contentstr = contentstr.Replace("STARTDATE", baslangicTarihiDateTime.ToString("yyyy-MM-ddTHH:mm:ss.241Z"));
                     var content = new StringContent(contentstr, null, "text/xml");
                     request.Content = content;
                     // The password is masked before the request is logged, so the stored log never
@@ -94,7 +93,7 @@ namespace IxvoFen.Bankalar
                     response.EnsureSuccessStatusCode();
 
                     string xmlData = await response.Content.ReadAsStringAsync();
-                    ResponseYaz(item.ID, xmlData.ToString());
+                    ResponseYaz(item.ID, xmlData);
                     DataSet dataSet = new DataSet();
                     byte[] byteArray = Encoding.UTF8.GetBytes(xmlData);
                     using (MemoryStream stream = new MemoryStream(byteArray))
@@ -109,12 +108,12 @@ namespace IxvoFen.Bankalar
                         DataTable gettransactionresponsedata = dataSet.Tables[1];
                         DataTable returndata = dataSet.Tables[2];
                         int tablescount = dataSet.Tables.Count;
-                        DataTable accountintoreturntype = tablescount > 3 ? dataSet.Tables[3] : null;
+                        DataTable accountinforeturntype = tablescount > 3 ? dataSet.Tables[3] : null;
                         DataTable transactionsdata = new DataTable();
-                        DataTable accountifonsdata = new DataTable();
+                        DataTable accountinfosdata = new DataTable();
                         if (tablescount >= 5)
                         {
-                            accountifonsdata = dataSet.Tables[4];
+                            accountinfosdata = dataSet.Tables[4];
                         }
                         // A sixth table only appears when there are movements; with five tables
                         // the account has no transactions array and the save step logs zero.
@@ -125,7 +124,7 @@ namespace IxvoFen.Bankalar
                         if (tablescount >= 5)
                         {
                             List<ExtendedDetailAccountInfo> hesaplar = new List<ExtendedDetailAccountInfo>();
-                            foreach (DataRow draccount in accountifonsdata.Rows)
+                            foreach (DataRow draccount in accountinfosdata.Rows)
                             {
                                 ExtendedDetailAccountInfo hesap = new ExtendedDetailAccountInfo()
                                 {
@@ -209,7 +208,7 @@ namespace IxvoFen.Bankalar
             {
                 var bankaAdi = "QNB FİNANSBANK A.Ş.";
                 // The bank reports Turkish lira as "TL"; it is stored as "TRY" so it matches the
-                // currency code used elsewhere. The same rule is used per movement on line 257.
+                // currency code used elsewhere. The same rule is used per movement below.
                 string parabirimi = qnbhesap.accountCurrencyCode.ToUpper() == "TL" ? "TRY" : qnbhesap.accountCurrencyCode.ToUpper();
 
                 using (IxvoFen.Data.Erp_EntitiyEntities erp = new IxvoFen.Data.Erp_EntitiyEntities())
@@ -246,8 +245,8 @@ namespace IxvoFen.Bankalar
                 int hareketkayit = 0;
                 if (qnbhesap.transactions != null)
                 {
-                    // The queried count covers every returned movement, while the saved count on
-                    // line 293 covers only new ones.
+                    // The queried count covers every returned movement, while the saved count
+                    // logged after the loop covers only new ones.
                     Logyaz(item.ID, now, "FinansBank Entegrasyonu", qnbhesap.transactions.Count().ToString() + " Adet Hareket Sorgulandı.");
                     foreach (ExtendedDetailTransactionInfo t in qnbhesap.transactions)
                     {
@@ -256,8 +255,8 @@ namespace IxvoFen.Bankalar
                         using (IxvoFen.Data.Erp_EntitiyEntities erphareket = new IxvoFen.Data.Erp_EntitiyEntities())
                         {
                             // The date and time are built without zero padding, for example
-                            // 5.3.2024 and 9:7:4, and this exact text is part of the match on line
-                            // 234, so the format must not change.
+                            // 5.3.2024 and 9:7:4, and this exact text is part of the look-up below,
+                            // so the format must not change.
                             string islemtarihi = t.transactionDate.Value.Day.ToString() + "." + t.transactionDate.Value.Month.ToString() + "." + t.transactionDate.Value.Year.ToString();
                             var islemsaati = t.transactionDate.Value.Hour.ToString() + ":" + t.transactionDate.Value.Minute.ToString() + ":" + t.transactionDate.Value.Second.ToString();
                             // The key joins the prefix, the local account number and the bank's
@@ -268,73 +267,73 @@ namespace IxvoFen.Bankalar
                             // A movement is matched on both the built key and the formatted date
                             // text, so the same bank id under a different day string creates a new
                             // row.
-                            BankaHareketCanliTempOb banhareket = erphareket.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi==islemtarihi).FirstOrDefault();
-                            if (banhareket == null)
+                            BankaHareketCanliTempOb bankahareket = erphareket.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi==islemtarihi).FirstOrDefault();
+                            if (bankahareket == null)
                             {
-                                banhareket = new BankaHareketCanliTempOb();
-                                banhareket.SirketKodu = sirketkodu;
+                                bankahareket = new BankaHareketCanliTempOb();
+                                bankahareket.SirketKodu = sirketkodu;
                                 var banka = erphareket.Bankalar.Where(c => c.ID == item.BankaId);
-                                banhareket.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
-                                banhareket.IslemNo = t.transactionId.ToString();
-                                banhareket.IslemZamaniDT = t.transactionDate;
-                                banhareket.Aciklama = t.transactionDescription;
+                                bankahareket.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
+                                bankahareket.IslemNo = t.transactionId.ToString();
+                                bankahareket.IslemZamaniDT = t.transactionDate;
+                                bankahareket.Aciklama = t.transactionDescription;
 
                                 // The counterpart tax number is kept only when it differs from the
                                 // customer's own number.
                                 if (!string.IsNullOrWhiteSpace(t.opponentTAXNoPIDNo) && item.EntegrasyonMusteriVkno != t.opponentTAXNoPIDNo)
                                 {
-                                    banhareket.VKN = t.opponentTAXNoPIDNo.Trim();
+                                    bankahareket.VKN = t.opponentTAXNoPIDNo.Trim();
                                 }
                                 if (!string.IsNullOrWhiteSpace(t.opponentIBAN))
                                 {
-                                    banhareket.KarsiHesapIBAN = t.opponentIBAN.Trim();
+                                    bankahareket.KarsiHesapIBAN = t.opponentIBAN.Trim();
                                 }
-                                banhareket.AlacakBorc = t.debitOrCreditCode;
-                                banhareket.IslemAciklama = t.processCode;
-                                banhareket.IslemTarihi = islemtarihi;
-                                banhareket.IslemSaati = islemsaati;
-                                banhareket.ParaBirimi = t.currencyCode.ToUpper() == "TL" ? "TRY" : t.currencyCode.ToUpper();
-                                banhareket.Tutar = t.transactionAmount;
-                                banhareket.TutarEksiArti = banhareket.Tutar;
+                                bankahareket.AlacakBorc = t.debitOrCreditCode;
+                                bankahareket.IslemAciklama = t.processCode;
+                                bankahareket.IslemTarihi = islemtarihi;
+                                bankahareket.IslemSaati = islemsaati;
+                                bankahareket.ParaBirimi = t.currencyCode.ToUpper() == "TL" ? "TRY" : t.currencyCode.ToUpper();
+                                bankahareket.Tutar = t.transactionAmount;
+                                bankahareket.TutarEksiArti = bankahareket.Tutar;
                                 if (t.debitOrCreditCode == "B")
                                 {
                                     // Only code "B" is treated as a debit and stored negated
                                     // through bakiyedegisimislemtaraf (-1); every other code keeps
                                     // the amount positive.
-                                    banhareket.TutarEksiArti = banhareket.TutarEksiArti * bakiyedegisimislemtaraf;
+                                    bankahareket.TutarEksiArti = bankahareket.TutarEksiArti * bakiyedegisimislemtaraf;
                                 }
                                 // New movements are given status "0"; refreshed ones keep theirs.
-                                banhareket.Durum = "0";
-                                banhareket.IslemSonrasiBakiye = t.transactionBalance;
+                                bankahareket.Durum = "0";
+                                bankahareket.IslemSonrasiBakiye = t.transactionBalance;
                                 // Balance before the movement: for a debit of 100 with a
                                 // post-movement balance of 900, TutarEksiArti is -100 and Bakiye
                                 // is 900 - (-100) = 1000.
-                                banhareket.Bakiye = t.transactionBalance - banhareket.TutarEksiArti;
-                                banhareket.BankaAdi = bankaAdi;
-                                banhareket.EkDetay1 = t.reserveField1;
-                                banhareket.HesapNo = item.HesapNo;
+                                bankahareket.Bakiye = t.transactionBalance - bankahareket.TutarEksiArti;
+                                bankahareket.BankaAdi = bankaAdi;
+                                bankahareket.EkDetay1 = t.reserveField1;
+                                bankahareket.HesapNo = item.HesapNo;
                                 // This assignment replaces the trimmed opponent IBAN set a few
                                 // lines above, and clears it when the counterpart is this same
                                 // account.
-                                banhareket.KarsiHesapIBAN = t.opponentIBAN == item.Iban ? null : t.opponentIBAN;
-                                banhareket.BankaHesapErpId = item.ID;
-                                banhareket.ErpEntegrasyonId = hareketno;
-                                erphareket.BankaHareketCanliTempOb.Add(banhareket);
+                                bankahareket.KarsiHesapIBAN = t.opponentIBAN == item.Iban ? null : t.opponentIBAN;
+                                bankahareket.BankaHesapErpId = item.ID;
+                                bankahareket.ErpEntegrasyonId = hareketno;
+                                erphareket.BankaHareketCanliTempOb.Add(bankahareket);
                                 erphareket.SaveChanges();
                                 hareketkayit++;
                             }
                             else
                             {
-                                banhareket.Aciklama = t.transactionDescription;
+                                bankahareket.Aciklama = t.transactionDescription;
                                 if (!string.IsNullOrWhiteSpace(t.opponentTAXNoPIDNo) && t.opponentTAXNoPIDNo != "0" && item.EntegrasyonMusteriVkno != t.opponentTAXNoPIDNo)
                                 {
-                                    banhareket.VKN = t.opponentTAXNoPIDNo.Trim();
+                                    bankahareket.VKN = t.opponentTAXNoPIDNo.Trim();
                                 }
                                 if (!string.IsNullOrWhiteSpace(t.opponentIBAN))
                                 {
-                                    banhareket.KarsiHesapIBAN = t.opponentIBAN.Trim();
+                                    bankahareket.KarsiHesapIBAN = t.opponentIBAN.Trim();
                                 }
-                                banhareket.Durum = banhareket.Durum ?? "0";
+                                bankahareket.Durum = bankahareket.Durum ?? "0";
                                 erphareket.SaveChanges();
                             }
                         };
@@ -351,8 +350,8 @@ namespace IxvoFen.Bankalar
                     // The same weekly range as the query is worked out again here from the stored
                     // last date, and its end is saved only after every movement is written, so a
                     // failure above makes the next run fetch the same range again.
-                    var (startUtc2, endUtc2) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    entity.EntegrasyonSonTarih = endUtc2;
+                    var (_, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    entity.EntegrasyonSonTarih = bitisTarihiDateTime;
                     erp.SaveChanges();
                 }
             }
