@@ -55,7 +55,7 @@ namespace IxvoFen.Bankalar
         {
             // HesapNo is expected as branch-x-account with at least three dash-separated parts;
             // part 0 is used as the branch and part 2 as the account number.
-            string[] hesapnosplit = item.HesapNo.Split(Convert.ToChar("-"));
+            string[] hesapnosplit = item.HesapNo.Split('-');
             DateTime bugun = DateTime.Now;
 
             try
@@ -133,7 +133,7 @@ namespace IxvoFen.Bankalar
 
         private void HareketleriErpKaydet(BankaHesaplari item, FirmAccountDetail grnthesap)
         {
-            DateTime aze = DateTime.Now;
+            DateTime now = DateTime.Now;
 
             try
             {
@@ -161,7 +161,7 @@ namespace IxvoFen.Bankalar
                             IBAN = grnthesap.IBAN.ToString(),
                             ParaBirimi = parabirimi,
                             BankaAdi = bankaadi,
-                            GuncellemeTarihi = aze,
+                            GuncellemeTarihi = now,
                             Bakiye = FiyatDonustur(grnthesap.Balance),
                             KullanilabilirBakiye = FiyatDonustur(grnthesap.AvailableBalance)
                         };
@@ -171,7 +171,7 @@ namespace IxvoFen.Bankalar
                     }
                     else
                     {
-                        bankaHesapErpKayitCanli.GuncellemeTarihi = aze;
+                        bankaHesapErpKayitCanli.GuncellemeTarihi = now;
                         bankaHesapErpKayitCanli.Bakiye = FiyatDonustur(grnthesap.Balance);
                         bankaHesapErpKayitCanli.KullanilabilirBakiye = FiyatDonustur(grnthesap.AvailableBalance);
                         erp.SaveChanges();
@@ -190,21 +190,21 @@ namespace IxvoFen.Bankalar
                         // tracker small.
                         using (var erp = new Erp_EntitiyEntities())
                         {
-                            string[] hesapreferans = hesaphareket.TransactionReferenceId.Split(Convert.ToChar("-"));
+                            string[] hesapreferans = hesaphareket.TransactionReferenceId.Split('-');
                             // The reference id is split on "-" and its fourth part on "."; this
                             // assumes at least four dash-separated parts and three dot-separated
                             // time parts, otherwise indexing throws and the outer catch logs it,
                             // skipping the rest of this account's transactions.
-                            string[] icsaatformat = hesapreferans[3].Split(Convert.ToChar("."));
+                            string[] icsaatformat = hesapreferans[3].Split('.');
                             // The first three reference parts are reordered into day.month.year;
                             // e.g. parts "2024", "03", "05" give "05.03.2024", which is parsed as
                             // tr-TR below whatever the server's culture.
-                            string islemtarihi = hesapreferans[2].ToString() + "." + hesapreferans[1].ToString() + "." + hesapreferans[0].ToString();
+                            string islemtarihi = hesapreferans[2] + "." + hesapreferans[1] + "." + hesapreferans[0];
                             string hareketsaati = icsaatformat[0] + ":" + icsaatformat[1] + ":" + icsaatformat[2];
                             // The movement key combines account number, transaction id and
                             // reference id, and is matched together with the date, so a repeated
                             // transaction updates the existing row instead of adding a duplicate.
-                            string hareketno = "GRNT-" + hesapno.ToString() + "-" + hesaphareket.TransactionId.ToString() + "-" + hesaphareket.TransactionReferenceId.ToString();
+                            string hareketno = "GRNT-" + hesapno + "-" + hesaphareket.TransactionId.ToString() + "-" + hesaphareket.TransactionReferenceId;
                             var hareketKontrol = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
 
                             if (hareketKontrol == null)
