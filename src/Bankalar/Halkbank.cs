@@ -158,12 +158,11 @@ namespace IxvoFen.Bankalar
                                         {
                                             if (element.Name.LocalName == "Hareketler")
                                             {
-                                                XElement hareketlerElement = element;
-                                                if (hareketlerElement != null)
+                                                if (element != null)
                                                 {
                                                     JArray hareketList = new JArray();
 
-                                                    foreach (XElement hareketElement in hareketlerElement.Elements(nsB + "Hareket"))
+                                                    foreach (XElement hareketElement in element.Elements(nsB + "Hareket"))
                                                     {
                                                         JObject jsonHareket = new JObject();
 
@@ -209,9 +208,7 @@ namespace IxvoFen.Bankalar
                                 }
 
                                 // Trimmed as in the filter above, so a number with padding is found.
-                                var hsp = hesaplar.Where(x => x.HesapNo.Trim() == item.HesapNo.Trim()).FirstOrDefault();
-
-                                return hsp;
+                                return hesaplar.Where(x => x.HesapNo.Trim() == item.HesapNo.Trim()).FirstOrDefault();
 
                             }
                             else
@@ -314,7 +311,7 @@ namespace IxvoFen.Bankalar
                             // example, "HLK-123-01022024-143005-7-889" for date "01/02/2024", time
                             // "14:30:05", Sirano 7 and DekontNo 889. Changing any part makes every
                             // earlier transaction look new.
-                            string hareketno = "HLK-" + hlkhesap.HesapNo + "-" + islemtarihi.Replace(".", "").ToString() + "-" + islemsaati.Replace(":", "").ToString() + "-" + hareket.Sirano + "-" + hareket.DekontNo;
+                            string hareketno = "HLK-" + hlkhesap.HesapNo + "-" + islemtarihi.Replace(".", "") + "-" + islemsaati.Replace(":", "") + "-" + hareket.Sirano + "-" + hareket.DekontNo;
 
                             var sonhareket = erp2.BankaHareketCanliTempOb
                                 .Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi)
