@@ -129,12 +129,12 @@ namespace IxvoFen.Bankalar
 			try
 			{
 				var token = await GetToken(item);
-				var hareketlerciv = await CallServerAsync(item, token);
-				if (hareketlerciv.result.returnsonuc == "0")
+				var hesapHareketleri = await CallServerAsync(item, token);
+				if (hesapHareketleri.result.returnsonuc == "0")
 				{
 					// The service may return several accounts; only the one whose number exactly
 					// matches the stored HesapNo is used.
-					var hesap = hareketlerciv.HesapBilgileri.Where(x => x.No == item.HesapNo).FirstOrDefault();
+					var hesap = hesapHareketleri.HesapBilgileri.Where(x => x.No == item.HesapNo).FirstOrDefault();
 					if (hesap == null)
 					{
 						Logyaz(item.ID, DateTime.Now, "IngBank Entegrasyonu Hata", "Bu hesap numarasıyla hesap bulunamadı.");
@@ -142,12 +142,12 @@ namespace IxvoFen.Bankalar
 					}
 					else
 					{
-						return await Task.FromResult(hesap);
+						return hesap;
 					}
 				}
 				else
 				{
-					Logyaz(item.ID, DateTime.Now, "IngBank Entegrasyonu Hata", hareketlerciv.result.returnmesaj);
+					Logyaz(item.ID, DateTime.Now, "IngBank Entegrasyonu Hata", hesapHareketleri.result.returnmesaj);
 					return null;
 				}
 			}
@@ -167,7 +167,7 @@ namespace IxvoFen.Bankalar
 			// The bearer header is attached through the operation context, so the service call has
 			// to start inside this scope. The task is returned without being awaited here, which
 			// is enough for the request to be sent with the header.
-			using (new System.ServiceModel.OperationContextScope((System.ServiceModel.IContextChannel)(object)client.InnerChannel))
+			using (new System.ServiceModel.OperationContextScope(client.InnerChannel))
 			{
 				var httpRequestProperty = new System.ServiceModel.Channels.HttpRequestMessageProperty();
 				httpRequestProperty.Headers.Add("Authorization", "Bearer " + token);
@@ -192,8 +192,7 @@ namespace IxvoFen.Bankalar
 					},
 					Sifre = item.EntegrasyonKullaniciSifre
 				};
-				var response = client.GetAccountActivitiesWithTokenAsync(payload);
-				return response;
+				return client.GetAccountActivitiesWithTokenAsync(payload);
 			}
 		}
 
@@ -290,9 +289,9 @@ namespace IxvoFen.Bankalar
 								}
 								// A zero VKNTCKN means no counterparty tax number, so VKN is left
 								// unset rather than written as "0".
-								if (!string.IsNullOrWhiteSpace(hareket.VKNTCKN.ToString() ?? "") && hareket.VKNTCKN != 0)
+								if (!string.IsNullOrWhiteSpace(hareket.VKNTCKN.ToString()) && hareket.VKNTCKN != 0)
 								{
-									hareketcanli.VKN = hareket.VKNTCKN.ToString().Trim() ?? "";
+									hareketcanli.VKN = hareket.VKNTCKN.ToString();
 								}
 								hareketcanli.IslemiYapanSube = hareket.IslemSube.ToString();
 								hareketcanli.AlacakBorc = hareket.Tip;
@@ -343,9 +342,9 @@ namespace IxvoFen.Bankalar
 								{
 									hareketcanli.KarsiHesapIBAN = hareket.IBAN.Trim();
 								}
-								if (!string.IsNullOrWhiteSpace(hareket.VKNTCKN.ToString() ?? "") && hareket.VKNTCKN != 0)
+								if (!string.IsNullOrWhiteSpace(hareket.VKNTCKN.ToString()) && hareket.VKNTCKN != 0)
 								{
-									hareketcanli.VKN = hareket.VKNTCKN.ToString().Trim() ?? "";
+									hareketcanli.VKN = hareket.VKNTCKN.ToString();
 								}
 								hareketcanli.Durum = hareketcanli.Durum ?? "0";
 								erp.SaveChanges();
