@@ -112,8 +112,7 @@ namespace IxvoFen.Bankalar
                         //XML'i JSON Formatına Çeviriyorum
                         string json = JsonConvert.SerializeXmlNode(doc);
                         // JSON'U  Sınıf dosyasına formatına Çeviriyorum.
-                        var jsondata = JsonConvert.DeserializeObject<isbanknamespace.IsbankModel>(json);
-                        var hesaplar = jsondata;
+                        var hesaplar = JsonConvert.DeserializeObject<isbanknamespace.IsbankModel>(json);
                         // Buradan itibaren check ediyorum.
                         if (hesaplar != null && hesaplar.XMLEXBAT != null && hesaplar.XMLEXBAT.Hesaplar != null && hesaplar.XMLEXBAT.Hesaplar.Hesap != null)
                         {
@@ -125,7 +124,7 @@ namespace IxvoFen.Bankalar
                             // Onlarda tek obje dönüyor tek hesaba baktan dolayı.
                             // Gelen cevapata object tipinde olduğundan dolayı kendi objem tipine çevrilemiyor.
                             // Çünkü aralarında object olaanlar var list olanlar var.
-                            if (hesaplarobj.GetType().Name.ToString().ToUpper() == "JOBJECT")
+                            if (hesaplarobj.GetType().Name.ToUpper() == "JOBJECT")
                             {
                                 var newobj = JsonConvert.DeserializeObject<isbanknamespace.Hesap>(hesaplarobj.ToString());
                                 if (newobj != null) tibhesaplar.Add(newobj);
@@ -176,7 +175,6 @@ namespace IxvoFen.Bankalar
 
                 string bankaadi = "TÜRKİYE İŞ BANKASI A.Ş.";
 
-                var bankahesaplar_list = item;
                 using (Erp_EntitiyEntities db = new Erp_EntitiyEntities())
                 {
                     // Banka Hesaplarının şu anki Bakiyesinin Getirilmesi
@@ -214,16 +212,15 @@ namespace IxvoFen.Bankalar
                     }
                 }
                 var hareket_watcher = tibhesap.Hareketler;
-                var watchertype = hareket_watcher.GetType().Name;
                 isbanknamespace.Hareketler hareket = null;
                 // The movements node can be a string, a single object or a list depending on how
                 // many movements came back, since XML-to-JSON conversion yields an object for one
                 // element and an array for several. A string means there are no movements.
-                if (hareket_watcher.GetType().Name.ToString() == "String")
+                if (hareket_watcher.GetType().Name == "String")
                 {
                     hareket = null;
                 }
-                else if (hareket_watcher.GetType().Name.ToString() == "JObject")
+                else if (hareket_watcher.GetType().Name == "JObject")
                 {
                     // tek hareket olursa object oluyor
                     try
@@ -279,7 +276,7 @@ namespace IxvoFen.Bankalar
                             // Burada DB'yi içeri aldım çünki sıkıntı yaratıyordu.
                             // Banka Driver Id alma
 
-                            var durumaciklamasi = bankatemp.IslemTuru != null ? bankatemp.IslemTuru : "";
+                            var islemturu = bankatemp.IslemTuru != null ? bankatemp.IslemTuru : "";
 
                             // İşbankası parametre ile hareket no almıyor.
                             // Bunu kendimiz üretiyoruz
@@ -301,7 +298,7 @@ namespace IxvoFen.Bankalar
                             // "TIB-1234-987-EFT". Together with the date and account it is how
                             // reruns find an existing row instead of inserting a duplicate, so
                             // changing this format makes every old movement look new.
-                            string hareketno = "TIB-" + item.HesapNo + "-" + hareketsiraid + "-" + durumaciklamasi;
+                            string hareketno = "TIB-" + item.HesapNo + "-" + hareketsiraid + "-" + islemturu;
 
                             // işlem saatinde sıkıntı olduğu için buraya taşıdım.
                             string islemtarihi = bankatemp.Tarih.Replace("/", ".");
@@ -340,7 +337,7 @@ namespace IxvoFen.Bankalar
                                 // Date and time are joined and parsed as tr-TR, so a day-month
                                 // date such as "05.03.2022" reads the same on any host.
                                 bankahareket.IslemZamaniDT = Convert.ToDateTime($"{islemtarihi.Trim()} {islemsaati.Trim()}", System.Globalization.CultureInfo.GetCultureInfo("tr-TR"));
-                                bankahareket.IslemAciklama = durumaciklamasi.Trim() + ":" + (bankatemp.Aciklama ?? "").Trim();
+                                bankahareket.IslemAciklama = islemturu.Trim() + ":" + (bankatemp.Aciklama ?? "").Trim();
                                 bankahareket.IslemTarihi = islemtarihi.Trim();
                                 bankahareket.IslemSaati = islemsaati.Trim();
                                 // Tutar is the unsigned amount, so "-250.00" becomes 250.00, while
@@ -397,7 +394,7 @@ namespace IxvoFen.Bankalar
                 }
                 using (Erp_EntitiyEntities db = new Erp_EntitiyEntities())
                 {
-                    var bankahesaplar = db.BankaHesaplari.Where(hs => hs.ID == bankahesaplar_list.ID).FirstOrDefault();
+                    var bankahesaplar = db.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
                     // The weekly window is worked out again from the same last date used for the
                     // request, so the stored end date matches the window that was queried.
                     var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih);
