@@ -42,7 +42,7 @@ namespace IxvoFen.Bankalar
             }
         }
 
-        // 1️⃣ Hesap hareketlerini çekme işlemi
+        // Hesap hareketlerini çekme işlemi
         private async Task<AccountContract> GetHesapHareketleri(BankaHesaplari item)
         {
             // 06:00 - 22:00 Dışında Kuveyt Türk Erişim Olmuyor
@@ -68,14 +68,12 @@ namespace IxvoFen.Bankalar
                     string hesapno = hesapnosplt[0];
                     string hesapek = hesapnosplt[1];
                     var (baslangicTarihiDateTime, bitisTarihiDateTime) = item.EntegrasyonSonTarih.GetHaftalikTarihAraligi(7);
-                    DateTime baslangictarihi = baslangicTarihiDateTime;
-                    DateTime bitistarihi = bitisTarihiDateTime;
                     List<AccountContract> hesaplar = new List<AccountContract>();
 
                     AccountStatetmentRequest req = new AccountStatetmentRequest()
                     {
-                        BeginDate = DateTime.ParseExact(baslangictarihi.ToString("yyyy-MM-dd HH:mm:ss"), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
-                        EndDate = DateTime.ParseExact(bitistarihi.ToString("yyyy-MM-dd HH:mm:ss"), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
+                        BeginDate = DateTime.ParseExact(baslangicTarihiDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
+                        EndDate = DateTime.ParseExact(bitisTarihiDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                         AccountNumber = Convert.ToInt32(hesapno),
                         AccountSuffix = hesapek,
                         ExtUName = item.EntegrasyonKullaniciAdi,
@@ -124,7 +122,7 @@ namespace IxvoFen.Bankalar
             }
         }
 
-        // 2️⃣ Veritabanı işlemleri için ayrı metot
+        // Veritabanı işlemleri için ayrı metot
         private void HareketleriErpKaydet(BankaHesaplari item, AccountContract kthesap)
         {
             try
@@ -139,29 +137,29 @@ namespace IxvoFen.Bankalar
                 // ERP'ye kaydetme işlemi
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
-                    BankaHesaplariCanli hesap_ = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == hesapno && bc.SirketKodu == sirketkodu).FirstOrDefault();
+                    BankaHesaplariCanli hesapcanli = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi && bc.HesapNo == hesapno && bc.SirketKodu == sirketkodu).FirstOrDefault();
                     // A live balance row is created on the first sync and updated after that. Both
                     // the balance and the available balance are set from the same Balance value.
-                    if (hesap_ == null)
+                    if (hesapcanli == null)
                     {
-                        hesap_ = new BankaHesaplariCanli();
-                        hesap_.SirketKodu = sirketkodu;
-                        hesap_.HesapNo = hesapno;
-                        hesap_.IBAN = kthesap.IBAN;
-                        hesap_.ParaBirimi = parabirimi;
-                        hesap_.BankaAdi = bankaadi;
-                        hesap_.HesapErpId = item.ID;
-                        hesap_.GuncellemeTarihi = DateTime.Now;
-                        hesap_.Bakiye = kthesap.Balance;
-                        hesap_.KullanilabilirBakiye = kthesap.Balance;
-                        erp.BankaHesaplariCanli.Add(hesap_);
+                        hesapcanli = new BankaHesaplariCanli();
+                        hesapcanli.SirketKodu = sirketkodu;
+                        hesapcanli.HesapNo = hesapno;
+                        hesapcanli.IBAN = kthesap.IBAN;
+                        hesapcanli.ParaBirimi = parabirimi;
+                        hesapcanli.BankaAdi = bankaadi;
+                        hesapcanli.HesapErpId = item.ID;
+                        hesapcanli.GuncellemeTarihi = DateTime.Now;
+                        hesapcanli.Bakiye = kthesap.Balance;
+                        hesapcanli.KullanilabilirBakiye = kthesap.Balance;
+                        erp.BankaHesaplariCanli.Add(hesapcanli);
                         erp.SaveChanges();
                     }
                     else
                     {
-                        hesap_.GuncellemeTarihi = DateTime.Now;
-                        hesap_.Bakiye = kthesap.Balance;
-                        hesap_.KullanilabilirBakiye = kthesap.Balance;
+                        hesapcanli.GuncellemeTarihi = DateTime.Now;
+                        hesapcanli.Bakiye = kthesap.Balance;
+                        hesapcanli.KullanilabilirBakiye = kthesap.Balance;
                         erp.SaveChanges();
                     }
                 }
@@ -177,7 +175,7 @@ namespace IxvoFen.Bankalar
                         // Each row gets a fresh context and its own SaveChanges, so rows already
                         // saved stay saved if a later row throws. The catch then ends the loop,
                         // and the remaining rows wait for the next run.
-                        using (Erp_EntitiyEntities hareket_ = new Erp_EntitiyEntities())
+                        using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                         {
                             // Otomatik Nesneleri Bul Ve Uygun Datayı Yerleştir
                             string islemtarihi = row.TranDate.Day.ToString() + "." + row.TranDate.Month.ToString() + "." + row.TranDate.Year.ToString();
@@ -188,47 +186,47 @@ namespace IxvoFen.Bankalar
                             // 150.5 give "KT-12345-1-9-77-150.5", and the amount is written in the
                             // current culture.
                             string hareketno = "KT-" + hesapno + "-" + row.BusinessKey.ToString() + "-" + row.TranRef.ToString() + "-" + row.Amount.ToString();
-                            var hareketvarmi = hareket_.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
+                            var hareketvarmi = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
                             if (hareketvarmi == null)
                             {
-                                var yenikayit_ = new BankaHareketCanliTempOb();
-                                yenikayit_.SirketKodu = sirketkodu;
-                                var bankabul = hareket_.Bankalar.Where(c => c.ID == item.BankaId);
-                                yenikayit_.BankaDriverId = Convert.ToInt32(bankabul.FirstOrDefault().EntegrasyonId);
-                                yenikayit_.IslemZamaniDT = row.TranDate;
-                                yenikayit_.Aciklama = row.Description;
+                                var yenihareket = new BankaHareketCanliTempOb();
+                                yenihareket.SirketKodu = sirketkodu;
+                                var bankabul = erp.Bankalar.Where(c => c.ID == item.BankaId);
+                                yenihareket.BankaDriverId = Convert.ToInt32(bankabul.FirstOrDefault().EntegrasyonId);
+                                yenihareket.IslemZamaniDT = row.TranDate;
+                                yenihareket.Aciklama = row.Description;
                                 // On insert and on update, the sender identity is stored only when
                                 // it differs from the customer's own number.
                                 if (!string.IsNullOrWhiteSpace(row.SenderIdentityNumber) && item.EntegrasyonMusteriVkno != row.SenderIdentityNumber)
                                 {
-                                    yenikayit_.VKN = row.SenderIdentityNumber.Trim();
+                                    yenihareket.VKN = row.SenderIdentityNumber.Trim();
                                 }
                                 if (!string.IsNullOrWhiteSpace(row.Iban))
                                 {
-                                    yenikayit_.KarsiHesapIBAN = row.Iban.Trim();
+                                    yenihareket.KarsiHesapIBAN = row.Iban.Trim();
                                 }
                                 // Any row with Debit above 0 is marked "A", and every other row,
                                 // including one where both amounts are 0, is marked "B".
-                                yenikayit_.AlacakBorc = row.Debit > 0 ? "A" : "B";
-                                yenikayit_.IslemAciklama = row.Description;
-                                yenikayit_.IslemSonrasiBakiye = row.CurrentBalance;
-                                yenikayit_.IslemTarihi = islemtarihi;
-                                yenikayit_.IslemSaati = islemsaati;
-                                yenikayit_.ParaBirimi = kthesap.FECName.ToUpper() == "TL" ? "TRY" : kthesap.FECName.ToUpper();
-                                yenikayit_.Tutar = row.Credit > 0 ? row.Credit : row.Debit;
-                                yenikayit_.TutarEksiArti = row.Debit - row.Credit;
-                                yenikayit_.Durum = "0";
+                                yenihareket.AlacakBorc = row.Debit > 0 ? "A" : "B";
+                                yenihareket.IslemAciklama = row.Description;
+                                yenihareket.IslemSonrasiBakiye = row.CurrentBalance;
+                                yenihareket.IslemTarihi = islemtarihi;
+                                yenihareket.IslemSaati = islemsaati;
+                                yenihareket.ParaBirimi = kthesap.FECName.ToUpper() == "TL" ? "TRY" : kthesap.FECName.ToUpper();
+                                yenihareket.Tutar = row.Credit > 0 ? row.Credit : row.Debit;
+                                yenihareket.TutarEksiArti = row.Debit - row.Credit;
+                                yenihareket.Durum = "0";
                                 // Taking the signed amount back out of the post-transaction
                                 // balance gives the balance before the transaction. For example, a
                                 // balance of 1000 after a debit of 200 (TutarEksiArti 200) gives a
                                 // Bakiye of 800.
-                                yenikayit_.Bakiye = yenikayit_.IslemSonrasiBakiye - yenikayit_.TutarEksiArti;
-                                yenikayit_.BankaAdi = bankaadi;
-                                yenikayit_.HesapNo = hesapno;
-                                yenikayit_.BankaHesapErpId = Convert.ToInt32(item.ID);
-                                yenikayit_.ErpEntegrasyonId = hareketno;
-                                hareket_.BankaHareketCanliTempOb.Add(yenikayit_);
-                                hareket_.SaveChanges();
+                                yenihareket.Bakiye = yenihareket.IslemSonrasiBakiye - yenihareket.TutarEksiArti;
+                                yenihareket.BankaAdi = bankaadi;
+                                yenihareket.HesapNo = hesapno;
+                                yenihareket.BankaHesapErpId = item.ID;
+                                yenihareket.ErpEntegrasyonId = hareketno;
+                                erp.BankaHareketCanliTempOb.Add(yenihareket);
+                                erp.SaveChanges();
                                 yenikayit++;
                             }
                             else
@@ -246,7 +244,7 @@ namespace IxvoFen.Bankalar
                                     hareketvarmi.KarsiHesapIBAN = row.Iban.Trim();
                                 }
                                 hareketvarmi.Durum = hareketvarmi.Durum ?? "0";
-                                hareket_.SaveChanges();
+                                erp.SaveChanges();
                             }
                         }
                     }
@@ -264,11 +262,10 @@ namespace IxvoFen.Bankalar
                     // used, so the stored end date matches the window that was actually fetched.
                     // This holds only while GetHaftalikTarihAraligi gives the same result for the
                     // same input on both calls.
-                    var (baslangicTarihiDateTime, bitisTarihiDateTime) = item.EntegrasyonSonTarih.GetHaftalikTarihAraligi(7);
-                    DateTime sontarih = bitisTarihiDateTime;
+                    var (_, bitisTarihiDateTime) = item.EntegrasyonSonTarih.GetHaftalikTarihAraligi(7);
                     // The sync date moves forward only after the balance and every transaction are
                     // written. If a step above throws, the next run fetches the same window again.
-                    bankahesapupdate.EntegrasyonSonTarih = sontarih;
+                    bankahesapupdate.EntegrasyonSonTarih = bitisTarihiDateTime;
                     erp.SaveChanges();
                 }
             }
