@@ -155,8 +155,6 @@ namespace IxvoFen.Bankalar
                             // year-month-day. A value missing two '/' separators throws here and
                             // is caught by the outer handler.
                             islemtarihi = hareketTarihi.Split('/')[2] + "-" + hareketTarihi.Split('/')[1] + "-" + hareketTarihi.Split('/')[0];
-                            string islemsaati;
-                            islemsaati = hareketSaati;
                             // This key identifies a movement across runs. Date, time, reference,
                             // receipt number and raw amount together must repeat exactly for a
                             // re-fetched movement to be found as existing, not inserted twice.
@@ -173,7 +171,7 @@ namespace IxvoFen.Bankalar
 
                                 varbankhareket.BankaDriverId = Convert.ToInt32(banka2.FirstOrDefault().EntegrasyonId);
 
-                                varbankhareket.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati);
+                                varbankhareket.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + hareketSaati);
                                 // A negative amount is a debit ("B"). Zero and positive amounts
                                 // are credits ("A").
                                 varbankhareket.AlacakBorc = FiyatDonustur(hesap_hareket.HareketTutari) < 0 ? "B" : "A";
@@ -212,7 +210,7 @@ namespace IxvoFen.Bankalar
                                 }
 
                                 varbankhareket.IslemTarihi = islemtarihi;
-                                varbankhareket.IslemSaati = islemsaati;
+                                varbankhareket.IslemSaati = hareketSaati;
                                 varbankhareket.ParaBirimi = parabirimi;
                                 varbankhareket.Durum = "0";
                                 varbankhareket.BankaAdi = banka;
