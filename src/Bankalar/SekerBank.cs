@@ -305,19 +305,19 @@ namespace IxvoFen.Bankalar
 
                 // The stored date is moved on only after every row is written. If writing a
                 // movement fails, the next run fetches the same days again.
-                var sonTarih = db.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
-                if (sonTarih.EntegrasyonSonTarih!=null)
+                var bankahesabi = db.BankaHesaplari.FirstOrDefault(hs => hs.ID == item.ID);
+                if (bankahesabi.EntegrasyonSonTarih!=null)
                 {
                     // The same 7-day range as the fetch. The new start is one day after this
                     // range's end, capped at today so it never points into the future.
                     var (baslangicTarih, bitisTarih) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    sonTarih.EntegrasyonSonTarih = bitisTarih.AddDays(1);
-                    if (sonTarih.EntegrasyonSonTarih > DateTime.Now.Date)sonTarih.EntegrasyonSonTarih = DateTime.Now.Date;
+                    bankahesabi.EntegrasyonSonTarih = bitisTarih.AddDays(1);
+                    if (bankahesabi.EntegrasyonSonTarih > DateTime.Now.Date)bankahesabi.EntegrasyonSonTarih = DateTime.Now.Date;
                 }
                 else
                 {
                     // The first run for an account starts from today.
-                    sonTarih.EntegrasyonSonTarih = DateTime.Now.Date;
+                    bankahesabi.EntegrasyonSonTarih = DateTime.Now.Date;
                 }
                 db.SaveChanges();
             }
