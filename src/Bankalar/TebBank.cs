@@ -55,10 +55,9 @@ namespace IxvoFen.Bankalar
 
             var hesapsorgutarihi = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
 
-            var baslangicTarihiDateTime = hesapsorgutarihi.baslangic;
             var bitisTarihiDateTime = hesapsorgutarihi.bitis;
 
-            var baslangictarihi = baslangicTarihiDateTime;
+            var baslangictarihi = hesapsorgutarihi.baslangic;
 
             // The start date is pulled back so that the query never covers less than the last 7
             // days, whatever the stored start date is. Re-fetched movements are deduplicated when
@@ -127,8 +126,8 @@ namespace IxvoFen.Bankalar
                     {
                         // This reads errorCode again, so the log entry holds the error code rather
                         // than a message.
-                        var errmesssagestr = xmlparsed.Descendants(env + "Body").Descendants(m + "TEBWebSrvResponse").Descendants(m + "return").Descendants(m + "errorCode").FirstOrDefault().Value;
-                        Logyaz(item.ID, simdikitarih, "Teb Entegrasyonu Hata", errmesssagestr);
+                        var hatakodu = xmlparsed.Descendants(env + "Body").Descendants(m + "TEBWebSrvResponse").Descendants(m + "return").Descendants(m + "errorCode").FirstOrDefault().Value;
+                        Logyaz(item.ID, simdikitarih, "Teb Entegrasyonu Hata", hatakodu);
                         return null;
                     }
 
@@ -192,19 +191,19 @@ namespace IxvoFen.Bankalar
                         HesapBilgisi.HesapErpId = item.ID;
                         HesapBilgisi.SubeNo = item.SubeKodu;
                         HesapBilgisi.GuncellemeTarihi = DateTime.Now;
-                        HesapBilgisi.Bakiye = FiyatDonustur(hesap.Element("SONBKY").Value.ToString());
+                        HesapBilgisi.Bakiye = FiyatDonustur(hesap.Element("SONBKY").Value);
                         // Available balance is the closing balance minus the blocked balance. For
                         // example SONBKY 1000 and BLOKEBKY 200 give 800.
-                        HesapBilgisi.KullanilabilirBakiye = HesapBilgisi.Bakiye - FiyatDonustur(hesap.Element("BLOKEBKY").Value.ToString());
+                        HesapBilgisi.KullanilabilirBakiye = HesapBilgisi.Bakiye - FiyatDonustur(hesap.Element("BLOKEBKY").Value);
                         erp.BankaHesaplariCanli.Add(HesapBilgisi);
                         erp.SaveChanges();
                     }
                     else
                     {
                         HesapBilgisi.GuncellemeTarihi = DateTime.Now;
-                        HesapBilgisi.Bakiye = FiyatDonustur(hesap.Element("SONBKY").Value.ToString());
+                        HesapBilgisi.Bakiye = FiyatDonustur(hesap.Element("SONBKY").Value);
                         HesapBilgisi.SubeNo = item.SubeKodu;
-                        HesapBilgisi.KullanilabilirBakiye = HesapBilgisi.Bakiye - FiyatDonustur(hesap.Element("BLOKEBKY").Value.ToString());
+                        HesapBilgisi.KullanilabilirBakiye = HesapBilgisi.Bakiye - FiyatDonustur(hesap.Element("BLOKEBKY").Value);
                         erp.SaveChanges();
                     }
                 }
@@ -234,97 +233,95 @@ namespace IxvoFen.Bankalar
 
                             var islemzamani = islem.Element("ISLEM_TAR_SAAT").Value;
 
-                            var parsezaman = islemzamani;
-
                             // The key combines the date text, the time and HAREKET_KEY, for
                             // example "TEB-05/03/2024-14:22:10-123". Together with IslemTarihi it
                             // is what detects an already stored movement, so changing its format
                             // makes every earlier movement look new on the next run.
-                            var hareketno = "TEB-"+guntarihistr+ "-" + parsezaman +"-" + islem.Element("HAREKET_KEY").Value.ToString();  
+                            var hareketno = "TEB-"+guntarihistr+ "-" + islemzamani +"-" + islem.Element("HAREKET_KEY").Value;  
                           
 
                             // Looked up by key and date. A match is only refreshed and is not
                             // counted as new, which lets overlapping weekly query windows run
                             // again without creating duplicate rows.
-                            var isolen = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
+                            var hareketcanli = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno && h.IslemTarihi == islemtarihi).FirstOrDefault();
 
                            var borcluvkn = islem.Element("BORCLU_VKN")?.Value?.Trim();
                             var alacakvkn = islem.Element("ALACAKLI_VKN")?.Value?.Trim();
                          
-                            if (isolen == null)
+                            if (hareketcanli == null)
                             {
-                                isolen = new BankaHareketCanliTempOb();
-                                isolen.SirketKodu = sirketkodu;
+                                hareketcanli = new BankaHareketCanliTempOb();
+                                hareketcanli.SirketKodu = sirketkodu;
                                 var banka = erp.Bankalar.Where(c => c.ID == item.BankaId);
-                                isolen.BankaDriverId =   Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
+                                hareketcanli.BankaDriverId =   Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
                                 // Convert.ToDateTime parses the yyyy-MM-dd date plus the bank's
                                 // time text using the current culture.
-                                isolen.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemzamani);
-                                isolen.AlacakBorc = islem.Element("BA").Value.Trim();
+                                hareketcanli.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemzamani);
+                                hareketcanli.AlacakBorc = islem.Element("BA").Value.Trim();
                                 // If ISLEM_TUR is missing, "0" is used, which falls to the default
                                 // description. A non-numeric value makes int.Parse throw and ends
                                 // the loop through the outer catch.
-                                isolen.IslemAciklama = IslemAciklamaGetir(int.Parse(islem.Element("ISLEM_TUR")?.Value ?? "0".Trim()));
-                                isolen.DekontNo = islem.Element("DEKONT_NO").Value.Trim();
-                                isolen.Aciklama = islem.Element("ACIKLAMA").Value.Trim();
-                                isolen.VKN = "";
+                                hareketcanli.IslemAciklama = IslemAciklamaGetir(int.Parse(islem.Element("ISLEM_TUR")?.Value ?? "0"));
+                                hareketcanli.DekontNo = islem.Element("DEKONT_NO").Value.Trim();
+                                hareketcanli.Aciklama = islem.Element("ACIKLAMA").Value.Trim();
+                                hareketcanli.VKN = "";
                                 // For an incoming ("A") movement the counterparty is the debtor.
                                 // Its VKN is kept only when it differs from the company's own VKN,
                                 // so the company is never recorded as its own counterparty.
-                                if (isolen.AlacakBorc == "A" && !string.IsNullOrWhiteSpace(borcluvkn) && item.EntegrasyonMusteriVkno != borcluvkn)
+                                if (hareketcanli.AlacakBorc == "A" && !string.IsNullOrWhiteSpace(borcluvkn) && item.EntegrasyonMusteriVkno != borcluvkn)
                                 {
-                                    isolen.VKN = borcluvkn.Trim();
+                                    hareketcanli.VKN = borcluvkn.Trim();
                                 }
                                 // For an outgoing ("B") movement the counterparty is the creditor,
                                 // with the same own-VKN exclusion.
-                                if (isolen.AlacakBorc == "B" && !string.IsNullOrWhiteSpace(alacakvkn) && item.EntegrasyonMusteriVkno != alacakvkn)
+                                if (hareketcanli.AlacakBorc == "B" && !string.IsNullOrWhiteSpace(alacakvkn) && item.EntegrasyonMusteriVkno != alacakvkn)
                                 {
-                                    isolen.VKN = alacakvkn.Trim();
+                                    hareketcanli.VKN = alacakvkn.Trim();
                                 }
                                 // These reads use .Value without a null check. A movement missing
                                 // either VKN element throws here, unlike the null-tolerant reads
                                 // above.
-                                isolen.AlacakliVKN = islem.Element("ALACAKLI_VKN").Value.Trim();
-                                isolen.BorcluVKN = islem.Element("BORCLU_VKN").Value.Trim();
-                                isolen.Tutar = FiyatDonustur(islem.Element("TUTAR").Value.ToString());
+                                hareketcanli.AlacakliVKN = islem.Element("ALACAKLI_VKN").Value.Trim();
+                                hareketcanli.BorcluVKN = islem.Element("BORCLU_VKN").Value.Trim();
+                                hareketcanli.Tutar = FiyatDonustur(islem.Element("TUTAR").Value);
                                 // carpan is -1, so a "B" (borç) movement becomes negative
                                 // and an "A" movement stays positive. For example TUTAR 150,00
                                 // with BA "B" gives -150,00.
-                                isolen.TutarEksiArti = isolen.AlacakBorc == "B" ? isolen.Tutar * carpan : isolen.Tutar;
-                                isolen.IslemSonrasiBakiye = FiyatDonustur(islem.Element("ANLIK_BKY").Value.ToString());
+                                hareketcanli.TutarEksiArti = hareketcanli.AlacakBorc == "B" ? hareketcanli.Tutar * carpan : hareketcanli.Tutar;
+                                hareketcanli.IslemSonrasiBakiye = FiyatDonustur(islem.Element("ANLIK_BKY").Value);
                                 // Bakiye is derived as the balance before this movement. With
                                 // ANLIK_BKY 1000 and a signed amount of -150, the stored value is
                                 // 1000 - (-150) = 1150.
-                                isolen.Bakiye = isolen.IslemSonrasiBakiye - isolen.TutarEksiArti;
-                                isolen.IslemTarihi = islemtarihi;
-                                isolen.IslemSaati = islemzamani;
-                                isolen.ParaBirimi = parabirimi;
-                                isolen.Durum = "0";
-                                isolen.BankaAdi = BankaAdi;
-                                isolen.HesapNo = item.HesapNo;
-                                isolen.BankaHesapErpId = item.ID;
-                                isolen.ErpEntegrasyonId = hareketno;
-                                erp.BankaHareketCanliTempOb.Add(isolen);
+                                hareketcanli.Bakiye = hareketcanli.IslemSonrasiBakiye - hareketcanli.TutarEksiArti;
+                                hareketcanli.IslemTarihi = islemtarihi;
+                                hareketcanli.IslemSaati = islemzamani;
+                                hareketcanli.ParaBirimi = parabirimi;
+                                hareketcanli.Durum = "0";
+                                hareketcanli.BankaAdi = BankaAdi;
+                                hareketcanli.HesapNo = item.HesapNo;
+                                hareketcanli.BankaHesapErpId = item.ID;
+                                hareketcanli.ErpEntegrasyonId = hareketno;
+                                erp.BankaHareketCanliTempOb.Add(hareketcanli);
                                 erp.SaveChanges();
                                 hareketsayisi++;
                             }
                             else
                             {
-                                isolen.Aciklama = islem.Element("ACIKLAMA").Value.Trim();
-                                isolen.VKN = "";
+                                hareketcanli.Aciklama = islem.Element("ACIKLAMA").Value.Trim();
+                                hareketcanli.VKN = "";
                                 // As on the insert path, these refresh rules exclude the company's
                                 // own VKN.
-                                if (isolen.AlacakBorc == "A" && !string.IsNullOrWhiteSpace(borcluvkn) && item.EntegrasyonMusteriVkno != borcluvkn)
+                                if (hareketcanli.AlacakBorc == "A" && !string.IsNullOrWhiteSpace(borcluvkn) && item.EntegrasyonMusteriVkno != borcluvkn)
                                 {
-                                    isolen.VKN = borcluvkn.Trim();
+                                    hareketcanli.VKN = borcluvkn.Trim();
                                 }
-                                if (isolen.AlacakBorc == "B" && !string.IsNullOrWhiteSpace(alacakvkn) && item.EntegrasyonMusteriVkno != alacakvkn)
+                                if (hareketcanli.AlacakBorc == "B" && !string.IsNullOrWhiteSpace(alacakvkn) && item.EntegrasyonMusteriVkno != alacakvkn)
                                 {
-                                    isolen.VKN = alacakvkn.Trim();
+                                    hareketcanli.VKN = alacakvkn.Trim();
                                 }
                                 // Durum keeps its value on a refresh, so an already processed row
                                 // is not marked for processing again when it reappears.
-                                isolen.Durum = isolen.Durum ?? "0"; 
+                                hareketcanli.Durum = hareketcanli.Durum ?? "0"; 
                                 erp.SaveChanges();
                             }
                         }
@@ -373,9 +370,9 @@ namespace IxvoFen.Bankalar
         /// Maps the bank's transaction type code to a Turkish description. Any code not listed
         /// returns the unknown-code text, and that includes 0 for a missing type.
         /// </summary>
-        public string IslemAciklamaGetir(int transactionNumber)
+        public string IslemAciklamaGetir(int islemTuru)
         {
-            switch (transactionNumber)
+            switch (islemTuru)
             {
                 case 4:
                     return "Müşteri Hesabına Para Yatırma";
