@@ -59,11 +59,10 @@ namespace IxvoFen.Bankalar
                     string hesapek = item.HesapNo.Split('-')[1];
                     // This uses the same 7-day window as HareketleriErpKaydet, so the range
                     // fetched here matches the sync date stored there.
-                    var h = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    DateTime baslangicTarihiDateTime = h.baslangic;
+                    var tarihAraligi = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    DateTime baslangicTarihiDateTime = tarihAraligi.baslangic;
 
-                    DateTime bitisTarihiDateTime = h.bitis;
-                    DateTime baslangictarihi = baslangicTarihiDateTime;
+                    DateTime bitisTarihiDateTime = tarihAraligi.bitis;
                     AccountListRequest reqaccount = new AccountListRequest
                     {
                         AccountNumber = int.Parse(hesapno),
@@ -92,7 +91,7 @@ namespace IxvoFen.Bankalar
 
                             AccountNumber = int.Parse(hesapno),
                             AccountSuffix = short.Parse(hesapek),
-                            BeginDate = baslangictarihi,
+                            BeginDate = baslangicTarihiDateTime,
                             EndDate = bitisTarihiDateTime,
                             ExtUName = item.EntegrasyonKullaniciAdi,
                             ExtUPassword = item.EntegrasyonKullaniciSifre
@@ -159,9 +158,9 @@ namespace IxvoFen.Bankalar
             try
             {
                 ////ACCOUNT INFORMATİON
-                var s = vakifkatilimhesap.hesap;
+                var hesap = vakifkatilimhesap.hesap;
                 ////TRANSACTION DETAİL
-                var x = vakifkatilimhesap.detail;
+                var hareketler = vakifkatilimhesap.detail;
                 ////HESAP TABANINA KAYDET
                 using (Erp_EntitiyEntities erpservisBase = new Erp_EntitiyEntities())
                 {
@@ -174,14 +173,14 @@ namespace IxvoFen.Bankalar
                         sonkayit = new BankaHesaplariCanli();
                         sonkayit.SirketKodu = sirketkodu;
                         sonkayit.HesapNo = item.HesapNo;
-                        sonkayit.IBAN = s.IBAN;
+                        sonkayit.IBAN = hesap.IBAN;
                         sonkayit.BankaAdi = "VAKIF KATILIM BANKASI A.Ş.";
                         // The bank reports Turkish lira as "TL". It is stored as the ISO code
                         // "TRY", and other currency names are kept as given.
-                        sonkayit.ParaBirimi = s.FECName == "TL" ? "TRY" : s.FECName;
+                        sonkayit.ParaBirimi = hesap.FECName == "TL" ? "TRY" : hesap.FECName;
                         sonkayit.HesapErpId = item.ID;
                         sonkayit.GuncellemeTarihi = DateTime.Now;
-                        sonkayit.Bakiye = s.Balance;
+                        sonkayit.Bakiye = hesap.Balance;
                         erpservisBase.BankaHesaplariCanli.Add(sonkayit);
                         erpservisBase.SaveChanges();
 
@@ -189,17 +188,17 @@ namespace IxvoFen.Bankalar
                     else
                     {
                         sonkayit.GuncellemeTarihi = today;
-                        sonkayit.Bakiye = s.Balance;
+                        sonkayit.Bakiye = hesap.Balance;
                         erpservisBase.SaveChanges();
 
                     }
                 }
                 ////HAREKETLERİ ALIP ERP TABANINA KAYDET
                 int sayac = 0;
-                if (x != null && x.Count() > 0)
+                if (hareketler != null && hareketler.Count() > 0)
                 {
-                    Logyaz(item.ID, DateTime.Now, "VAKIF KATILIM Entegrasyonu", x.Count().ToString() + " Adet Hareket Sorgulandı.");
-                    foreach (var hareket in x)
+                    Logyaz(item.ID, DateTime.Now, "VAKIF KATILIM Entegrasyonu", hareketler.Count().ToString() + " Adet Hareket Sorgulandı.");
+                    foreach (var hareket in hareketler)
                     {
                         // A new context for each transaction means every row is saved on its own.
                         // A failure partway through keeps the rows that were already saved.
@@ -243,7 +242,7 @@ namespace IxvoFen.Bankalar
                                 // "2024-03-05" and "14:07:09", next to the DateTime column.
                                 kayit.IslemTarihi = hareket.SystemDate.ToString("yyyy-MM-dd");
                                 kayit.IslemSaati = hareket.SystemDate.ToString("HH:mm:ss");
-                                kayit.ParaBirimi = s.FECName == "TL" ? "TRY" : s.FECName;
+                                kayit.ParaBirimi = hesap.FECName == "TL" ? "TRY" : hesap.FECName;
                                 kayit.Tutar = hareket.Amount;
                                 // Tutar holds the size of the amount and TutarEksiArti keeps its
                                 // sign. For example, -250 gives Tutar 250 and TutarEksiArti -250.
@@ -299,11 +298,11 @@ namespace IxvoFen.Bankalar
                 using (Erp_EntitiyEntities erpservisBase = new Erp_EntitiyEntities())
                 {
                     var bankahesapgnc = erpservisBase.BankaHesaplari.Where(hs => hs.ID == item.ID).FirstOrDefault();
-                    var tarihaeralik = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    var tarihAraligi = Services.ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
                     // The sync date moves to the end of the window only after every transaction is
                     // written. An exception while saving them leaves it, and the window is fetched
                     // again.
-                    bankahesapgnc.EntegrasyonSonTarih = tarihaeralik.bitis;
+                    bankahesapgnc.EntegrasyonSonTarih = tarihAraligi.bitis;
 
                     erpservisBase.SaveChanges();
                 }
