@@ -68,7 +68,7 @@ namespace IxvoFen.Bankalar
                         // skipped for this run, leaving its stored end date unchanged.
                         if (responsedata.IslemKodu.Trim() != "VBB0001")
                         {
-                            Logyaz(item.ID, baslangic, "Vakıfbank Entegrasyonu Hata", responsedata.IslemAciklamasi.ToString().Trim());
+                            Logyaz(item.ID, baslangic, "Vakıfbank Entegrasyonu Hata", responsedata.IslemAciklamasi.Trim());
                             return null;
                         }
                         // The response may list several accounts; only the one matching the
