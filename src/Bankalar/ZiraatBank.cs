@@ -50,14 +50,14 @@ namespace IxvoFen.Bankalar
                 var hesapnopart = item.HesapNo.Split('/', '-');
                 // Computes a window of at most 7 days from the last-sync date. Both ends are sent
                 // in dd/MM/yyyy format.
-                var hzr = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                DateTime baslangicTarihiDateTime = hzr.Item1;
-                DateTime bitisTarihiDateTime = hzr.Item2;
+                var tarihAraligi = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                DateTime baslangicTarihiDateTime = tarihAraligi.Item1;
+                DateTime bitisTarihiDateTime = tarihAraligi.Item2;
                 var sontarih = baslangicTarihiDateTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 var mevcuttarih = bitisTarihiDateTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 // The request and response are logged before anything is interpreted, so a failed
                 // parse still leaves a trace.
-                RequestYaz(item.ID, string.Join("/", hesapnopart) + "," + sontarih.ToString() + "," + mevcuttarih.ToString());
+                RequestYaz(item.ID, string.Join("/", hesapnopart) + "," + sontarih + "," + mevcuttarih);
                 // The account number is split on '/' and '-' and parts 1 and 2 are sent as
                 // integers. A number with fewer than three parts or with non-numeric parts throws,
                 // and the catch logs it and skips the account.
@@ -118,7 +118,7 @@ namespace IxvoFen.Bankalar
         private void HareketleriErpKaydet(BankaHesaplari item, HesapHareketCevap hesap)
         {
             int carpan = -1;
-            string parabirimi2 = "";
+            string parabirimi = "";
             var bankaAdi = "T.C. ZİRAAT BANKASI A.Ş.";
             int sayac = 0;
             try
@@ -137,7 +137,7 @@ namespace IxvoFen.Bankalar
                             string islemsaati = tarih.Split(' ')[1];
                             // The bank's "TL" is normalised to "TRY". Other codes pass through
                             // upper-cased.
-                            parabirimi2 = hareket.dovizTipi.Trim().ToUpper() == "TL" ? "TRY" : hareket.dovizTipi.Trim().ToUpper();
+                            parabirimi = hareket.dovizTipi.Trim().ToUpper() == "TL" ? "TRY" : hareket.dovizTipi.Trim().ToUpper();
                             // The movement key joins account number, receipt number, operation
                             // type and timestamp, e.g.
                             // "ZRTB-<HesapNo>-<dekontNo>-<islemTipi>-<timeStamp>". Together with
@@ -181,7 +181,7 @@ namespace IxvoFen.Bankalar
                                 hareketcanli.AlacakBorc = hareket.borcAlacak;
                                 hareketcanli.IslemTarihi = islemtarihi;
                                 hareketcanli.IslemSaati = islemsaati;
-                                hareketcanli.ParaBirimi = parabirimi2;
+                                hareketcanli.ParaBirimi = parabirimi;
                                 hareketcanli.Tutar = FiyatDonustur(hareket.tutar);
                                 hareketcanli.TutarEksiArti = hareketcanli.Tutar;
                                 // Only "B" (debit) entries are negated, so TutarEksiArti carries
@@ -242,8 +242,8 @@ namespace IxvoFen.Bankalar
                     var bankahesabi = erp.BankaHesaplari.Where(x => x.ID == item.ID).FirstOrDefault();
                     // The range is recomputed from the account's stored last-sync date, as in the
                     // query, so the new last-sync date equals the end of the window just fetched.
-                    var hzr = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
-                    var bitisTarihiDateTime = hzr.Item2;
+                    var tarihAraligi = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
+                    var bitisTarihiDateTime = tarihAraligi.Item2;
                     bankahesabi.EntegrasyonSonTarih = bitisTarihiDateTime;
                     erp.SaveChanges();
 
@@ -257,12 +257,12 @@ namespace IxvoFen.Bankalar
                         bankaHesapCanli.SirketKodu = sirketkodu;
                         bankaHesapCanli.HesapNo = item.HesapNo;
                         bankaHesapCanli.IBAN = hesap.hesapNo;
-                        // parabirimi2 holds the currency of the last movement processed. It stays
+                        // parabirimi holds the currency of the last movement processed. It stays
                         // empty when there were no movements, and then an existing currency value
                         // is kept.
-                        if (!string.IsNullOrEmpty(parabirimi2))
+                        if (!string.IsNullOrEmpty(parabirimi))
                         {
-                            bankaHesapCanli.ParaBirimi = parabirimi2;
+                            bankaHesapCanli.ParaBirimi = parabirimi;
                         }
                         bankaHesapCanli.BankaAdi = bankaAdi;
                         bankaHesapCanli.HesapErpId = item.ID;
@@ -280,9 +280,9 @@ namespace IxvoFen.Bankalar
                         bankaHesapCanli.HesapNo = item.HesapNo;
                         bankaHesapCanli.BankaAdi = bankaAdi;
                         bankaHesapCanli.HesapErpId = item.ID;
-                        if (!string.IsNullOrEmpty(parabirimi2))
+                        if (!string.IsNullOrEmpty(parabirimi))
                         {
-                            bankaHesapCanli.ParaBirimi = parabirimi2;
+                            bankaHesapCanli.ParaBirimi = parabirimi;
                         }
                         bankaHesapCanli.GuncellemeTarihi = DateTime.Now;
                         bankaHesapCanli.SubeNo = hesap.subeKodu;
