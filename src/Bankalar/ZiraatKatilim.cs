@@ -70,13 +70,12 @@ namespace IxvoFen.Bankalar
                     var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
 
                     DateTime baslangictarihi = baslangicTarihiDateTime;
-                    DateTime bitistarihi = bitisTarihiDateTime;
                     // 604800000 ms is exactly 7 days (7 × 24 × 3600 × 1000). A range longer than
-                    // that is cut to the 7 days ending at bitistarihi. For example, a range from
-                    // the 1st to the 20th becomes the 13th to the 20th.
-                    if ((bitistarihi - baslangictarihi).TotalMilliseconds > 604800000)
+                    // that is cut to the 7 days ending at bitisTarihiDateTime. For example, a range
+                    // from the 1st to the 20th becomes the 13th to the 20th.
+                    if ((bitisTarihiDateTime - baslangictarihi).TotalMilliseconds > 604800000)
                     {
-                        baslangictarihi = bitistarihi.AddDays(-7);
+                        baslangictarihi = bitisTarihiDateTime.AddDays(-7);
                     }
 
                     var kullaniciadi = item.EntegrasyonKullaniciAdi;
@@ -86,12 +85,12 @@ namespace IxvoFen.Bankalar
                     {
                         accountId = item.EntegrasyonKullaniciKey, // bankanmızdan aldığımız erp dosya no 
                         baslangicTarihi = baslangictarihi,
-                        bitisTarihi = bitistarihi
+                        bitisTarihi = bitisTarihiDateTime
                     };
 
                     string serializerdata = JsonConvert.SerializeObject(postData);
 
-                    RequestYaz(item.ID, serializerdata.ToString());
+                    RequestYaz(item.ID, serializerdata);
 
                     var content = new StringContent(serializerdata, System.Text.Encoding.UTF8, "application/json");
 
@@ -231,7 +230,7 @@ namespace IxvoFen.Bankalar
         }
         private void HareketleriErpKaydet(BankaHesaplari item, ZRTKhesap hesap)
         {
-            DateTime drn = DateTime.Now;
+            DateTime simdi = DateTime.Now;
             try
             {
                 string parabirimi = "";
@@ -251,29 +250,29 @@ namespace IxvoFen.Bankalar
                     // The live balance row is keyed by currency, account number and company code.
                     // It is inserted on the first run and only its balances and update time change
                     // after that.
-                    var bankahesapscanli = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi
+                    var bankahesapcanli = erp.BankaHesaplariCanli.Where(bc => bc.ParaBirimi == parabirimi
                        && bc.HesapNo == hesap.HesapBilgisi.HesapNumarasi && bc.SirketKodu == sirketkodu).FirstOrDefault();
 
-                    if (bankahesapscanli == null)
+                    if (bankahesapcanli == null)
                     {
-                        bankahesapscanli = new BankaHesaplariCanli();
-                        bankahesapscanli.SirketKodu = sirketkodu;
-                        bankahesapscanli.HesapNo = hesap.HesapBilgisi.HesapNumarasi.Trim();
-                        bankahesapscanli.BankaAdi = bankaadi;
-                        bankahesapscanli.ParaBirimi = parabirimi;
-                        bankahesapscanli.HesapErpId = item.ID;
-                        bankahesapscanli.GuncellemeTarihi = drn;
-                        bankahesapscanli.SubeNo = hesap.HesapBilgisi.SubeNumarasi.Trim();
-                        bankahesapscanli.Bakiye = FiyatDonustur(hesap.HesapBilgisi.Bakiye);
-                        bankahesapscanli.KullanilabilirBakiye = FiyatDonustur(hesap.HesapBilgisi.KullanilabilirBakiye);
-                        erp.BankaHesaplariCanli.Add(bankahesapscanli);
+                        bankahesapcanli = new BankaHesaplariCanli();
+                        bankahesapcanli.SirketKodu = sirketkodu;
+                        bankahesapcanli.HesapNo = hesap.HesapBilgisi.HesapNumarasi.Trim();
+                        bankahesapcanli.BankaAdi = bankaadi;
+                        bankahesapcanli.ParaBirimi = parabirimi;
+                        bankahesapcanli.HesapErpId = item.ID;
+                        bankahesapcanli.GuncellemeTarihi = simdi;
+                        bankahesapcanli.SubeNo = hesap.HesapBilgisi.SubeNumarasi.Trim();
+                        bankahesapcanli.Bakiye = FiyatDonustur(hesap.HesapBilgisi.Bakiye);
+                        bankahesapcanli.KullanilabilirBakiye = FiyatDonustur(hesap.HesapBilgisi.KullanilabilirBakiye);
+                        erp.BankaHesaplariCanli.Add(bankahesapcanli);
                         erp.SaveChanges();
                     }
                     else
                     {
-                        bankahesapscanli.GuncellemeTarihi = drn;
-                        bankahesapscanli.Bakiye = FiyatDonustur(hesap.HesapBilgisi.Bakiye);
-                        bankahesapscanli.KullanilabilirBakiye = FiyatDonustur(hesap.HesapBilgisi.KullanilabilirBakiye);
+                        bankahesapcanli.GuncellemeTarihi = simdi;
+                        bankahesapcanli.Bakiye = FiyatDonustur(hesap.HesapBilgisi.Bakiye);
+                        bankahesapcanli.KullanilabilirBakiye = FiyatDonustur(hesap.HesapBilgisi.KullanilabilirBakiye);
                         erp.SaveChanges();
                     }
 
@@ -281,7 +280,7 @@ namespace IxvoFen.Bankalar
                 int hareketsayisi = 0;
                 if (hesap.Hareketler != null)
                 {
-                    Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu", hesap.Hareketler.Count().ToString() + " Adet Hareket Sorgulandı.");
+                    Logyaz(item.ID, simdi, "Ziraat Katılım Entegrasyonu", hesap.Hareketler.Count().ToString() + " Adet Hareket Sorgulandı.");
                     foreach (var hareket in hesap.Hareketler)
                     {
 
@@ -291,7 +290,7 @@ namespace IxvoFen.Bankalar
                         using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                         {
                             string islemtarihi = hareket.Tarih.Trim().Replace("/", ".");
-                            string islemsaati = hareket.Saat.Trim().ToString();
+                            string islemsaati = hareket.Saat.Trim();
                             // The composite key is built from the account number, dekont number,
                             // customer number, reference number, operation code, date and time. A
                             // movement that comes back in a later overlapping weekly query yields
@@ -300,44 +299,44 @@ namespace IxvoFen.Bankalar
                             string hareketno = "ZRTK-" + item.HesapNo + "-" + hareket.DekontNo + "-" + hareket.MusteriNo + "-" + hareket.ReferansNo.ToString() + "-" + hareket.IslemKodu + "-" + islemtarihi + "-" + islemsaati;
                             // The lookup matches on key, date and account number, so the same key
                             // under another account is treated as a separate row.
-                            var bankahesapharekett = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno
+                            var bankahesaphareket = erp.BankaHareketCanliTempOb.Where(h => h.ErpEntegrasyonId == hareketno
                                            && h.IslemTarihi == islemtarihi
                                            && h.HesapNo == item.HesapNo).FirstOrDefault();
-                            if (bankahesapharekett == null)
+                            if (bankahesaphareket == null)
                             {
-                                bankahesapharekett = new BankaHareketCanliTempOb();
+                                bankahesaphareket = new BankaHareketCanliTempOb();
 
-                                bankahesapharekett.SirketKodu = sirketkodu;
+                                bankahesaphareket.SirketKodu = sirketkodu;
 
                                 IQueryable<Data.Bankalar> bankalb = erp.Bankalar.Where(c => c.ID == item.BankaId);
-                                bankahesapharekett.BankaDriverId = Convert.ToInt32(bankalb.FirstOrDefault().EntegrasyonId);
-                                bankahesapharekett.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati, CultureInfo.GetCultureInfo("tr-TR"));
-                                bankahesapharekett.Aciklama = hareket.Aciklamalar.Trim();
+                                bankahesaphareket.BankaDriverId = Convert.ToInt32(bankalb.FirstOrDefault().EntegrasyonId);
+                                bankahesaphareket.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati, CultureInfo.GetCultureInfo("tr-TR"));
+                                bankahesaphareket.Aciklama = hareket.Aciklamalar.Trim();
                                 if (!string.IsNullOrWhiteSpace(hareket.KarsiHesapVKNo))
                                 {
-                                    bankahesapharekett.VKN = hareket.KarsiHesapVKNo.Trim();
+                                    bankahesaphareket.VKN = hareket.KarsiHesapVKNo.Trim();
                                 }
-                                bankahesapharekett.IslemAciklama = hareket.IslemKodu + hareket.Aciklamalar;
-                                bankahesapharekett.IslemSonrasiBakiye = FiyatDonustur(hareket.SonBakiye.Trim()) + FiyatDonustur(hareket.HareketTutari.Trim());
+                                bankahesaphareket.IslemAciklama = hareket.IslemKodu + hareket.Aciklamalar;
+                                bankahesaphareket.IslemSonrasiBakiye = FiyatDonustur(hareket.SonBakiye.Trim()) + FiyatDonustur(hareket.HareketTutari.Trim());
                                 // A positive amount is recorded as "A" and zero or a negative
                                 // amount as "B".
-                                bankahesapharekett.AlacakBorc = (Convert.ToDecimal(hareket.HareketTutari) > 0) ? "A" : "B";
-                                bankahesapharekett.IslemTarihi = islemtarihi;
-                                bankahesapharekett.IslemSaati = islemsaati;
-                                bankahesapharekett.ParaBirimi = parabirimi;
+                                bankahesaphareket.AlacakBorc = (Convert.ToDecimal(hareket.HareketTutari) > 0) ? "A" : "B";
+                                bankahesaphareket.IslemTarihi = islemtarihi;
+                                bankahesaphareket.IslemSaati = islemsaati;
+                                bankahesaphareket.ParaBirimi = parabirimi;
                                 // Tutar holds the absolute value, with the minus sign removed from
                                 // the text. TutarEksiArti keeps the sign.
-                                bankahesapharekett.Tutar = FiyatDonustur(hareket.HareketTutari.Replace("-", ""));
-                                bankahesapharekett.TutarEksiArti = FiyatDonustur(hareket.HareketTutari);
-                                bankahesapharekett.DekontNo = hareket.DekontNo.Trim();
-                                bankahesapharekett.Durum = "0";
-                                bankahesapharekett.Bakiye = FiyatDonustur(hareket.SonBakiye);
-                                bankahesapharekett.BankaAdi = bankaadi;
-                                bankahesapharekett.HesapNo = item.HesapNo.Trim();
-                                bankahesapharekett.AlacakliVKN = hareket.KarsiHesapVKNo?.Trim();
-                                bankahesapharekett.BankaHesapErpId = item.ID;
-                                bankahesapharekett.ErpEntegrasyonId = hareketno;
-                                erp.BankaHareketCanliTempOb.Add(bankahesapharekett);
+                                bankahesaphareket.Tutar = FiyatDonustur(hareket.HareketTutari.Replace("-", ""));
+                                bankahesaphareket.TutarEksiArti = FiyatDonustur(hareket.HareketTutari);
+                                bankahesaphareket.DekontNo = hareket.DekontNo.Trim();
+                                bankahesaphareket.Durum = "0";
+                                bankahesaphareket.Bakiye = FiyatDonustur(hareket.SonBakiye);
+                                bankahesaphareket.BankaAdi = bankaadi;
+                                bankahesaphareket.HesapNo = item.HesapNo.Trim();
+                                bankahesaphareket.AlacakliVKN = hareket.KarsiHesapVKNo?.Trim();
+                                bankahesaphareket.BankaHesapErpId = item.ID;
+                                bankahesaphareket.ErpEntegrasyonId = hareketno;
+                                erp.BankaHareketCanliTempOb.Add(bankahesaphareket);
                                 erp.SaveChanges();
                                 // The counter counts only newly inserted movements, so the
                                 // "Kaydedildi" count can be lower than the queried count.
@@ -347,28 +346,27 @@ namespace IxvoFen.Bankalar
                             {
                                 // Existing rows only get their description and VKN refreshed. Status,
                                 // amounts and balances are not touched.
-                                string bankatechid = bankahesapharekett.ErpEntegrasyonId;
-                                bankahesapharekett.Aciklama = hareket.Aciklamalar.Trim();
+                                bankahesaphareket.Aciklama = hareket.Aciklamalar.Trim();
                                 if (!string.IsNullOrWhiteSpace(hareket.KarsiHesapVKNo))
                                 {
                                     // The counterparty VKN is written only when it differs from
                                     // the customer's own VKN configured on the account.
                                     if (item.EntegrasyonMusteriVkno != hareket.KarsiHesapVKNo)
                                     {
-                                        bankahesapharekett.VKN = hareket.KarsiHesapVKNo.Trim();
+                                        bankahesaphareket.VKN = hareket.KarsiHesapVKNo.Trim();
                                     }
                                 }
-                                bankahesapharekett.Durum = bankahesapharekett.Durum ?? "0";
+                                bankahesaphareket.Durum = bankahesaphareket.Durum ?? "0";
                                 erp.SaveChanges();
                             }
 
                         }
                     }
-                    Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu", hareketsayisi.ToString() + " Adet Hareket Kaydedildi.");
+                    Logyaz(item.ID, simdi, "Ziraat Katılım Entegrasyonu", hareketsayisi.ToString() + " Adet Hareket Kaydedildi.");
                 }
                 else
                 {
-                    Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu", "0 Adet Hareket Sorgulandı.");
+                    Logyaz(item.ID, simdi, "Ziraat Katılım Entegrasyonu", "0 Adet Hareket Sorgulandı.");
                 }
                 using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
                 {
@@ -377,17 +375,16 @@ namespace IxvoFen.Bankalar
                     // so the stored end date matches the range that was requested.
                     var (baslangicTarihiDateTime, bitisTarihiDateTime) = ServiceHelper.GetHaftalikTarihAraligi(item.EntegrasyonSonTarih, 7);
 
-                    DateTime sonsorgulanantarih = bitisTarihiDateTime;
                     // The last-queried date is moved forward and saved only after the balance and
                     // every movement are written. If a step above throws, the next run fetches the
                     // same range again.
-                    hsp.EntegrasyonSonTarih = sonsorgulanantarih;
+                    hsp.EntegrasyonSonTarih = bitisTarihiDateTime;
                     erp.SaveChanges();
                 }
             }
             catch (Exception ex)
             {
-                Logyaz(item.ID, drn, "Ziraat Katılım Entegrasyonu Hata:", ex.ToString());
+                Logyaz(item.ID, simdi, "Ziraat Katılım Entegrasyonu Hata:", ex.ToString());
             }
 
         }
