@@ -19,10 +19,10 @@ namespace IxvoFen.Bankalar
         {
             using (var erp = new Data.Erp_EntitiyEntities())
             {
-                var engridbanka = "1";
+                var entegrasyonId = "1";
                 string sunucuadi = System.Net.Dns.GetHostName();
                 // If no bank row matches, bankalb is null and the query on the next line throws.
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts of this company and this bank, assigned to this machine's
                 // host name and having both an integration ID and a user name, are queried.
                 var bankahesaplari = erp.BankaHesaplari.Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "" && b.BankaId == bankalb.ID && b.SirketKodu == sirketkodu).ToList();

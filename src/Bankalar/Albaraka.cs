@@ -31,11 +31,11 @@ namespace IxvoFen.Bankalar
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
                 var sunucuadi = System.Net.Dns.GetHostName();
-                string engridbanka = "47";
+                string entegrasyonId = "47";
                 // The bank is picked by its integration id and the company code. Only active
                 // accounts with an integration user and id, assigned to this host's name, are
                 // included.
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == bankalb.ID
                 && (b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null)
                 && b.Aktif == true

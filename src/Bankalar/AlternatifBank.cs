@@ -22,12 +22,12 @@ namespace IxvoFen.Bankalar
         {
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
-                string engridbanka = "2";
+                string entegrasyonId = "2";
 
                 string sunucuadi = System.Net.Dns.GetHostName();
                 // If no bank row matches integration id "2" and this company, bankalb is null and
                 // the next query throws.
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts that have a username and an integration id, and are
                 // assigned to this machine's host name, are processed, so each server handles its
                 // own accounts.

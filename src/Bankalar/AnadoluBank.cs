@@ -55,13 +55,13 @@ namespace IxvoFen.Bankalar
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
                 string sunucuadi = System.Net.Dns.GetHostName();
-                var engridbanka = "3";
+                var entegrasyonId = "3";
                 // Only the bank record with integration id "3" for this company is used. If it is
                 // missing, the whole run stops and no accounts are processed.
-                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 if (banka == null)
                 {
-                    ServiceHelper.LogYaz("AnadoluBank: Banka kaydı bulunamadı (EntegrasyonId=" + engridbanka + ", SirketKodu=" + sirketkodu + ")");
+                    ServiceHelper.LogYaz("AnadoluBank: Banka kaydı bulunamadı (EntegrasyonId=" + entegrasyonId + ", SirketKodu=" + sirketkodu + ")");
                     return;
                 }
 

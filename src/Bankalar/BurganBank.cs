@@ -24,11 +24,11 @@ namespace IxvoFen.Bankalar
         {
             using (var erp = new Erp_EntitiyEntities())
             {
-                string engridbanka = "7";
+                string entegrasyonId = "7";
                 string sunucuadi = Dns.GetHostName();
                 // This requires a Bankalar row with EntegrasyonId "7" for this company. Without
                 // it, reading bankalb.ID throws.
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts assigned to this host name are taken, and only those with a
                 // non-empty integration user and EntegrasyonId.
                 List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari

@@ -24,8 +24,8 @@ namespace IxvoFen.Bankalar
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
                 string sunucuadi = Dns.GetHostName();
-                string engridbanka = "49";
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                string entegrasyonId = "49";
+                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts with a user name and an integration id qualify.
                 // EntegrasyonSunucu must equal this machine's host name, so each server processes
                 // just the accounts assigned to it.

@@ -17,11 +17,11 @@ namespace IxvoFen.Bankalar
         {
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
-                string engridbanka = "11";
+                string entegrasyonId = "11";
                 string sunucuadi = System.Net.Dns.GetHostName();
                 // If no bank row matches this integration id and company code, bankalb is null and
                 // the next query throws.
-                var bankalb = (from b in erp.Bankalar where b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu select b).FirstOrDefault();
+                var bankalb = (from b in erp.Bankalar where b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu select b).FirstOrDefault();
                 // Only accounts with a user key and integration id, and assigned to this machine's
                 // host name, are processed, so several servers can split the accounts.
                 var bankahesaplari = (from b in erp.BankaHesaplari where b.BankaId == bankalb.ID && b.EntegrasyonKullaniciKey != "" && b.EntegrasyonKullaniciKey != null && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "" select b).ToList();

@@ -22,11 +22,11 @@ namespace IxvoFen.Bankalar
         {
             using (IxvoFen.Data.Erp_EntitiyEntities erp = new IxvoFen.Data.Erp_EntitiyEntities())
             {
-                string engridbanka = "20";
+                string entegrasyonId = "20";
                 string sunucuadi = System.Net.Dns.GetHostName();
                 // The bank row is chosen by its integration id and the company code fixed in
                 // sirketkodu.
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu==sirketkodu).FirstOrDefault();
+                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu==sirketkodu).FirstOrDefault();
                 // Only active accounts of this bank assigned to this server's host name, with a
                 // user name and integration id filled in, are processed, so several servers can
                 // share the accounts without querying the same one twice.

@@ -21,10 +21,10 @@ namespace IxvoFen.Bankalar
             using (Data.Erp_EntitiyEntities erp = new Data.Erp_EntitiyEntities())
             {
                 string sunucuadi = System.Net.Dns.GetHostName();
-                string engridbanka = "29";
+                string entegrasyonId = "29";
 
                 var bankalb = erp.Bankalar
-                    .Where(b=>b.EntegrasyonId==engridbanka)
+                    .Where(b=>b.EntegrasyonId==entegrasyonId)
                     .FirstOrDefault();
 
                 // This selects only active accounts that have integration credentials and an

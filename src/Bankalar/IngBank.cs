@@ -102,12 +102,12 @@ namespace IxvoFen.Bankalar
 		{
 			using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
 			{
-				string engridbanka = "15";
+				string entegrasyonId = "15";
 
 				string sunucuadi = System.Net.Dns.GetHostName();
 				// If no bank row exists for integration id "15" and this company, bankalb is null
 				// and the next query throws.
-				var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+				var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
 				// Only active accounts with credentials and an integration id, and assigned to
 				// this machine's host name, are processed, so several servers can share the table
 				// without fetching the same account.

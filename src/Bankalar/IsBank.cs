@@ -27,12 +27,12 @@ namespace IxvoFen.Bankalar
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
                 // İşbankası Entegrasyon ID
-                string engridbanka = "30";
+                string entegrasyonId = "30";
                 // İşlemi yapan sunucu adı
                 string sunucuadi = Dns.GetHostName();
                 // If no bank row has this integration id, bankalb is null and the query below
                 // throws.
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka).FirstOrDefault();
+                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
                 // Entegrasyonda çekilmesi için seçili olan İşbankası hesapları
                 List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari
                     .Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" &&

@@ -21,9 +21,9 @@ namespace IxvoFen.Bankalar
         {
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
-                string engridbanka = "48";
+                string entegrasyonId = "48";
                 string sunucuadi = System.Net.Dns.GetHostName();
-                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Accounts are picked only when they are active, have integration credentials, and
                 // are assigned to this machine's host name. This keeps two servers from syncing
                 // the same account.

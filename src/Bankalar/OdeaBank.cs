@@ -18,9 +18,9 @@ namespace IxvoFen.Bankalar
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
 
-                string engridbanka = "19";
+                string entegrasyonId = "19";
                 string sunucuadi = Dns.GetHostName();
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts assigned to this machine's host name and having integration
                 // credentials are processed. This way each server handles its own accounts.
                 List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "" && b.BankaId == bankalb.ID && b.SirketKodu == sirketkodu).ToList();

@@ -21,12 +21,12 @@ namespace IxvoFen.Bankalar
         {
             using (var erp = new Erp_EntitiyEntities())
             {
-                string engridbanka = "23";
+                string entegrasyonId = "23";
                 string sunucuadi = Dns.GetHostName();
 
                 // Identifies this bank's configuration row by integration id "23" and the company
                 // code.
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
 
                 // Only active accounts assigned to this host, with an integration user and id, are
                 // processed.

@@ -25,10 +25,10 @@ namespace IxvoFen.Bankalar
 
             using (var erp = new Erp_EntitiyEntities())
             {
-                string engridbanka = "27";
+                string entegrasyonId = "27";
                 string sunucuadi = Dns.GetHostName();
 
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // If no bank row matches, bankalb is null and reading bankalb.ID throws. There is
                 // no catch here, so nothing is queried.
                 var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == bankalb.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "").ToList();

@@ -24,8 +24,8 @@ namespace IxvoFen.Bankalar
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
                 string sunucuadi = Dns.GetHostName();
-                var engridbanka = "51"; //// VAKIF KATILIM
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka).FirstOrDefault();
+                var entegrasyonId = "51"; //// VAKIF KATILIM
+                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
                 // Only active accounts with integration credentials that are assigned to this host
                 // name are processed. Another server running the same code picks up its own
                 // accounts.

@@ -30,9 +30,9 @@ namespace IxvoFen.Bankalar
             using (var erp = new Erp_EntitiyEntities())
             {
                 // Yapı Kredi Entegrasyon ID
-                string engridbanka = "67";
+                string entegrasyonId = "67";
                 string sunucuadi = Dns.GetHostName();
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka && b.SirketKodu == sirketkodu).FirstOrDefault();
+                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts with integration credentials and an integration id,
                 // assigned to this host name, are processed.
                 var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == bankalb.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "").ToList();

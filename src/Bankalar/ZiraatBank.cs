@@ -20,8 +20,8 @@ namespace IxvoFen.Bankalar
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
                 var sunucuadi = Dns.GetHostName();
-                var engridbanka = "24";
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka).FirstOrDefault();
+                var entegrasyonId = "24";
+                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
                 // Only active accounts of this bank that have an integration id and username and
                 // are assigned to this host are synced. This lets several servers split the
                 // accounts by machine name.

@@ -27,11 +27,11 @@ namespace IxvoFen.Bankalar
         {
             using (Erp_EntitiyEntities erp = new Erp_EntitiyEntities())
             {
-                var engridbanka = "52";
+                var entegrasyonId = "52";
                 string sunucuadi = System.Net.Dns.GetHostName();
                 // If no bank row has this integration id, bankalb is null and the account query
                 // below throws.
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == engridbanka).FirstOrDefault();
+                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
 
                 // Only active accounts of this bank are selected, with a non-empty integration id
                 // and user name, that are assigned to this machine's host name. This lets several
