@@ -21,11 +21,11 @@ namespace IxvoFen.Bankalar
             {
                 var entegrasyonId = "1";
                 string sunucuadi = System.Net.Dns.GetHostName();
-                // If no bank row matches, bankalb is null and the query on the next line throws.
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+                // If no bank row matches, banka is null and the query on the next line throws.
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts of this company and this bank, assigned to this machine's
                 // host name and having both an integration ID and a user name, are queried.
-                var bankahesaplari = erp.BankaHesaplari.Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "" && b.BankaId == bankalb.ID && b.SirketKodu == sirketkodu).ToList();
+                var bankahesaplari = erp.BankaHesaplari.Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "" && b.BankaId == banka.ID && b.SirketKodu == sirketkodu).ToList();
                 // Accounts are processed one after another; a failure for one account is logged
                 // inside the called methods and does not stop the rest.
                 foreach (var item in bankahesaplari)

@@ -35,8 +35,8 @@ namespace IxvoFen.Bankalar
                 // The bank is picked by its integration id and the company code. Only active
                 // accounts with an integration user and id, assigned to this host's name, are
                 // included.
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
-                var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == bankalb.ID
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+                var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == banka.ID
                 && (b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null)
                 && b.Aktif == true
                 && b.EntegrasyonSunucu == sunucuadi

@@ -25,14 +25,14 @@ namespace IxvoFen.Bankalar
                 string entegrasyonId = "2";
 
                 string sunucuadi = System.Net.Dns.GetHostName();
-                // If no bank row matches integration id "2" and this company, bankalb is null and
+                // If no bank row matches integration id "2" and this company, banka is null and
                 // the next query throws.
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+                Data.Bankalar banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts that have a username and an integration id, and are
                 // assigned to this machine's host name, are processed, so each server handles its
                 // own accounts.
                 List<Data.BankaHesaplari> bankahesaplari = erp.BankaHesaplari
-                    .Where(b => b.BankaId == (bankalb.ID) && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "")
+                    .Where(b => b.BankaId == (banka.ID) && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "")
                     .ToList();
 
                 // Accounts run one after another; a failure on one is logged and does not stop the

@@ -27,12 +27,12 @@ namespace IxvoFen.Bankalar
                 string entegrasyonId = "7";
                 string sunucuadi = Dns.GetHostName();
                 // This requires a Bankalar row with EntegrasyonId "7" for this company. Without
-                // it, reading bankalb.ID throws.
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+                // it, reading banka.ID throws.
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts assigned to this host name are taken, and only those with a
                 // non-empty integration user and EntegrasyonId.
                 List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari
-                    .Where(b => b.BankaId == bankalb.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null
+                    .Where(b => b.BankaId == banka.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null
                     && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "").ToList();
                 // Accounts are processed one after another. A null result means the failure was
                 // already logged, and that account is skipped.

@@ -29,12 +29,12 @@ namespace IxvoFen.Bankalar
             {
                 var entegrasyonId = "9";
                 var sunucuadi = System.Net.Dns.GetHostName();
-                // If no bank row matches, bankalb is null and the next query throws when it reads
-                // bankalb.ID.
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+                // If no bank row matches, banka is null and the next query throws when it reads
+                // banka.ID.
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts with an app key and integration id that are assigned to
                 // this machine's host name are processed, so each server handles its own set.
-                List<global::IxvoFen.Data.BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b=> b.BankaId == bankalb.ID && string.IsNullOrEmpty(b.EntegrasyonKullaniciKey) == false  && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && string.IsNullOrEmpty(b.EntegrasyonId) == false).ToList();
+                List<global::IxvoFen.Data.BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b=> b.BankaId == banka.ID && string.IsNullOrEmpty(b.EntegrasyonKullaniciKey) == false  && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && string.IsNullOrEmpty(b.EntegrasyonId) == false).ToList();
                
                 foreach (var item in bankahesaplari)
                 {

@@ -25,11 +25,11 @@ namespace IxvoFen.Bankalar
             {
                 string sunucuadi = Dns.GetHostName();
                 string entegrasyonId = "49";
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts with a user name and an integration id qualify.
                 // EntegrasyonSunucu must equal this machine's host name, so each server processes
                 // just the accounts assigned to it.
-                var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == bankalb.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonSunucu == sunucuadi && b.Aktif == true && b.EntegrasyonId != null && b.EntegrasyonId != "").ToList();
+                var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == banka.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonSunucu == sunucuadi && b.Aktif == true && b.EntegrasyonId != null && b.EntegrasyonId != "").ToList();
                 foreach (var item in bankahesaplari)
                 {
                     var hesap = await GetHesapHareketleri(item);

@@ -19,12 +19,12 @@ namespace IxvoFen.Bankalar
             {
                 string entegrasyonId = "11";
                 string sunucuadi = System.Net.Dns.GetHostName();
-                // If no bank row matches this integration id and company code, bankalb is null and
+                // If no bank row matches this integration id and company code, banka is null and
                 // the next query throws.
-                var bankalb = (from b in erp.Bankalar where b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu select b).FirstOrDefault();
+                var banka = (from b in erp.Bankalar where b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu select b).FirstOrDefault();
                 // Only accounts with a user key and integration id, and assigned to this machine's
                 // host name, are processed, so several servers can split the accounts.
-                var bankahesaplari = (from b in erp.BankaHesaplari where b.BankaId == bankalb.ID && b.EntegrasyonKullaniciKey != "" && b.EntegrasyonKullaniciKey != null && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "" select b).ToList();
+                var bankahesaplari = (from b in erp.BankaHesaplari where b.BankaId == banka.ID && b.EntegrasyonKullaniciKey != "" && b.EntegrasyonKullaniciKey != null && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "" select b).ToList();
                 foreach (var item in bankahesaplari)
                 {
                     var data = await GetHesapHareketleri(item);

@@ -26,11 +26,11 @@ namespace IxvoFen.Bankalar
                 string sunucuadi = System.Net.Dns.GetHostName();
                 // The bank row is chosen by its integration id and the company code fixed in
                 // sirketkodu.
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu==sirketkodu).FirstOrDefault();
+                Data.Bankalar banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu==sirketkodu).FirstOrDefault();
                 // Only active accounts of this bank assigned to this server's host name, with a
                 // user name and integration id filled in, are processed, so several servers can
                 // share the accounts without querying the same one twice.
-                List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == bankalb.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "").ToList();
+                List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == banka.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "").ToList();
                 foreach (BankaHesaplari item in bankahesaplari)
                 {
                     ExtendedDetailAccountInfo hesap = await GetHesapHareketleri(item);

@@ -23,7 +23,7 @@ namespace IxvoFen.Bankalar
                 string sunucuadi = System.Net.Dns.GetHostName();
                 string entegrasyonId = "29";
 
-                var bankalb = erp.Bankalar
+                var banka = erp.Bankalar
                     .Where(b=>b.EntegrasyonId==entegrasyonId)
                     .FirstOrDefault();
 
@@ -31,7 +31,7 @@ namespace IxvoFen.Bankalar
                 // integration id and are assigned to this machine's host name. This way several
                 // servers can split the accounts among themselves.
                 var bankahesaplari = erp.BankaHesaplari
-                    .Where(b => b.BankaId == bankalb.ID
+                    .Where(b => b.BankaId == banka.ID
                              && b.EntegrasyonKullaniciAdi != ""
                              && b.EntegrasyonKullaniciAdi != null
                              && b.EntegrasyonSunucu == sunucuadi

@@ -105,13 +105,13 @@ namespace IxvoFen.Bankalar
 				string entegrasyonId = "15";
 
 				string sunucuadi = System.Net.Dns.GetHostName();
-				// If no bank row exists for integration id "15" and this company, bankalb is null
+				// If no bank row exists for integration id "15" and this company, banka is null
 				// and the next query throws.
-				var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+				var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
 				// Only active accounts with credentials and an integration id, and assigned to
 				// this machine's host name, are processed, so several servers can share the table
 				// without fetching the same account.
-				var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == bankalb.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "").ToList();
+				var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == banka.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonId != null && b.EntegrasyonId != "").ToList();
 				foreach (var item in bankahesaplari)
 				{
 					HesapBilgileriWithToken hesap = await GetHesapHareketleri(item);

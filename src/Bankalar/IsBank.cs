@@ -30,15 +30,15 @@ namespace IxvoFen.Bankalar
                 string entegrasyonId = "30";
                 // İşlemi yapan sunucu adı
                 string sunucuadi = Dns.GetHostName();
-                // If no bank row has this integration id, bankalb is null and the query below
+                // If no bank row has this integration id, banka is null and the query below
                 // throws.
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
+                Data.Bankalar banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
                 // Entegrasyonda çekilmesi için seçili olan İşbankası hesapları
                 List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari
                     .Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" &&
                                 b.Aktif == true && b.EntegrasyonSunucu == sunucuadi &&
                                 b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "" &&
-                                b.BankaId == bankalb.ID
+                                b.BankaId == banka.ID
                                     ).ToList();
                 // Accounts are handled one after another; an account whose fetch fails returns
                 // null and is skipped, and the others still go ahead.

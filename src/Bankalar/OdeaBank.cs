@@ -20,10 +20,10 @@ namespace IxvoFen.Bankalar
 
                 string entegrasyonId = "19";
                 string sunucuadi = Dns.GetHostName();
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+                Data.Bankalar banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts assigned to this machine's host name and having integration
                 // credentials are processed. This way each server handles its own accounts.
-                List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "" && b.BankaId == bankalb.ID && b.SirketKodu == sirketkodu).ToList();
+                List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "" && b.BankaId == banka.ID && b.SirketKodu == sirketkodu).ToList();
 
                 foreach (BankaHesaplari item in bankahesaplari)
                 {

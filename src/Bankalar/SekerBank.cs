@@ -26,11 +26,11 @@ namespace IxvoFen.Bankalar
 
                 // Identifies this bank's configuration row by integration id "23" and the company
                 // code.
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+                Data.Bankalar banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
 
                 // Only active accounts assigned to this host, with an integration user and id, are
                 // processed.
-                List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == bankalb.ID && string.IsNullOrEmpty(b.EntegrasyonKullaniciAdi) == false && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && string.IsNullOrEmpty(b.EntegrasyonId) == false).ToList();
+                List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == banka.ID && string.IsNullOrEmpty(b.EntegrasyonKullaniciAdi) == false && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi && string.IsNullOrEmpty(b.EntegrasyonId) == false).ToList();
 
                 foreach (var item in bankahesaplari)
                 {

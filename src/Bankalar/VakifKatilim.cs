@@ -25,11 +25,11 @@ namespace IxvoFen.Bankalar
             {
                 string sunucuadi = Dns.GetHostName();
                 var entegrasyonId = "51"; //// VAKIF KATILIM
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
                 // Only active accounts with integration credentials that are assigned to this host
                 // name are processed. Another server running the same code picks up its own
                 // accounts.
-                var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == bankalb.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi).ToList();
+                var bankahesaplari = erp.BankaHesaplari.Where(b => b.BankaId == banka.ID && b.EntegrasyonKullaniciAdi != "" && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonSunucu == sunucuadi).ToList();
                 foreach (var item in bankahesaplari)
                 {
                     // A null result means the fetch failed and the error has already been logged,

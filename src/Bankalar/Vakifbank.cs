@@ -19,11 +19,11 @@ namespace IxvoFen.Bankalar
                 string entegrasyonId = "31";
                 var sunucuadi = System.Net.Dns.GetHostName();
                 // Assumes the bank row for integration "31" exists for this company; if not,
-                // bankalb is null and the query throws.
-                Data.Bankalar bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
+                // banka is null and the query throws.
+                Data.Bankalar banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId && b.SirketKodu == sirketkodu).FirstOrDefault();
                 // Only active accounts with an integration id and user name, bound to this host
                 // name, are processed, which lets several servers split the accounts between them.
-                var bankahesaplari = erp.BankaHesaplari.Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "" && b.BankaId == bankalb.ID && b.SirketKodu == sirketkodu && b.EntegrasyonSunucu == sunucuadi).ToList();
+                var bankahesaplari = erp.BankaHesaplari.Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true && b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "" && b.BankaId == banka.ID && b.SirketKodu == sirketkodu && b.EntegrasyonSunucu == sunucuadi).ToList();
                 foreach (var item in bankahesaplari)
                 {
                     DtoEkstreHesap hesap = await GetHesapHareketleri(item);

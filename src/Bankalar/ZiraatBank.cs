@@ -21,11 +21,11 @@ namespace IxvoFen.Bankalar
             {
                 var sunucuadi = Dns.GetHostName();
                 var entegrasyonId = "24";
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
                 // Only active accounts of this bank that have an integration id and username and
                 // are assigned to this host are synced. This lets several servers split the
                 // accounts by machine name.
-                var bankahesaplari = erp.BankaHesaplari.Where(b => (b.EntegrasyonId != null && b.EntegrasyonId != "" && (b.Aktif == true) && (b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "") && (b.BankaId == bankalb.ID) && (b.EntegrasyonSunucu == sunucuadi))).ToList();
+                var bankahesaplari = erp.BankaHesaplari.Where(b => (b.EntegrasyonId != null && b.EntegrasyonId != "" && (b.Aktif == true) && (b.EntegrasyonKullaniciAdi != null && b.EntegrasyonKullaniciAdi != "") && (b.BankaId == banka.ID) && (b.EntegrasyonSunucu == sunucuadi))).ToList();
 
                 foreach (BankaHesaplari item in bankahesaplari)
                 {
@@ -151,8 +151,8 @@ namespace IxvoFen.Bankalar
                                 hareketcanli = new BankaHareketCanliTempOb();
 
                                 hareketcanli.SirketKodu = sirketkodu;
-                                var bankalb = erp.Bankalar.Where(c => c.ID == item.BankaId);
-                                hareketcanli.BankaDriverId = Convert.ToInt32(bankalb.FirstOrDefault().EntegrasyonId);
+                                var banka = erp.Bankalar.Where(c => c.ID == item.BankaId);
+                                hareketcanli.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
                                 hareketcanli.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati);
                                 hareketcanli.Aciklama = (hareket.aciklama?.Trim()) ?? "";
                                 hareketcanli.IslemNo = (hareket.muhref?.Trim()) ?? "";

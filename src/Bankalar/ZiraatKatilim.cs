@@ -29,9 +29,9 @@ namespace IxvoFen.Bankalar
             {
                 var entegrasyonId = "52";
                 string sunucuadi = System.Net.Dns.GetHostName();
-                // If no bank row has this integration id, bankalb is null and the account query
+                // If no bank row has this integration id, banka is null and the account query
                 // below throws.
-                var bankalb = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
+                var banka = erp.Bankalar.Where(b => b.EntegrasyonId == entegrasyonId).FirstOrDefault();
 
                 // Only active accounts of this bank are selected, with a non-empty integration id
                 // and user name, that are assigned to this machine's host name. This lets several
@@ -39,7 +39,7 @@ namespace IxvoFen.Bankalar
                 List<BankaHesaplari> bankahesaplari = erp.BankaHesaplari.Where(b => b.EntegrasyonId != null && b.EntegrasyonId != "" && b.Aktif == true
                 && b.EntegrasyonKullaniciAdi != ""
                 && b.EntegrasyonKullaniciAdi != null
-                && b.BankaId == bankalb.ID
+                && b.BankaId == banka.ID
                 && b.EntegrasyonSunucu == sunucuadi).ToList();
 
                 foreach (var item in bankahesaplari)
@@ -308,8 +308,8 @@ namespace IxvoFen.Bankalar
 
                                 bankahesaphareket.SirketKodu = sirketkodu;
 
-                                IQueryable<Data.Bankalar> bankalb = erp.Bankalar.Where(c => c.ID == item.BankaId);
-                                bankahesaphareket.BankaDriverId = Convert.ToInt32(bankalb.FirstOrDefault().EntegrasyonId);
+                                IQueryable<Data.Bankalar> banka = erp.Bankalar.Where(c => c.ID == item.BankaId);
+                                bankahesaphareket.BankaDriverId = Convert.ToInt32(banka.FirstOrDefault().EntegrasyonId);
                                 bankahesaphareket.IslemZamaniDT = Convert.ToDateTime(islemtarihi + " " + islemsaati, CultureInfo.GetCultureInfo("tr-TR"));
                                 bankahesaphareket.Aciklama = hareket.Aciklamalar.Trim();
                                 if (!string.IsNullOrWhiteSpace(hareket.KarsiHesapVKNo))
